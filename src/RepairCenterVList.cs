@@ -1,0 +1,6 @@
+/// <summary>
+/// Exists so the repair list can be looked up by its own type.
+/// </summary>
+public class RepairCenterVList : SimpleVList
+{
+}
