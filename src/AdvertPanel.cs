@@ -2,8 +2,6 @@ using DG.Tweening;
 using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;
-using GarnoTec;
-using Assets.Script.Common;
 
 /// <summary>
 /// Horizontal banner that rotates through products of rank above 2, sliding to the next one every 5

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System.Collections;
-using Assets.Script.Common;
 
 /// <summary>
 /// One banner entry. It shows the product's art, title and price, and either a "no time limit"

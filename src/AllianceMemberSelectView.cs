@@ -3,9 +3,6 @@ using UnityEngine.UI;
 using ArabicSupport;
 using DG;
 using DG.Tweening;
-using GarneVel;
-using GarneVel.utils;
-using TNet;
 using data;
 
 /// <summary>

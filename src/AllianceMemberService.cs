@@ -4,8 +4,6 @@ using System;
 using System.Collections.Generic;
 using ArabicSupport;
 using data;
-using TNet;
-using GarneVel;
 
 /// <summary>
 /// Sends alliance member requests to the server and handles the answers for gifts and resource

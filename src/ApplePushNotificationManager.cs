@@ -12,6 +12,7 @@ public class ApplePushNotificationManager : APushNotificationManager
     protected override void OnInitialize()
     {
         base.OnInitialize();
+        ISN_Singleton<IOSNotificationController>.instance.addEventListener("device_token_received", OnTokenReceived);
         // Asks iOS for permission; without it, scheduled local notifications may be dropped by the
         // system.
         ISN_Singleton<IOSNotificationController>.instance.RequestNotificationPermissions();

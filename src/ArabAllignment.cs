@@ -30,6 +30,7 @@ public class ArabAllignment:MonoBehaviour{
 			checkArab();
 		}
 		_inputFiled = transform.parent.GetComponent<InputField>();
+		if(_inputFiled != null) _inputFiled.onValueChange.AddListener(onEndEidt);
 	}
 	
 	/// <summary>

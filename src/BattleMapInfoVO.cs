@@ -1,5 +1,4 @@
 using UnityEngine;
-using cpbattle;
 using data;
 
 /// <summary>

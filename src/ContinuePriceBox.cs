@@ -1,7 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using GarnoTec;
-using Assets.Script.Common;
 
 /// <summary>
 /// Shows progress toward the next tier of the continuous spending reward, using normal_points, and

@@ -1,4 +1,3 @@
-using Assets.Scripts.Games.Scenes.Scene_1.Cannon;
 using UnityEngine.UI;
 using UnityEngine;
 

@@ -15,16 +15,16 @@ public class GameConfig
 
     #region server conf
     /// <summary>
-    /// Not readonly, unlike the port, so the address can be replaced at runtime.
+    /// Not readonly, so the address (and the ports) can be replaced at runtime.
     /// </summary>
     public static string IP = "203.0.113.10";
-    public static readonly int PORT = 9527;
+    public static int PORT = 9527;
 
     /// <summary>
     /// Chat uses its own endpoint.
     /// </summary>
     public static string CHAT_IP = "203.0.113.10";
-    public static readonly int CHAT_PORT = 9528;
+    public static int CHAT_PORT = 9528;
     #endregion
 
     #region source conf
@@ -32,7 +32,7 @@ public class GameConfig
     /// Ends with a slash. The URL properties below append segments without a leading one, e.g.
     /// SOURCE_URL + "notice/".
     /// </summary>
-    public static readonly string SOURCE_URL = "http://cdn.gamehost.example/tgame2/";
+    public static string SOURCE_URL = "http://cdn.gamehost.example/tgame2/";
     #endregion
 
     public const int KINGDOM_NUM_W = 16;

@@ -56,19 +56,16 @@ public class HackBaseService : TInstanceWithEventDispatcher<HackBaseService>
             {
                 foreach (DBPrisonInfo oldInfo in LoginService.Instance.loginInfo.home_user_data.prision.hero_list_)
                 {
-                    // Removing and adding while enumerating the same list is why the method
-                    // returns right after a match.
+                    // Removing and adding while enumerating the same list is why the loop
+                    // ends right after a match.
                     if (oldInfo.user == newInfo.user && oldInfo.hero_id == newInfo.hero_id)
                     {
                         LoginService.Instance.loginInfo.home_user_data.prision.hero_list_.Remove(oldInfo);
                         LoginService.Instance.loginInfo.home_user_data.prision.hero_list_.Add(newInfo);
-                        // Any later entries in the incoming list are skipped after the first
-                        // replaced one.
-                        DispatchEvent(PRISON_CHANGE);
-                        return;
+                        break;
                     }
                 }
-                LoginService.Instance.loginInfo.home_user_data.prision.hero_list_.Add(newInfo);
+                if (!LoginService.Instance.loginInfo.home_user_data.prision.hero_list_.Contains(newInfo)) LoginService.Instance.loginInfo.home_user_data.prision.hero_list_.Add(newInfo);
             }
         }
         DispatchEvent(PRISON_CHANGE);

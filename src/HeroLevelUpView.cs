@@ -1,9 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using PDefines;
-using PCustomDataType;
-using MilitaryData;
-using proto;
 using ProtoBuf;
 using data;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using data;
-using pelveto.protobuf;
 
 public class MonsterVO
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using Arab.Ext;
 using UnityEngine.UI;
 using Assets.Scripts.translate.service;
 

@@ -38,7 +38,7 @@ public class ProductConfProxy : TInstanceWithEventDispatcher<ProductConfProxy>
     {
         // A loaded catalogue counts as fresh for 300000 timestamp units, which the summary gives
         // as 300 seconds; within that time ON_COMPLETE is dispatched again without a reload.
-        if (TimeUtil.GetTimeStamp() - m_uLastRetrieveTime < 300000 && m_pDictionary.Count > 0)
+        if (TimeUtil.GetTimeStamp() - m_uLastRetrieveTime < 300000 && m_pProductDictionary.Count > 0)
         {
             DispatchEvent(ON_COMPLETE);
             return;
@@ -165,7 +165,7 @@ public class ProductConfProxy : TInstanceWithEventDispatcher<ProductConfProxy>
                 RetrieveProductList();
             }
 
-            if (m_pDictionary == null)
+            if (m_pProductDictionary == null)
             {
                 m_pProductDictionary = new Dictionary<int, ProductVO>();
             }

@@ -12,6 +12,8 @@ class ServiceSim
 
     public ServiceSim(Action<CsInfo> callBack, CsInfo info)
     {
+        _callBack = callBack;
+        DelayCall.call(onRsp, getDelay(), info);
     }
 
     /// <summary>

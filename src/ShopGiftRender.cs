@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using GarnoTec;
 
 /// <summary>
 /// One gift entry. It looks up the icon and name in the config table that matches the gift type,

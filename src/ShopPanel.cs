@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Collections;
 using System.Linq;
-using GarnoTec;
 
 /// <summary>
 /// Shop banner for the first available product. It shows that product's frame animation and, if the

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Assets.Scripts.framework.core.common;
 using ArabicSupport;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,4 @@
 using UnityEngine;
-using GarnoTec;
-using Assets.Script.Common;
 using UnityEngine.UI;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using pelveto.protobuf;
 
 public class TroopVO
 {

@@ -16,10 +16,9 @@ public class Tuto33:ATuto {
         if (GameObject.Find("CityMonsterView(Clone)") != null)
             GameObject.Destroy(GameObject.Find("CityMonsterView(Clone)"));
 
-        var tml = new DelayCall();
         // Checks again one second later in case the monster view is created after this step
         // starts.
-        tml.addCall((object p) => {
+        DelayCall.call((object p) => {
             if (GameObject.Find("CityMonsterView(Clone)") != null) GameObject.Destroy(GameObject.Find("CityMonsterView(Clone)"));
         }, 1, null);
     }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using com.game.utils;
 
 /// <summary>
 /// Places the tutorial arrow and frame in the tutorial camera's space around the ClickMask

@@ -1,0 +1,64 @@
+using data;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Expel confirmation for one member, built in code: a root "AllianceBanishView" with "Title",
+/// an "InputField" for the reason, "OKBtn" (sends the expel with the reason and closes) and
+/// "CancelBtn".
+/// </summary>
+public class AllianceBanishView : MonoBehaviour
+{
+    private DBUnionUser m_pDBUnionUser;
+    private InputField m_pInputField;
+
+    public static AllianceBanishView Create()
+    {
+        GameObject pObject = new GameObject("AllianceBanishView");
+        return pObject.AddComponent<AllianceBanishView>();
+    }
+
+    public void InitView(DBUnionUser pDBUnionUser)
+    {
+        m_pDBUnionUser = pDBUnionUser;
+
+        UserSimpleInfo pInfo = AllianceCreateAndJoinService.instance.getUserSimpleInfoByID(pDBUnionUser.user_id);
+        CreateText(transform, "Title", pInfo != null ? pInfo.name : pDBUnionUser.user_id.ToString());
+
+        GameObject pInput = new GameObject("InputField");
+        pInput.transform.SetParent(transform, false);
+        m_pInputField = pInput.AddComponent<InputField>();
+        m_pInputField.text = string.Empty;
+
+        CreateButton("OKBtn", LM.getText("com@confirmed"), OnOKBtnClick);
+        CreateButton("CancelBtn", LM.getText("com@cancelLabel"), OnCancelBtnClick);
+    }
+
+    public void OnOKBtnClick()
+    {
+        AllianceMemberService.GetInstance.BanishMember(m_pDBUnionUser, m_pInputField.text);
+        Destroy(gameObject);
+    }
+
+    public void OnCancelBtnClick()
+    {
+        Destroy(gameObject);
+    }
+
+    private void CreateButton(string strName, string strLabel, UnityEngine.Events.UnityAction pOnClick)
+    {
+        GameObject pObject = new GameObject(strName);
+        pObject.transform.SetParent(transform, false);
+        pObject.AddComponent<Button>().onClick.AddListener(pOnClick);
+        CreateText(pObject.transform, "Text", strLabel);
+    }
+
+    private static Text CreateText(Transform pParent, string strName, string strText)
+    {
+        GameObject pObject = new GameObject(strName);
+        pObject.transform.SetParent(pParent, false);
+        Text pText = pObject.AddComponent<Text>();
+        pText.text = strText;
+        return pText;
+    }
+}

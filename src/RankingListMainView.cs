@@ -1,0 +1,53 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// The rankings to choose from, built in code: a root "RankingListMainView" with one
+/// "Rank_&lt;id&gt;" button per configured ranking (ids run from 1 up; its "Text" the ranking's
+/// name) and a "CloseBtn". A choice opens RankingDetalView for that ranking.
+/// </summary>
+public class RankingListMainView : MonoBehaviour
+{
+    public static RankingListMainView Create()
+    {
+        GameObject pObject = new GameObject("RankingListMainView");
+        pObject.AddComponent<PreView>();
+        return pObject.AddComponent<RankingListMainView>();
+    }
+
+    public void InitView(GameObject pPreView)
+    {
+        GetComponent<PreView>().preView = pPreView;
+
+        RankingListVO pVO;
+        for (int nID = 1; (pVO = RankingListConfProxy.GetInstance.GetRankingListVOByID(nID)) != null; nID++)
+        {
+            RankingListVO pChosen = pVO;
+            CreateButton("Rank_" + nID, pVO.strName, () => OnRankClick(pChosen));
+        }
+        CreateButton("CloseBtn", LM.getText("com@OK"), OnCloseBtnClick);
+    }
+
+    private void OnRankClick(RankingListVO pVO)
+    {
+        TInstanceWithEventDispatcher<SimpleInfoService>.GetInstance.Initialize();
+        TInstance<RankingDetalSession>.GetInstance.pRankingListVO = pVO;
+        RankingDetalView.Create().InitView(gameObject);
+    }
+
+    public void OnCloseBtnClick()
+    {
+        GetComponent<PreView>().isBack = true;
+        Destroy(gameObject);
+    }
+
+    private void CreateButton(string strName, string strLabel, UnityEngine.Events.UnityAction pOnClick)
+    {
+        GameObject pObject = new GameObject(strName);
+        pObject.transform.SetParent(transform, false);
+        pObject.AddComponent<Button>().onClick.AddListener(pOnClick);
+        GameObject pLabel = new GameObject("Text");
+        pLabel.transform.SetParent(pObject.transform, false);
+        pLabel.AddComponent<Text>().text = strLabel;
+    }
+}

@@ -1,0 +1,78 @@
+using System.Collections.Generic;
+using data;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// List of alliances (UnionSimpleInfo) for the application and invitation tabs, rows built in
+/// code: one child "Render_i" per alliance with "Text_Name" (nick), "Text_Member" (member count)
+/// and a "Button": withdraw the application (cancelApply) or accept the invitation
+/// (WaitForJoin). Set type before dataProvider.
+/// </summary>
+public class SimpleVListForAlliance : MonoBehaviour
+{
+    private List<object> m_pDataProvider;
+
+    public AllianceHandleType type { get; set; }
+
+    public List<object> dataProvider
+    {
+        get { return m_pDataProvider; }
+        set
+        {
+            m_pDataProvider = value;
+            Rebuild();
+        }
+    }
+
+    private void Rebuild()
+    {
+        for (int i = transform.childCount - 1; i >= 0; i--)
+        {
+            Transform pChild = transform.GetChild(i);
+            if (pChild.name.StartsWith("Render_"))
+            {
+                pChild.SetParent(null);
+                Destroy(pChild.gameObject);
+            }
+        }
+        if (m_pDataProvider == null)
+            return;
+
+        for (int i = 0; i < m_pDataProvider.Count; i++)
+        {
+            UnionSimpleInfo pInfo = m_pDataProvider[i] as UnionSimpleInfo;
+            if (pInfo == null)
+                continue;
+
+            GameObject pRow = new GameObject("Render_" + i);
+            pRow.transform.SetParent(transform, false);
+            CreateText(pRow.transform, "Text_Name", pInfo.union_nick);
+            CreateText(pRow.transform, "Text_Member", pInfo.union_member_num.ToString());
+
+            GameObject pButton = new GameObject("Button");
+            pButton.transform.SetParent(pRow.transform, false);
+            int nUnionID = pInfo.union_id;
+            AllianceHandleType eType = type;
+            pButton.AddComponent<Button>().onClick.AddListener(() => OnRowBtnClick(eType, nUnionID));
+            CreateText(pButton.transform, "Text", LM.getText(eType == AllianceHandleType.cancelApply ? "com@cancelLabel" : "com@confirmed"));
+        }
+    }
+
+    private void OnRowBtnClick(AllianceHandleType eType, int nUnionID)
+    {
+        if (eType == AllianceHandleType.cancelApply)
+            AllianceCreateAndJoinService.instance.reqCancelJoin(nUnionID);
+        else
+            AllianceCreateAndJoinService.instance.reqAgreeInvite(nUnionID);
+    }
+
+    private static Text CreateText(Transform pParent, string strName, string strText)
+    {
+        GameObject pObject = new GameObject(strName);
+        pObject.transform.SetParent(pParent, false);
+        Text pText = pObject.AddComponent<Text>();
+        pText.text = strText;
+        return pText;
+    }
+}

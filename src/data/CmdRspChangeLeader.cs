@@ -1,0 +1,23 @@
+namespace data
+{
+  /// <summary>
+  /// The new alliance leader.
+  /// </summary>
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"CmdRspChangeLeader")]
+  public partial class CmdRspChangeLeader : global::ProtoBuf.IExtensible
+  {
+    public CmdRspChangeLeader() {}
+
+    private int _user_id;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"user_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int user_id
+    {
+      get { return _user_id; }
+      set { _user_id = value; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}

@@ -1,0 +1,29 @@
+namespace data
+{
+  /// <summary>
+  /// The review messages of an alliance.
+  /// </summary>
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"CmdRspGetUnionComment")]
+  public partial class CmdRspGetUnionComment : global::ProtoBuf.IExtensible
+  {
+    public CmdRspGetUnionComment() {}
+
+    private int _union_id;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"union_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int union_id
+    {
+      get { return _union_id; }
+      set { _union_id = value; }
+    }
+    private readonly global::System.Collections.Generic.List<UnionSpeakInfo> _union_speak_info = new global::System.Collections.Generic.List<UnionSpeakInfo>();
+    [global::ProtoBuf.ProtoMember(2, Name=@"union_speak_info", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<UnionSpeakInfo> union_speak_info
+    {
+      get { return _union_speak_info; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}

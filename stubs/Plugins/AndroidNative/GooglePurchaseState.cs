@@ -1,0 +1,7 @@
+// Stand-in for the Android Native plugin's Google Play purchase state.
+public enum GooglePurchaseState
+{
+    PURCHASED,
+    CANCELED,
+    REFUNDED
+}

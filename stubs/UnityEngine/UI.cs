@@ -1,0 +1,251 @@
+// Part of the engine stand-in: UnityEngine.Events (UnityEvent, UnityAction), the canvas components and UnityEngine.UI.
+// UI components hold their values and raise their events; nothing is drawn or laid out.
+using System;
+using System.Collections.Generic;
+using UnityEngine.Events;
+
+namespace UnityEngine.Events
+{
+    public delegate void UnityAction();
+    public delegate void UnityAction<T0>(T0 arg0);
+
+    /// <summary>Listeners added in code (there are no editor-set ones).</summary>
+    public abstract class UnityEventBase
+    {
+        internal readonly List<Delegate> m_calls = new List<Delegate>();
+        public void RemoveAllListeners() { m_calls.Clear(); }
+        internal void Add(Delegate d) { if (d != null) m_calls.Add(d); }
+        internal void Remove(Delegate d) { m_calls.RemoveAll(c => c.Equals(d)); }
+    }
+
+    [Serializable]
+    public class UnityEvent : UnityEventBase
+    {
+        public void AddListener(UnityAction call) { Add(call); }
+        public void RemoveListener(UnityAction call) { Remove(call); }
+        /// <summary>Calls the listeners in the order added (a snapshot: changes during the call apply next time).</summary>
+        public void Invoke() { foreach (Delegate d in m_calls.ToArray()) ((UnityAction)d)(); }
+    }
+
+    [Serializable]
+    public abstract class UnityEvent<T0> : UnityEventBase
+    {
+        public void AddListener(UnityAction<T0> call) { Add(call); }
+        public void RemoveListener(UnityAction<T0> call) { Remove(call); }
+        public void Invoke(T0 arg0) { foreach (Delegate d in m_calls.ToArray()) ((UnityAction<T0>)d)(arg0); }
+    }
+}
+
+namespace UnityEngine
+{
+    public enum RenderMode { ScreenSpaceOverlay, ScreenSpaceCamera, WorldSpace }
+
+    public sealed class Canvas : Behaviour
+    {
+        public Camera worldCamera { get; set; }
+        public RenderMode renderMode { get; set; }
+        public int sortingOrder { get; set; }
+        public bool overrideSorting { get; set; }
+    }
+
+    public sealed class CanvasGroup : Behaviour
+    {
+        public float alpha { get; set; } = 1f;
+        public bool interactable { get; set; } = true;
+        public bool blocksRaycasts { get; set; } = true;
+        public bool ignoreParentGroups { get; set; }
+    }
+
+    public sealed class CanvasRenderer : Component { }
+}
+
+namespace UnityEngine.UI
+{
+    [RequireComponent(typeof(RectTransform)), RequireComponent(typeof(CanvasRenderer))]
+    public abstract class Graphic : MonoBehaviour
+    {
+        Color m_color = Color.white;
+        public virtual Color color { get { return m_color; } set { m_color = value; } }
+        public bool raycastTarget { get; set; } = true;
+        public RectTransform rectTransform { get { return transform as RectTransform; } }
+        public CanvasRenderer canvasRenderer { get { return GetComponent<CanvasRenderer>(); } }
+        public Canvas canvas { get { return GetComponentInParent<Canvas>(); } }
+        public virtual void SetNativeSize() { }
+    }
+
+    public abstract class MaskableGraphic : Graphic { }
+
+    public class Text : MaskableGraphic
+    {
+        string m_text = "";
+        public virtual string text { get { return m_text; } set { m_text = value ?? ""; } }
+        public Font font { get; set; }
+        public int fontSize { get; set; } = 14;
+        public FontStyle fontStyle { get; set; }
+        public TextAnchor alignment { get; set; } = TextAnchor.UpperLeft;
+        public bool supportRichText { get; set; } = true;
+        public float lineSpacing { get; set; } = 1f;
+    }
+
+    public class Image : MaskableGraphic
+    {
+        public enum Type { Simple, Sliced, Tiled, Filled }
+        float m_fillAmount = 1f;
+        public Sprite sprite { get; set; }
+        public Sprite overrideSprite { get; set; }
+        public Type type { get; set; }
+        public bool preserveAspect { get; set; }
+        /// <summary>Clamped to 0..1.</summary>
+        public float fillAmount { get { return m_fillAmount; } set { m_fillAmount = Mathf.Clamp01(value); } }
+        /// <summary>Sizes the RectTransform to the sprite's pixel size.</summary>
+        public override void SetNativeSize()
+        {
+            Sprite s = overrideSprite ?? sprite;
+            if (s != null && rectTransform != null) rectTransform.sizeDelta = s.rect.size;
+        }
+    }
+
+    public class Selectable : MonoBehaviour
+    {
+        public bool interactable { get; set; } = true;
+        public Graphic targetGraphic { get; set; }
+        public Image image { get { return targetGraphic as Image; } set { targetGraphic = value; } }
+    }
+
+    public class Button : Selectable
+    {
+        [Serializable] public class ButtonClickedEvent : UnityEvent { }
+        ButtonClickedEvent m_OnClick = new ButtonClickedEvent();
+        public ButtonClickedEvent onClick { get { return m_OnClick; } set { m_OnClick = value; } }
+    }
+
+    public class Toggle : Selectable
+    {
+        [Serializable] public class ToggleEvent : UnityEvent<bool> { }
+        bool m_IsOn;
+        public ToggleEvent onValueChanged = new ToggleEvent();
+        /// <summary>onValueChanged fires when the value changes.</summary>
+        public bool isOn
+        {
+            get { return m_IsOn; }
+            set { if (m_IsOn == value) return; m_IsOn = value; onValueChanged.Invoke(value); }
+        }
+    }
+
+    public class Slider : Selectable
+    {
+        [Serializable] public class SliderEvent : UnityEvent<float> { }
+        float m_MinValue, m_MaxValue = 1f, m_Value;
+        bool m_WholeNumbers;
+        SliderEvent m_OnValueChanged = new SliderEvent();
+        public SliderEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
+
+        /// <summary>Changing min, max or wholeNumbers re-clamps the value (raising onValueChanged if it moves).</summary>
+        public float minValue { get { return m_MinValue; } set { if (m_MinValue == value) return; m_MinValue = value; Set(m_Value); } }
+        public float maxValue { get { return m_MaxValue; } set { if (m_MaxValue == value) return; m_MaxValue = value; Set(m_Value); } }
+        public bool wholeNumbers { get { return m_WholeNumbers; } set { if (m_WholeNumbers == value) return; m_WholeNumbers = value; Set(m_Value); } }
+        /// <summary>Clamped to [minValue, maxValue] (rounded with wholeNumbers) at assignment; onValueChanged fires only
+        /// when the stored value changes.</summary>
+        public float value { get { return m_WholeNumbers ? Mathf.Round(m_Value) : m_Value; } set { Set(value); } }
+        public float normalizedValue
+        {
+            get { return Mathf.Approximately(m_MinValue, m_MaxValue) ? 0f : Mathf.InverseLerp(m_MinValue, m_MaxValue, value); }
+            set { this.value = Mathf.Lerp(m_MinValue, m_MaxValue, value); }
+        }
+        void Set(float input)
+        {
+            float v = Mathf.Clamp(input, m_MinValue, m_MaxValue);
+            if (m_WholeNumbers) v = Mathf.Round(v);
+            if (m_Value == v) return;
+            m_Value = v;
+            m_OnValueChanged.Invoke(v);
+        }
+    }
+
+    public class InputField : Selectable
+    {
+        [Serializable] public class SubmitEvent : UnityEvent<string> { }
+        [Serializable] public class OnChangeEvent : UnityEvent<string> { }
+        string m_Text = "";
+        OnChangeEvent m_OnValueChanged = new OnChangeEvent();
+        SubmitEvent m_OnEndEdit = new SubmitEvent();
+
+        public Text textComponent { get; set; }
+        public Graphic placeholder { get; set; }
+        /// <summary>0 = no limit; applies to text set afterwards.</summary>
+        public int characterLimit { get; set; }
+        public OnChangeEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
+        /// <summary>The pre-5.3 name of onValueChanged (the same event).</summary>
+        public OnChangeEvent onValueChange { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
+        public SubmitEvent onEndEdit { get { return m_OnEndEdit; } set { m_OnEndEdit = value; } }
+
+        /// <summary>Cut to characterLimit; when it changes the label (textComponent) shows it and onValueChanged fires.
+        /// onEndEdit is not raised by setting text.</summary>
+        public string text
+        {
+            get { return m_Text; }
+            set
+            {
+                string v = value ?? "";
+                if (characterLimit > 0 && v.Length > characterLimit) v = v.Substring(0, characterLimit);
+                if (m_Text == v) return;
+                m_Text = v;
+                if (textComponent != null) textComponent.text = v;
+                m_OnValueChanged.Invoke(v);
+            }
+        }
+    }
+
+    public class ScrollRect : MonoBehaviour
+    {
+        public RectTransform content { get; set; }
+        public bool horizontal { get; set; } = true;
+        public bool vertical { get; set; } = true;
+        /// <summary>Held values (0 = bottom/left, 1 = top/right); no content is moved.</summary>
+        public float verticalNormalizedPosition { get; set; }
+        public float horizontalNormalizedPosition { get; set; }
+        public Vector2 normalizedPosition
+        {
+            get { return new Vector2(horizontalNormalizedPosition, verticalNormalizedPosition); }
+            set { horizontalNormalizedPosition = value.x; verticalNormalizedPosition = value.y; }
+        }
+        public Vector2 velocity { get; set; }
+        public void StopMovement() { velocity = Vector2.zero; }
+    }
+
+    public class LayoutElement : MonoBehaviour
+    {
+        public bool ignoreLayout { get; set; }
+        public float minWidth { get; set; } = -1f;
+        public float minHeight { get; set; } = -1f;
+        public float preferredWidth { get; set; } = -1f;
+        public float preferredHeight { get; set; } = -1f;
+        public float flexibleWidth { get; set; } = -1f;
+        public float flexibleHeight { get; set; } = -1f;
+    }
+
+    [RequireComponent(typeof(RectTransform))]
+    public abstract class LayoutGroup : MonoBehaviour
+    {
+        public TextAnchor childAlignment { get; set; }
+    }
+
+    public abstract class HorizontalOrVerticalLayoutGroup : LayoutGroup
+    {
+        public float spacing { get; set; }
+        public bool childForceExpandWidth { get; set; } = true;
+        public bool childForceExpandHeight { get; set; } = true;
+    }
+
+    public class HorizontalLayoutGroup : HorizontalOrVerticalLayoutGroup { }
+    public class VerticalLayoutGroup : HorizontalOrVerticalLayoutGroup { }
+
+    public class GridLayoutGroup : LayoutGroup
+    {
+        public enum Constraint { Flexible, FixedColumnCount, FixedRowCount }
+        public Vector2 cellSize { get; set; } = new Vector2(100f, 100f);
+        public Vector2 spacing { get; set; }
+        public Constraint constraint { get; set; }
+        public int constraintCount { get; set; } = 2;
+    }
+}
