@@ -71,7 +71,7 @@ public class AllianceGiftService : TInstanceWithEventDispatcher<AllianceGiftServ
 			// Points earned inside the current level: total score minus the cumulative total of
 			// the previous level, e.g. 1500 total with 1200 needed for the previous level gives
 			// 300.
-			return ulALLPoint - AllianceGiftLevelConfProxy.GetInstance.GetAllianceGiftLevelVOByLevel(nGiftLevel-1).ulTotla;
+			return ulALLPoint - (AllianceGiftLevelConfProxy.GetInstance.pLevelDictionary.ContainsKey(nGiftLevel-1) ? AllianceGiftLevelConfProxy.GetInstance.GetAllianceGiftLevelVOByLevel(nGiftLevel-1).ulTotla : 0);
 		}
 	}
 	
@@ -229,7 +229,7 @@ public class AllianceGiftService : TInstanceWithEventDispatcher<AllianceGiftServ
 						// Only an unopened gift lowers the unopened count; an opened one lowers
 						// just the total. Ids not held locally are ignored.
 						if(m_pGiftDictionary[id] is DBUnionGift) {
-							m_nUnOPenGiftNum --;
+							if(!IsGiftInvalidate((DBUnionGift)m_pGiftDictionary[id])) m_nUnOPenGiftNum --;
 							m_nGiftNum --;
 						}
 						else if(m_pGiftDictionary[id] is DBUnionUserGift ) {

@@ -163,6 +163,8 @@ public class AllianceJoinView : MonoBehaviour {
 
         // Registers both handlers on every search. Which event answers depends on the request
         // made.
+        AllianceCreateAndJoinService.instance.removeEventListener("ON_SEARCH_ALLIANCE_IDS", onGetAllianceIDs);
+        AllianceCreateAndJoinService.instance.removeEventListener("ON_SEARCH_ALL_ALLIANCE_IDS", onGetAllAllianceIDs);
         AllianceCreateAndJoinService.instance.addEventListener("ON_SEARCH_ALLIANCE_IDS", onGetAllianceIDs);
 
         AllianceCreateAndJoinService.instance.addEventListener("ON_SEARCH_ALL_ALLIANCE_IDS",onGetAllAllianceIDs);
@@ -226,6 +228,7 @@ public class AllianceJoinView : MonoBehaviour {
 
         }
 
+        AllianceCreateAndJoinService.instance.removeEventListener("ON_GET_ALLIANCE_SIMPLE_INFO", onGetAllianceInfo);
         AllianceCreateAndJoinService.instance.addEventListener("ON_GET_ALLIANCE_SIMPLE_INFO", onGetAllianceInfo);
 
         AllianceCreateAndJoinService.instance.reqAllianceSimpleInfo(idArr);

@@ -246,7 +246,7 @@ public class AllianceResourceHelpSelectView : MonoBehaviour
 			}
 			// Clears this slot first so the total holds only the other four resources.
 			m_arrSelectValue[nID] = 0;
-			if(m_lTotalSelectValue + _nValue < m_lMaxScaleWithRate)
+			if(m_lTotalSelectValue + _nValue <= m_lMaxScaleWithRate)
 			{
 				m_arrSelectValue[nID] = _nValue;
 			}

@@ -101,7 +101,7 @@ public class CalBuffUtil
             {
                 continue;
             }
-            ItemVO pItemVO = ItemConfProxy.GetInstance.GetItemVOByID(pBuff.item_id);
+            ItemVO pItemVO = PackService.FindItemVO(pBuff.item_id);
             if (pItemVO != null && funcIDs.IndexOf(pItemVO.nItemFunc) >= 0)
             {
                 nTotal += (int)pItemVO.nParam;

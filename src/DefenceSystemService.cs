@@ -266,6 +266,13 @@ public class DefenceSystemService : TInstanceWithEventDispatcher<DefenceSystemSe
                 }
                 break;
             case CmdID.RspProgressStop:
+                // The stop reply carries no stock: a stopped build or repair gives its units back,
+                // so the stock of that job is asked for again (param 12: missiles).
+                ProgressInfo pStopped = info.ext_info1 != null && info.ext_info1.rsp_progress_stop != null ? info.ext_info1.rsp_progress_stop.del_progress : null;
+                if (pStopped != null && (pStopped.type == ProgressType.DefenceProgrss || pStopped.type == ProgressType.DefenceRepairProgress))
+                {
+                    requestInfo(pStopped.param == "12" ? TYPE_TACTICS : TYPE_DEFENCE);
+                }
                 DispatchEvent(ON_UPDATE_REPAIR);
                 break;
         }

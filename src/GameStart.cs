@@ -9,8 +9,16 @@ public class GameStart : MonoBehaviour
     /// <summary>The account the start logs in with.</summary>
     public static string account = "player";
 
+    private bool m_bStarted;
+
     void Start()
     {
+        DontDestroyOnLoad(gameObject);
+        // The scene's back-key manager: scenes are not written, so the start makes it.
+        GameObject keyManager = new GameObject("KeyManager");
+        keyManager.tag = "KeyManager";
+        keyManager.AddComponent<KeyManager>();
+        DontDestroyOnLoad(keyManager);
         gameObject.AddComponent<InitLang>();
         gameObject.AddComponent<InitConfig>().init(onConfigComplete, onConfigProgress);
     }
@@ -29,9 +37,48 @@ public class GameStart : MonoBehaviour
 
     void onLogin(TEvent e)
     {
-        LoginService.Instance.removeEventListener(LoginService.ON_LOGIN_SUCCESS, onLogin);
         Debug.Log("logged in as " + LoginService.Instance.loginInfo.login_name);
+        // The disconnect command kills BattleService and disposes TranslateService: every login,
+        // the reconnect's too, starts them again.
+        TranslateService.GetInstance.Initialize();
+        object o = BattleService.Instance;
+        if (m_bStarted)
+        {
+            return;
+        }
+        m_bStarted = true;
         HeartBeatManager.create();
         new GameObject("CheckIsVerifyVer").AddComponent<CheckIsVerifyVer>();
+
+        // Services whose Initialize() nothing else calls.
+        AllianceGiftService.GetInstance.Initialize();
+        AllianceMemberService.GetInstance.Initialize();
+        AllianceReviewService.GetInstance.Initialize();
+        HackBaseService.GetInstance.Initialize();
+        AInAppPurchaseManager.GetInstance.Initialize();
+        PackService.GetInstance.Initialize();
+        MailService.GetInstance.Initialize();
+        // Services that hook the socket when first used: used now, so they hear replies from the start.
+        o = BuildingService.instance;
+        o = ProgressService.instance;
+        o = CityMonsterService.instance;
+        o = SWService.instance;
+
+        // The main tutorial while it is not finished, and the side tutorials' checkers.
+        if (GameConfig.enableTuto && !TutoConfigProxy.instance.isCompleteTuto)
+        {
+            gameObject.AddComponent<TutoManager>();
+        }
+        gameObject.AddComponent<BuildMissileTutoChecker>();
+        gameObject.AddComponent<BuildSuperWeaponTutoChecker>();
+    }
+
+    void OnLevelWasLoaded(int level)
+    {
+        // The reconnect scene's view: scenes are not written, so the start makes it.
+        if (Application.loadedLevelName == "ReconnectingScene")
+        {
+            ReconnectingView.create();
+        }
     }
 }

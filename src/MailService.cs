@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using data;
 
 /// <summary>
-/// Mail requests: the mailbox list (paged, fetched after login), a mail's detail (MailDesc, kept
-/// once fetched), read mark, save, delete and send. Replies update MailSession and dispatch
+/// Mail requests: the mailbox list (paged, fetched after login), a mail's detail (MailDesc),
+/// read mark, save, delete and send. Replies update MailSession and dispatch
 /// ON_GET_MAIL_DESC_INFO_SUCCESS (MailDesc) / ON_GET_MAIL_DESC_INFO_FAIL,
 /// ON_DELETE_MAIL_SUCCESS (CmdRspDelMail), ON_SAVE_MAIL_SUCCESS (MailVO),
 /// ON_SEND_MAIL_SUCCESS / ON_SEND_MAIL_FAIL.
@@ -22,8 +22,6 @@ public class MailService : TInstanceWithEventDispatcher<MailService>
     /// </summary>
     public const int PAGE_SIZE = 20;
     public const int ALL_TYPE = 0;
-
-    private Dictionary<int, MailDesc> m_pMailDescDictionary = new Dictionary<int, MailDesc>();
 
     public MailService()
     {
@@ -50,7 +48,6 @@ public class MailService : TInstanceWithEventDispatcher<MailService>
 
     private void OnLogin(TEvent e)
     {
-        m_pMailDescDictionary.Clear();
         GetMailList(ALL_TYPE, 1, PAGE_SIZE);
     }
 
@@ -79,17 +76,11 @@ public class MailService : TInstanceWithEventDispatcher<MailService>
     }
 
     /// <summary>
-    /// The detail of a report mail. A detail fetched before is answered at once.
+    /// The detail of a report mail, always from the server: the answer comes in a later frame,
+    /// after ReportLoadingView has added its listener (it subscribes after sending).
     /// </summary>
     public void GetMailDescInfo(MailVO pMailVO)
     {
-        MailDesc pMailDesc;
-        if (m_pMailDescDictionary.TryGetValue(pMailVO.nInstID, out pMailDesc))
-        {
-            DispatchEvent(ON_GET_MAIL_DESC_INFO_SUCCESS, pMailDesc);
-            return;
-        }
-
         CsInfo pCsInfo = new CsInfo();
         pCsInfo.cmd = CmdID.ReqGetMailDesc;
         pCsInfo.ext_info = new CsExtInfo();
@@ -171,9 +162,7 @@ public class MailService : TInstanceWithEventDispatcher<MailService>
             case CmdID.RspGetMailDesc:
                 if (pCsInfo.result == 0 && pCsInfo.ext_info.rsp_get_mail_desc.mail_desc != null)
                 {
-                    CmdRspGetMailDesc pRsp = pCsInfo.ext_info.rsp_get_mail_desc;
-                    m_pMailDescDictionary[pRsp.inst_id] = pRsp.mail_desc;
-                    DispatchEvent(ON_GET_MAIL_DESC_INFO_SUCCESS, pRsp.mail_desc);
+                    DispatchEvent(ON_GET_MAIL_DESC_INFO_SUCCESS, pCsInfo.ext_info.rsp_get_mail_desc.mail_desc);
                 }
                 else
                 {
@@ -196,7 +185,6 @@ public class MailService : TInstanceWithEventDispatcher<MailService>
                 if (pCsInfo.result == 0)
                 {
                     CmdRspDelMail pRsp = pCsInfo.ext_info.rsp_del_mail;
-                    pRsp.index.ForEach(n => m_pMailDescDictionary.Remove(n));
                     MailSession.GetInstance.RemoveMails(pRsp.type, pRsp.index);
                     DispatchEvent(ON_DELETE_MAIL_SUCCESS, pRsp);
                 }

@@ -102,13 +102,32 @@ public class PackService : TInstanceWithEventDispatcher<PackService>
             {
                 continue;
             }
-            ItemVO vo = ItemConfProxy.GetInstance.GetItemVOByID(item.item_id);
+            ItemVO vo = FindItemVO(item.item_id);
             if (vo != null && vo.nItemFunc == funcID)
             {
                 list.Add(new PackItemVO(vo, item.item_num));
             }
         }
         return list;
+    }
+
+    /// <summary>
+    /// Config row of an item, or null while the item table is loading or for an id it lacks.
+    /// </summary>
+    public static ItemVO FindItemVO(int itemID)
+    {
+        if (!ItemConfProxy.GetInstance.bIsDone)
+        {
+            return null;
+        }
+        try
+        {
+            return ItemConfProxy.GetInstance.GetItemVOByID(itemID);
+        }
+        catch (System.Exception)
+        {
+            return null;
+        }
     }
 
     /// <summary>

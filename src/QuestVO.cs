@@ -2,7 +2,7 @@ using data;
 
 /// <summary>
 /// One daily, alliance or premium quest. DBSpecialMission.status: 0 not begun, 1 begun (running
-/// for use_time seconds from begin_time), 2 done and waiting for its award.
+/// on its timer for use_time seconds from begin_time, less speed-ups), 2 done and waiting for its award.
 /// </summary>
 public class QuestVO
 {
@@ -21,7 +21,9 @@ public class QuestVO
     }
 
     /// <summary>
-    /// Seconds the running quest still needs; 0 when not running or done.
+    /// Seconds the running quest still needs; 0 when not running or done. A begun quest runs on its
+    /// kind's timer (param = the quest's instance id), which speed-ups shorten; once the timer is
+    /// gone (sped to its end) the quest is done.
     /// </summary>
     public int leftTime
     {
@@ -29,7 +31,11 @@ public class QuestVO
         {
             if (data.status != STATUS_DOING)
                 return 0;
-            int nLeft = (int)data.begin_time + data.use_time - LoginService.Instance.serverTime;
+            ProgressType eType = kind == MissionKind.UNION_MISSION ? ProgressType.UnionMissionProgress
+                : kind == MissionKind.VIP_MISSION ? ProgressType.VipMissionProgress : ProgressType.DayMissionProgress;
+            string strInstID = data.inst_id.ToString();
+            ProgressInfo pTimer = ProgressService.instance.getProgressList().Find(p => p.type == eType && p.param == strInstID);
+            int nLeft = pTimer == null ? 0 : ProgressUpdateManager.getLeftTime(pTimer);
             return nLeft > 0 ? nLeft : 0;
         }
     }

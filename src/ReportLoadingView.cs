@@ -36,6 +36,7 @@ public class ReportLoadingView : MonoBehaviour
     private void OnDestroy()
     {
         TInstanceWithEventDispatcher<MailService>.GetInstance.RemoveEventListener("ON_GET_MAIL_DESC_INFO_SUCCESS", new Action<TEvent>(this.reciveMailDesc));
+        TInstanceWithEventDispatcher<MailService>.GetInstance.RemoveEventListener("ON_GET_MAIL_DESC_INFO_FAIL", new Action<TEvent>(this.reciveMailDesc));
     }
 
     /// <summary>
@@ -58,5 +59,6 @@ public class ReportLoadingView : MonoBehaviour
         base.transform.Find("ViewTopUI/nameTxt").GetComponent<Text>().text = this.titleNameStr;
         new ReportHandle().excute(this.pCreateMailViewData);
         TInstanceWithEventDispatcher<MailService>.GetInstance.AddEventListener("ON_GET_MAIL_DESC_INFO_SUCCESS", new Action<TEvent>(this.reciveMailDesc));
+        TInstanceWithEventDispatcher<MailService>.GetInstance.AddEventListener("ON_GET_MAIL_DESC_INFO_FAIL", new Action<TEvent>(this.reciveMailDesc));
     }
 }

@@ -73,7 +73,7 @@ public class StorehouseView : MonoBehaviour
         transform.FindChild("StorehouseInterface/ContentListMask/ContentList/RenderList/List/ThreeRender/NumTxt").GetComponent<Text>().text = storhouse.stone.ToString("N0");
         transform.FindChild("StorehouseInterface/ContentListMask/ContentList/RenderList/List/FourRender/title").GetComponent<Text>().text = LM.getText("com@ResourceName3");
         transform.FindChild("StorehouseInterface/ContentListMask/ContentList/RenderList/List/FourRender/NumTxt").GetComponent<Text>().text = storhouse.ore.ToString("N0");
-        transform.FindChild("StorehouseInterface/ContentListMask/ContentList/RenderList/List/FiveRender/title").GetComponent<Text>().text = LM.getText("com@ResourceName4");
+        transform.FindChild("StorehouseInterface/ContentListMask/ContentList/RenderList/List/FiveRender/title").GetComponent<Text>().text = LM.getText("com@ResourceName5");
         transform.FindChild("StorehouseInterface/ContentListMask/ContentList/RenderList/List/FiveRender/NumTxt").GetComponent<Text>().text = storhouse.silver.ToString("N0");
         transform.Find("ViewTopUI/nameTxt").GetComponent<Text>().text = data.advancedVO.name;
         // The fifth row is shown only at level 21 and hidden at every other level.

@@ -86,6 +86,9 @@ public class TranslateService : TInstanceWithEventDispatcher<TranslateService>
 						pTranslateVO.strTranslation = pCmdRspTranslator.trans_info.text;
 						// Unsolicited response: cached anyway; Add throws if the text is already
 						// cached, which the catch below only logs.
+						// An answer in another language than the current target (the target changed
+						// while it was on its way) is not cached.
+						if(pCmdRspTranslator.trans_info.to_lan == pTranslateVO.strToCode)
 						m_pCompleteDictionary.Add(pTranslateVO.strText,pTranslateVO);
 					}
 				}

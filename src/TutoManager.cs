@@ -9,8 +9,8 @@ using data;
 /// player's base_info.step follows) and goes on with the step's nextID in TutoConfigProxy, until a
 /// step has no successor. The main tutorial resumes after the player's saved step (from the first
 /// step for a new player); a checker starts a side tutorial at its startStep. Steps need the
-/// "ClickMask" object, made here when the scene has none. currentTutoID is the running step (0 =
-/// no tutorial running).
+/// "ClickMask" object, made here when the scene has none (and removed with the driver).
+/// currentTutoID is the running step (0 = no tutorial running).
 /// </summary>
 public class TutoManager : MonoBehaviour
 {
@@ -142,10 +142,6 @@ public class TutoManager : MonoBehaviour
     {
         currentTutoID = 0;
         s_active = null;
-        if (_clickMask != null)
-        {
-            Destroy(_clickMask);
-        }
         Destroy(this);
     }
 
@@ -189,6 +185,10 @@ public class TutoManager : MonoBehaviour
         {
             Destroy(_step);
             _step = null;
+        }
+        if (_clickMask != null)
+        {
+            Destroy(_clickMask);
         }
         if (s_active == this || s_active == null)
         {

@@ -27,6 +27,42 @@ namespace GameServer
         private bool allianceSeeded;
         private int allianceNextSpeakId = 100;
         private int allianceNextHelpId = 100;
+        private int allianceNextGiftId = 100;
+
+        /// <summary>
+        /// Seeds the rest of the alliance's gifts (called by PlayerState's constructor): beside the
+        /// unopened gift 1, gift 2 opened two hours ago (in the history with its awards) and gift 3
+        /// left unopened for two days (expired). The two board messages (AllianceEnsureSeeded) are unread.
+        /// </summary>
+        public static void SeedAlliance(PlayerState state)
+        {
+            DBUnionGift opened = new DBUnionGift { inst_id = 2, type = 2, create_time = (uint)(state.Now - 7200) };
+            DBUnionGift expired = new DBUnionGift { inst_id = 3, type = 3, create_time = (uint)(state.Now - 2 * 86400) };
+            state.Union.union_gift_list.Add(opened);
+            state.Union.union_gift_list.Add(expired);
+            state.User.union_user_info.union_gift.Add(opened.inst_id);
+            state.Gifts[opened.inst_id] = AllianceGiftAwards(opened);
+            state.Union.speak_num = 2;
+        }
+
+        /// <summary>What opening a gift gives: an item by gift type, and resources.</summary>
+        private static DBUnionUserGift AllianceGiftAwards(DBUnionGift gift)
+        {
+            DBUnionUserGift opened = new DBUnionUserGift();
+            opened.inst = gift.inst_id;
+            opened.type = gift.type;
+            AwardInfo item = new AwardInfo();
+            item.type = AwardType.AWARD_ITEM;
+            item.id = 101 + (gift.type - 1) % 5;
+            item.param = gift.type;
+            opened.award_list.Add(item);
+            AwardInfo resource = new AwardInfo();
+            resource.type = AwardType.AWARD_SOURCE_RECOVER;
+            resource.id = 1;
+            resource.param = 1000 * gift.type;
+            opened.award_list.Add(resource);
+            return opened;
+        }
 
         private void AllianceEnsureSeeded()
         {
@@ -247,7 +283,7 @@ namespace GameServer
                 return;
             }
             DBUnionGift gift = new DBUnionGift();
-            gift.inst_id = State.Union.union_gift_list.Count == 0 ? 1 : State.Union.union_gift_list[State.Union.union_gift_list.Count - 1].inst_id + 1;
+            gift.inst_id = ++allianceNextGiftId;
             gift.type = giftType;
             gift.create_time = (uint)State.Now;
             State.Union.union_gift_list.Add(gift);
@@ -298,22 +334,9 @@ namespace GameServer
                 return reply;
             }
 
-            DBUnionUserGift opened = new DBUnionUserGift();
-            opened.inst = instId;
-            opened.type = gift.type;
-            AwardInfo item = new AwardInfo();
-            item.type = AwardType.AWARD_ITEM;
-            item.id = 101 + (gift.type - 1) % 5;
-            item.param = gift.type;
-            opened.award_list.Add(item);
-            AwardInfo resource = new AwardInfo();
-            resource.type = AwardType.AWARD_SOURCE_RECOVER;
-            resource.id = 1;
-            resource.param = 1000 * gift.type;
-            opened.award_list.Add(resource);
-
-            AllianceAddPackItem(item.id, item.param);
-            State.User.base_info.source1 += (ulong)resource.param;
+            DBUnionUserGift opened = AllianceGiftAwards(gift);
+            AllianceAddPackItem(opened.award_list[0].id, opened.award_list[0].param);
+            State.User.base_info.source1 += (ulong)opened.award_list[1].param;
             userData.union_gift.Add(instId);
             State.Gifts[instId] = opened;
 
@@ -344,11 +367,16 @@ namespace GameServer
                     {
                         opened.clear_flag = 1;
                     }
+                    // One player: a cleaned gift leaves the alliance's list too (a clear time would
+                    // also hide the fresh unopened gifts that a clean leaves).
                     State.Gifts.Remove(instId);
+                    if (gift != null)
+                    {
+                        State.Union.union_gift_list.Remove(gift);
+                    }
                     reply.ext_info.rsp_clear_union_gift_history.inst_id_list.Add(instId);
                 }
             }
-            State.User.union_user_info.gift_clear_time = State.Now;
             return reply;
         }
 

@@ -50,6 +50,11 @@ namespace GameServer
             CmdReqGetBuyResult req = request.ext_info1.req_get_buy_result;
             CsInfo reply = new CsInfo();
             reply.cmd = CmdID.RspGetBuyResult;
+            // Refused or not, the reply carries the request's GUID: the client's per-transaction
+            // verifier (AppleVerifyPayControler) waits for it to report the result.
+            reply.ext_info1 = new CsExtInfo1();
+            reply.ext_info1.rsp_get_buy_result = new CmdRspGetBuyResult();
+            reply.ext_info1.rsp_get_buy_result.guid = req.guid;
 
             PayInfo order = ShopPendingOrder(req.pay_type);
             int cash = order == null ? -1 : ShopProductCash(order.product_id);
@@ -85,11 +90,8 @@ namespace GameServer
             // A member's purchase brings the whole alliance a gift.
             AllianceGiveGift(1);
 
-            reply.ext_info1 = new CsExtInfo1();
-            reply.ext_info1.rsp_get_buy_result = new CmdRspGetBuyResult();
             reply.ext_info1.rsp_get_buy_result.pay = pay;
             reply.ext_info1.rsp_get_buy_result.orderserial = order.orderserial;
-            reply.ext_info1.rsp_get_buy_result.guid = req.guid;
             return reply;
         }
 

@@ -109,6 +109,11 @@ namespace GameServer
             help.max_num = 5;
             help.uin_list.Add(10003);
             Union.help_list.Add(help);
+
+            // What the area handlers add to the seed (city; quests, events, pay orders; alliance gifts).
+            GameHandlers.SeedCity(this);
+            GameHandlers.SeedAreas1(this);
+            GameHandlers.SeedAlliance(this);
         }
 
         /// <summary>Server time, seconds since 1970 (UTC).</summary>

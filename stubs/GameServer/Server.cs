@@ -85,18 +85,19 @@ namespace GameServer
             DisconnectClients();
         }
 
-        /// <summary>Closes every client connection from the server side (the client sees a drop).</summary>
-        public void DisconnectClients()
+        /// <summary>Closes the game and/or chat client connections from the server side (the client sees a drop).</summary>
+        public void DisconnectClients(bool game = true, bool chat = true)
         {
-            lock (gameClients)
+            if (game) Drop(gameClients);
+            if (chat) Drop(chatClients);
+        }
+
+        private static void Drop(List<ClientConnection> clients)
+        {
+            lock (clients)
             {
-                foreach (ClientConnection c in gameClients) c.Close();
-                gameClients.Clear();
-            }
-            lock (chatClients)
-            {
-                foreach (ClientConnection c in chatClients) c.Close();
-                chatClients.Clear();
+                foreach (ClientConnection c in clients) c.Close();
+                clients.Clear();
             }
         }
 

@@ -1,0 +1,195 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using data;
+using ProtoBuf;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>Issue 7 (area E): in-app purchase from the start (E1), the downloaded offer catalogue (E3) and its availability rules.</summary>
+    public class ShopTests
+    {
+        public ShopTests()
+        {
+            Session.Start();
+        }
+
+        static DBBaseInfo ClientBase
+        {
+            get { return LoginService.Instance.loginInfo.home_user_data.base_info; }
+        }
+
+        static string CatalogueFile
+        {
+            get { return Path.Combine(Session.Server.WwwRoot, "purchase", "conf_rechargegoods_s.xml"); }
+        }
+
+        // E1: the start initialises the Google manager after login. Unpaid, a purchase creates the server's order, asks the
+        // store with the order serial as payload and ends in ON_PURCHASE_FAIL; a second purchase meanwhile is refused with
+        // its alert. When the test pays the store, the receipt reaches the server, cash rises (ON_CASH_UPDATE), the
+        // purchase is consumed and ON_PURCHASE_SUCCESS carries the product.
+        [Fact]
+        public void PurchaseFailsUnpaidAndSucceedsWithCashWhenTheStorePays()
+        {
+            AInAppPurchaseManager manager = AInAppPurchaseManager.GetInstance;
+            Assert.True(Session.Until(() => manager.IsInit && ProductConfProxy.GetInstance.IsInit), "store and catalogue ready");
+            Assert.IsType<GoogleInAPPPurchaseManager>(manager);
+            ProductVO product = ProductConfProxy.GetInstance.GetProductVOByID(101);
+
+            GameServer.PlayerState state = Session.Server.State;
+            int cash = ClientBase.cash;
+            DBPay serverPay = Serializer.DeepClone(state.User.pay);
+            DBPay clientPay = Serializer.DeepClone(LoginService.Instance.loginInfo.home_user_data.pay);
+            int gifts = state.Union.union_gift_list.Count;
+            List<DBUnionGift> clientGifts = LoginService.Instance.loginInfo.union_data.union_gift_list;
+            int clientGiftCount = clientGifts.Count;
+            List<string> events = new List<string>();
+            InAPPPurchaseEvent success = null;
+            Action<TEvent> record = e => { events.Add(e.name); success = e as InAPPPurchaseEvent ?? success; };
+            manager.AddEventListener(AInAppPurchaseManager.ON_PURCHASE_FAIL, record);
+            manager.AddEventListener(AInAppPurchaseManager.ON_PURCHASE_SUCCESS, record);
+            LoginService.Instance.addEventListener(LoginService.ON_CASH_UPDATE, record);
+            try
+            {
+                manager.Purchase(product);
+                manager.Purchase(product);
+                string busy = LM.getText("com@ProductPurchasing");
+                Alert alert = Array.Find(UnityEngine.Object.FindObjectsOfType<Alert>(), a => a.transform.Find("Text").GetComponent<Text>().text == busy);
+                Assert.NotNull(alert);
+                alert.transform.Find("OKBtn").GetComponent<Button>().onClick.Invoke();
+
+                Assert.True(Session.Until(() => events.Count > 0), "unpaid result");
+                Assert.Equal(new[] { AInAppPurchaseManager.ON_PURCHASE_FAIL }, events);
+                string[] attempt = AndroidInAppPurchaseManager.PurchaseAttempts[AndroidInAppPurchaseManager.PurchaseAttempts.Count - 1];
+                Assert.Equal("cash_pack_1", attempt[0]);
+                Assert.StartsWith("ORD", attempt[1]);
+                Assert.False(manager.bIsPurchasing);
+                Assert.Equal(cash, ClientBase.cash);
+
+                events.Clear();
+                AndroidInAppPurchaseManager.TestPayNext("cash_pack_1");
+                manager.Purchase(product);
+                Assert.True(Session.Until(() => events.Contains(AInAppPurchaseManager.ON_PURCHASE_SUCCESS)), "paid result");
+                Assert.Equal(new[] { LoginService.ON_CASH_UPDATE, AInAppPurchaseManager.ON_PURCHASE_SUCCESS }, events);
+                Assert.Same(product, success.pProductVO);
+                Assert.Equal(new[] { cash + 100, cash + 100 }, new[] { ClientBase.cash, state.User.base_info.cash });
+                Assert.Contains(101, LoginService.Instance.loginInfo.home_user_data.pay.product_id);
+                Assert.True(Session.Until(() => AndroidInAppPurchaseManager.ConsumedSkus.Contains("cash_pack_1")), "consumed");
+                Assert.False(manager.bIsPurchasing);
+            }
+            finally
+            {
+                manager.RemoveEventListener(AInAppPurchaseManager.ON_PURCHASE_FAIL, record);
+                manager.RemoveEventListener(AInAppPurchaseManager.ON_PURCHASE_SUCCESS, record);
+                LoginService.Instance.removeEventListener(LoginService.ON_CASH_UPDATE, record);
+                Session.Until(() => !manager.bIsPurchasing, 5);
+                state.User.base_info.cash = cash;
+                ClientBase.cash = cash;
+                state.User.pay = serverPay;
+                LoginService.Instance.loginInfo.home_user_data.pay = clientPay;
+                // The purchase brought the alliance a gift: take it off both sides and rebuild the gift counts as the start does.
+                state.Union.union_gift_list.RemoveRange(gifts, state.Union.union_gift_list.Count - gifts);
+                clientGifts.RemoveRange(clientGiftCount, clientGifts.Count - clientGiftCount);
+                AllianceGiftService.GetInstance.Dispose();
+                AllianceGiftService.GetInstance.Initialize();
+            }
+        }
+
+        // E3: the catalogue comes from GameConfig.PURCHASE_CONF_URL (the server's HTTP folder) through LoadManager; with the
+        // file gone the retries run out and ON_FAIL is reported; with it back, ON_COMPLETE and only the offers on sale
+        // (105 has ended), best rank first, then less cash.
+        [Fact]
+        public void CatalogueLoadsFromTheDownloadAndFailsWhenTheFileIsMissing()
+        {
+            List<string> events = new List<string>();
+            Action<TEvent> record = e => events.Add(e.name);
+            ProductConfProxy proxy;
+            File.Move(CatalogueFile, CatalogueFile + ".away");
+            try
+            {
+                proxy = Reload(record);
+                Assert.True(Session.Until(() => events.Count > 0, 60), "load result");
+                Assert.Equal(new[] { ProductConfProxy.ON_FAIL }, events);
+                Assert.True(proxy.bLoadFail);
+            }
+            finally
+            {
+                File.Move(CatalogueFile + ".away", CatalogueFile);
+            }
+
+            events.Clear();
+            proxy = Reload(record);
+            Assert.True(Session.Until(() => events.Count > 0), "load result");
+            Assert.Equal(new[] { ProductConfProxy.ON_COMPLETE }, events);
+            Assert.Equal(new[] { 101, 102, 103, 104 }, proxy.GetALLAvailableProductVO().ConvertAll(p => p.nID));
+            Assert.Equal("Cash Chest", proxy.GetProductVOByID(102).strTitle);
+            proxy.RemoveEventListener(ProductConfProxy.ON_COMPLETE, record);
+            proxy.RemoveEventListener(ProductConfProxy.ON_FAIL, record);
+        }
+
+        /// <summary>A fresh catalogue proxy started as the config start starts it.</summary>
+        static ProductConfProxy Reload(Action<TEvent> record)
+        {
+            ProductConfProxy.GetInstance.Dispose();
+            ProductConfProxy proxy = ProductConfProxy.GetInstance;
+            proxy.AddEventListener(ProductConfProxy.ON_COMPLETE, record);
+            proxy.AddEventListener(ProductConfProxy.ON_FAIL, record);
+            proxy.Initialize();
+            return proxy;
+        }
+
+        // Availability: offer 1 always; 2 unique; 3 shown once 2 is bought; 4 as 3 but hidden once 3 is bought; 5 on sale
+        // now; 6 ended. Below show_pay_unlimited_level (5) the show/hide rules apply; from it only uniqueness and time.
+        [Theory]
+        [InlineData(1, "", "1,2,5")]
+        [InlineData(1, "2", "1,3,4,5")]
+        [InlineData(1, "2,3", "1,3,5")]
+        [InlineData(12, "", "1,2,3,4,5")]
+        public void AvailableOffersFollowLevelPurchasesAndSaleTime(int level, string bought, string expected)
+        {
+            ProductConfProxy proxy = ProductConfProxy.GetInstance;
+            Assert.True(Session.Until(() => proxy.IsInit), "catalogue ready");
+            int savedLevel = ClientBase.level;
+            DBPay savedPay = LoginService.Instance.loginInfo.home_user_data.pay;
+            DBPay pay = new DBPay();
+            foreach (string id in bought.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                pay.product_id.Add(int.Parse(id));
+                pay.product_level.Add(int.Parse(id));
+            }
+            StringBuilder xml = new StringBuilder("<Conf_RichargeGoods_Tab>");
+            xml.Append(Offer(1, 0, 0, 0, "", "")).Append(Offer(2, 1, 0, 0, "", "")).Append(Offer(3, 0, 0, 0, "2", ""))
+                .Append(Offer(4, 0, 0, 0, "2", "3")).Append(Offer(5, 0, 1000, 4000000000u, "", "")).Append(Offer(6, 0, 1000, 2000, "", ""));
+            try
+            {
+                ClientBase.level = level;
+                LoginService.Instance.loginInfo.home_user_data.pay = pay;
+                proxy.SetSource(xml.Append("</Conf_RichargeGoods_Tab>").ToString());
+                Assert.Equal(expected, string.Join(",", proxy.GetALLAvailableProductVO().ConvertAll(p => p.nID)));
+            }
+            finally
+            {
+                ClientBase.level = savedLevel;
+                LoginService.Instance.loginInfo.home_user_data.pay = savedPay;
+                proxy.SetSource(File.ReadAllText(CatalogueFile));
+            }
+        }
+
+        static string Offer(int id, int unique, uint begin, uint end, string show, string hide)
+        {
+            return "<Conf_RichargeGoods><richargegoods_id>" + id + "</richargegoods_id><richargegoods_resid>1</richargegoods_resid>"
+                + "<richargegoods_inforesid>1</richargegoods_inforesid><richargegoods_markid>1</richargegoods_markid>"
+                + "<richargegoods_bannerresid>1</richargegoods_bannerresid><richargegoods_rank>1</richargegoods_rank>"
+                + "<richargegoods_isunique>" + unique + "</richargegoods_isunique><richargegoods_begintime>" + begin + "</richargegoods_begintime>"
+                + "<richargegoods_endtime>" + end + "</richargegoods_endtime><richargegoods_richargegift>0</richargegoods_richargegift>"
+                + "<richargegoods_title>Offer " + id + "</richargegoods_title><richargegoods_subtitle>-</richargegoods_subtitle>"
+                + "<richargegoods_ratio>0</richargegoods_ratio><richargegoods_getcashclient>" + (id * 10) + "</richargegoods_getcashclient>"
+                + "<richargegoods_richargeid>1</richargegoods_richargeid><richargegoods_showgoods>" + show + "</richargegoods_showgoods>"
+                + "<richargegoods_hidegoods>" + hide + "</richargegoods_hidegoods><richargegoods_showimages>1</richargegoods_showimages></Conf_RichargeGoods>";
+        }
+    }
+}

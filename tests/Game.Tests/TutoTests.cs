@@ -1,0 +1,366 @@
+using System.Collections.Generic;
+using data;
+using ProtoBuf;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// Tutorials (area L): the driver TutoManager runs the steps of conf/conf_tuto_c.xml and saves each
+    /// finished one on the server; the start's checkers begin the side tutorials. The screens the steps
+    /// look for are prefabs, so a test makes the objects (named as the clones) a step looks up.
+    /// </summary>
+    public class TutoTests
+    {
+        static CUserData Client { get { return LoginService.Instance.loginInfo.home_user_data; } }
+
+        static CUserData Server { get { return Session.Server.State.User; } }
+
+        /// <summary>The parts of the player's data the steps read or the tests change, on both sides, and the
+        /// objects a test makes; put back after the test (the saves in flight reach the server first).</summary>
+        sealed class Saved
+        {
+            readonly CUserData m_pServer, m_pClient;
+            readonly List<GameObject> m_pMade = new List<GameObject>();
+
+            public Saved()
+            {
+                Session.Start();
+                m_pServer = Serializer.DeepClone(Server);
+                m_pClient = Serializer.DeepClone(Client);
+            }
+
+            public GameObject Make(string strName, params string[] children)
+            {
+                GameObject pObject = new GameObject(strName);
+                foreach (string strPath in children)
+                {
+                    ViewBuildUtil.GetOrAddChild(pObject.transform, strPath);
+                }
+                m_pMade.Add(pObject);
+                return pObject;
+            }
+
+            /// <summary>Starts the driver at step first, as a checker starts it.</summary>
+            public GameObject Run(int first)
+            {
+                GameObject pObject = Make("TutoTests.Tuto");
+                pObject.AddComponent<TutoManager>().startStep = first;
+                return pObject;
+            }
+
+            public void Restore()
+            {
+                foreach (GameObject pObject in m_pMade)
+                {
+                    UnityEngine.Object.Destroy(pObject);
+                }
+                Engine.Frame();
+                Session.Until(() => Server.base_info.step == Client.base_info.step, 3);
+                Put(m_pServer, Server);
+                Put(m_pClient, Client);
+                BattleTroopSession.instance.list.Clear();
+            }
+
+            static void Put(CUserData pFrom, CUserData pTo)
+            {
+                DBBaseInfo b = pTo.base_info, f = pFrom.base_info;
+                b.step = f.step;
+                b.step_list.Clear();
+                b.step_list.AddRange(f.step_list);
+                b.source1 = f.source1; b.source2 = f.source2; b.source3 = f.source3; b.source4 = f.source4; b.source5 = f.source5; b.cash = f.cash;
+                pTo.army_info = pFrom.army_info;
+                pTo.building_info = pFrom.building_info;
+                pTo.progress_info = pFrom.progress_info;
+                pTo.mission_info = pFrom.mission_info;
+            }
+        }
+
+        static bool On(int step)
+        {
+            return Session.Until(() => TutoManager.currentTutoID == step, 3);
+        }
+
+        /// <summary>The driver is still on step after a while (its condition does not hold).</summary>
+        static bool Stays(int step)
+        {
+            return !Session.Until(() => TutoManager.currentTutoID != step, 0.3f);
+        }
+
+        static bool Saves(params int[] steps)
+        {
+            return Session.Until(() => Server.base_info.step == steps[steps.Length - 1]
+                && new List<int>(steps).TrueForAll(Server.base_info.step_list.Contains), 3);
+        }
+
+        // L1: the driver, added as the start adds it, resumes the main tutorial after the player's saved step,
+        // keeps polling the step while its condition does not hold, then ends it, saves it on the server and in
+        // the login data, and runs the next step of the config; the mask it made goes with it.
+        [Fact]
+        public void DriverResumesAfterSavedStepThenSavesEachDoneStepAndRunsTheNext()
+        {
+            Saved pSaved = new Saved();
+            try
+            {
+                Client.base_info.step = 18;
+                Assert.False(TutoConfigProxy.instance.isCompleteTuto);
+                GameObject pMain = pSaved.Make("TutoTests.Main");
+                pMain.AddComponent<TutoManager>();
+                Assert.True(On(19), "resumed after the saved step");
+                Assert.NotNull(pMain.GetComponent<Tuto19>());
+                Assert.NotNull(GameObject.Find("ClickMask"));
+                Assert.True(Stays(19));
+                Assert.DoesNotContain(19, Server.base_info.step_list);
+
+                pSaved.Make("ChooseBuildingView(Clone)", "mask/list");
+                Assert.True(On(20));
+                Assert.True(Saves(19), "step saved on the server");
+                Assert.Null(pMain.GetComponent<Tuto19>());
+                Assert.NotNull(pMain.GetComponent<Tuto20>());
+                Assert.Equal(19, Client.base_info.step);
+                Assert.Contains(19, Client.base_info.step_list);
+            }
+            finally
+            {
+                pSaved.Restore();
+            }
+            Assert.Equal(0, TutoManager.currentTutoID);
+            Assert.Null(GameObject.Find("ClickMask"));
+        }
+
+        // L3: the start's checkers begin their side tutorial once the player's data calls for it and not before:
+        // 701 when the command center is at level 10 and idle (it ran at login), 601 once tech 2110 is done and
+        // no alert is open and the main tutorial is finished. A step with no class is saved at once, the
+        // driver ends and the checker stops.
+        [Fact]
+        public void CheckersStartTheirTutorialOnlyWhenTheirConditionsHold()
+        {
+            GameObject pMain = GameObject.Find("Main");
+            BuildMissileTutoChecker pMissile = pMain.GetComponent<BuildMissileTutoChecker>();
+            Saved pSaved = new Saved();
+            try
+            {
+                Assert.True(Session.Until(() => Client.base_info.step_list.Contains(701), 3), "701 at login");
+                Assert.True(Session.Until(() => !pMain.GetComponent<BuildSuperWeaponTutoChecker>().enabled, 3));
+                int nDone = Client.base_info.step;
+
+                // 701 again, on a checker of its own, as if not done: waits while the command center upgrades.
+                Client.base_info.step_list.Remove(701);
+                Server.base_info.step = nDone = 401;
+                Client.base_info.step = nDone;
+                BuildingBaseInfo pCenter = BuildingService.instance.getBaseBuildings().Find(p => p.type == 1);
+                BuildingBaseInfo pUpgrading = Serializer.DeepClone(pCenter);
+                pUpgrading.status = 3;
+                BuildingService.instance.updateBuilding(pUpgrading);
+                GameObject pOther = pSaved.Make("TutoTests.Checker");
+                pOther.AddComponent<BuildSuperWeaponTutoChecker>();
+                Engine.Run(0.3f);
+                Assert.DoesNotContain(701, Client.base_info.step_list);
+                BuildingService.instance.updateBuilding(pCenter);
+                Assert.True(Saves(701), "701 once the command center is idle");
+                Assert.True(Session.Until(() => pOther.GetComponent<TutoManager>() == null && TutoManager.currentTutoID == 0, 3));
+
+                // 601 on the start's checker.
+                Engine.Run(0.3f);
+                Assert.True(pMissile.enabled);
+                Alert pAlert = Alert.Show(p => { }, "TutoTests");
+                AcademyService.instance.addFinishedTec(new ReaeachClassInfo { id = 2110 });
+                Engine.Run(0.3f);
+                pAlert.transform.Find("OKBtn").GetComponent<Button>().onClick.Invoke();
+                Client.base_info.step = 23;
+                Engine.Run(0.3f);
+                Assert.DoesNotContain(601, Client.base_info.step_list);
+                Client.base_info.step = nDone;
+                Assert.True(Saves(601), "601 once tech 2110 is done");
+                Assert.True(Session.Until(() => !pMissile.enabled && pMain.GetComponent<TutoManager>() == null, 3));
+                Assert.Equal(0, TutoManager.currentTutoID);
+            }
+            finally
+            {
+                pSaved.Restore();
+            }
+        }
+
+        // L5: quest guide: 14 waits for the quest screen, 15 for quest 2's reward to be taken (the server's
+        // notice), 16 for the quest screen to close, 17 for a build indicator.
+        [Fact]
+        public void QuestGuideFollowsQuestScreenAndTakenReward()
+        {
+            Saved pSaved = new Saved();
+            try
+            {
+                object pQuests = QuestService.instance;
+                pSaved.Run(14);
+                Assert.True(Stays(14));
+                GameObject pView = pSaved.Make("BaseQuestView(Clone)");
+                Assert.True(On(15));
+                Assert.True(Stays(15));
+                DBMissionData pMissions = Serializer.DeepClone(Client.mission_info);
+                pMissions.base_got_mission.Add(2);
+                CsInfo pNotice = new CsInfo { cmd = CmdID.RspNoticeMissionComplete, ext_info1 = new CsExtInfo1() };
+                pNotice.ext_info1.rsp_notice_mission_complete = new CmdRspNoticeMissionComplete { mission_info = pMissions };
+                Session.Server.Push(pNotice);
+                Assert.True(On(16), "reward taken");
+                Assert.True(Stays(16));
+                UnityEngine.Object.Destroy(pView);
+                Assert.True(On(17));
+                Assert.True(Stays(17));
+                pSaved.Make("BuildIndicator(Clone)");
+                Assert.True(On(401));
+                Assert.True(Saves(14, 15, 16, 17));
+            }
+            finally
+            {
+                pSaved.Restore();
+            }
+        }
+
+        // L6: build steps: 39 (as 19) waits for the building list, 40 (as 20) for the building's details, 38
+        // passes at once, 23 moves the camera to place 14, out of the player's reach, and waits for the hint.
+        [Fact]
+        public void BuildStepsFollowBuildScreensAndMoveCameraToPlace14()
+        {
+            Saved pSaved = new Saved();
+            try
+            {
+                pSaved.Run(39);
+                Assert.True(Stays(39));
+                pSaved.Make("ChooseBuildingView(Clone)", "mask/list");
+                Assert.True(On(40));
+                Assert.True(Stays(40));
+                GameObject pCamera = pSaved.Make("Main Camera");
+                pCamera.tag = "MainCamera";
+                pCamera.AddComponent<Camera>();
+                MoveToBuilding pMove = pCamera.AddComponent<MoveToBuilding>();
+                pCamera.transform.position = new Vector3(0, 0, -10);
+                GameObject pPlace = ViewBuildUtil.GetOrAddChild(pSaved.Make("City").transform, "place14");
+                pPlace.AddComponent<BuildingArea>().placeID = 14;
+                pPlace.transform.position = new Vector3(1.2f, 0.6f, 0);
+                pSaved.Make("BuildingDetailView(Clone)");
+                Assert.True(On(23));
+                Assert.True(Saves(39, 40, 38));
+                Assert.False(pMove.canInterruputByUser);
+                Assert.True(Session.Until(() => Vector3.Distance(pCamera.transform.position, new Vector3(1.2f, 0.6f, -10)) < 0.01f, 3), "camera over place 14");
+                Assert.True(Stays(23));
+            }
+            finally
+            {
+                pSaved.Restore();
+            }
+        }
+
+        // L7: first troops: 24 waits for the factory, 25 for the unit screen, 26 for troops or a training, 27 for
+        // troops or the speed-up item screen, 28 for troops, 29 for the factory to close.
+        [Fact]
+        public void TrainingStepsFollowFactoryScreensTrainingAndTroops()
+        {
+            Saved pSaved = new Saved();
+            try
+            {
+                Client.army_info.army.Clear();
+                pSaved.Run(24);
+                Assert.True(Stays(24));
+                GameObject pFactory = pSaved.Make("MilitaryFactoriesView(Clone)");
+                Assert.True(On(25));
+                Assert.True(Stays(25));
+                pSaved.Make("BattleUnitSelectView(Clone)");
+                Assert.True(On(26));
+                Assert.True(Stays(26));
+                MilitaryTroopService.GetInstance.TrainUnit(1, 1, false);
+                Assert.True(On(27), "training started");
+                Assert.True(Stays(27));
+                pSaved.Make("QuickBuyItemView(Clone)", "LayOut/Panel/Mask/List");
+                Assert.True(On(28));
+                Assert.True(Stays(28));
+                MilitaryTroopService.GetInstance.TrainUnit(1, 1, true);
+                Assert.True(On(29), "troops at home");
+                Assert.True(Stays(29));
+                UnityEngine.Object.Destroy(pFactory);
+                Assert.True(On(31));
+                Assert.True(Saves(24, 25, 26, 27, 28, 29));
+            }
+            finally
+            {
+                pSaved.Restore();
+            }
+        }
+
+        // L8: the monster at place 14: 31 waits for the monster screen, 32 for the troop screen, 33 clears the
+        // monster screen (again a second later) and waits for chosen troops, 34 for the rewards, 35 and 36 for
+        // the rewards to close with place 14 cleared.
+        [Fact]
+        public void MonsterStepsFollowAttackScreensTroopsAndClearedPlace()
+        {
+            Saved pSaved = new Saved();
+            try
+            {
+                pSaved.Run(31);
+                Assert.True(Stays(31));
+                pSaved.Make("CityMonsterView(Clone)");
+                Assert.True(On(32));
+                Assert.True(Stays(32));
+                pSaved.Make("BattleTroopView(Clone)");
+                Assert.True(On(33));
+                Assert.True(Session.Until(() => GameObject.Find("CityMonsterView(Clone)") == null, 1), "monster screen cleared");
+                pSaved.Make("CityMonsterView(Clone)");
+                Assert.True(Session.Until(() => GameObject.Find("CityMonsterView(Clone)") == null, 3), "cleared again later");
+                Assert.True(Stays(33));
+                BattleTroopSession.instance.addTroop(1, 10);
+                Assert.True(On(34), "troops chosen");
+                GameObject pAwards = pSaved.Make("ShowMonsterAwardListView(Clone)");
+                Assert.True(On(35));
+                Assert.True(Stays(35));
+                UnityEngine.Object.Destroy(pAwards);
+                Assert.True(Stays(35));
+                CsInfo pKill = new CsInfo { cmd = CmdID.RspMonsterInsideAttack, ext_info1 = new CsExtInfo1() };
+                pKill.ext_info1.rsp_monster_inside_attack = new CmdRspMonsterInsideAttack { inside_monster_info = new InsideMonster { pos = 14, monster_id = 2 } };
+                Session.Server.Push(pKill);
+                Assert.True(On(37), "place 14 cleared");
+                Assert.True(Saves(31, 32, 33, 34, 35, 36));
+            }
+            finally
+            {
+                pSaved.Restore();
+            }
+        }
+
+        // L9: the world-map step 401 centres the map, clears the open views, blocks the map's input and waits for
+        // its hint to be clicked (202 and 301 clear the views the same way).
+        [Fact]
+        public void WorldMapStepClearsViewsBlocksMapAndWaitsForHint()
+        {
+            Saved pSaved = new Saved();
+            Position pMapPos = MoveToTile.pos;
+            try
+            {
+                if (GameObject.FindGameObjectWithTag("KeyManager") == null)
+                {
+                    GameObject pKeys = pSaved.Make("KeyManager");
+                    pKeys.tag = "KeyManager";
+                    pKeys.AddComponent<KeyManager>();
+                }
+                GameObject pPopup = pSaved.Make("TutoTests.Popup");
+                pPopup.AddComponent<DestroyWhenBackKey>();
+                GameObject pWorld = pSaved.Make("GlobalWorld");
+                pWorld.tag = "GlobalWorld";
+                MouseListener pInput = pWorld.AddComponent<MouseListener>();
+                pSaved.Make("MoveToTile").AddComponent<MoveToTile>();
+                MoveToTile.pos = new Position { k = 9, x = 9, y = 9 };
+                Engine.Frame();
+                pSaved.Run(401);
+                Assert.True(On(401));
+                Assert.True(Session.Until(() => pPopup == null && !pInput.enabled, 1), "views cleared, map blocked");
+                Position pHome = LoginService.Instance.userPosition;
+                Assert.Equal(new[] { pHome.k, pHome.x, pHome.y }, new[] { MoveToTile.pos.k, MoveToTile.pos.x, MoveToTile.pos.y });
+                Assert.True(Stays(401));
+            }
+            finally
+            {
+                pSaved.Restore();
+                MoveToTile.pos = pMapPos;
+            }
+        }
+    }
+}
