@@ -227,23 +227,19 @@ public class CalBuffUtil
     }
 
     /// <summary>
-    /// A perk text: "" = none; "15%" = 1500 in 1/10000 when asPercent; a plain number as is.
+    /// The number in a perk text (VIPVO.str*, e.g. "March speed +5%"): "" or no number = none; a
+    /// number followed by "%" is 1/100 % when asPercent (+5% = 500); otherwise the number as is.
     /// </summary>
     public static float parseBuffText(string strValue, bool asPercent)
     {
-        if (string.IsNullOrEmpty(strValue))
+        System.Text.RegularExpressions.Match pMatch = string.IsNullOrEmpty(strValue) ? null
+            : System.Text.RegularExpressions.Regex.Match(strValue, @"([-+]?\d+(?:\.\d+)?)\s*(%?)");
+        if (pMatch == null || !pMatch.Success)
         {
             return 0f;
         }
-        string strNumber = strValue.Trim();
-        bool bPercent = strNumber.EndsWith("%");
-        strNumber = strNumber.TrimEnd('%').Trim();
-        float fValue;
-        if (!float.TryParse(strNumber, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out fValue))
-        {
-            return 0f;
-        }
-        if (asPercent && bPercent)
+        float fValue = float.Parse(pMatch.Groups[1].Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture);
+        if (asPercent && pMatch.Groups[2].Value == "%")
         {
             return fValue * 100f;
         }

@@ -63,6 +63,8 @@ public class GameStart : MonoBehaviour
         o = ProgressService.instance;
         o = CityMonsterService.instance;
         o = SWService.instance;
+        o = HeroService.GetInstance;
+        o = EventService.GetInstance;
 
         // The main tutorial while it is not finished, and the side tutorials' checkers.
         if (GameConfig.enableTuto && !TutoConfigProxy.instance.isCompleteTuto)

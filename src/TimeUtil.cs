@@ -6,13 +6,13 @@ using System;
 public class TimeUtil
 {
     /// <summary>
-    /// Millisecond tick stamp (system tick count as uint). Only differences are meaningful: uint
-    /// subtraction of two stamps gives the elapsed milliseconds even across the 49.7-day wrap, so
-    /// ProductConfProxy's 300000 is 300 s.
+    /// Millisecond stamp (Unix time in milliseconds, kept as uint). Only differences are meaningful:
+    /// uint subtraction of two stamps gives the elapsed milliseconds even across the 49.7-day wrap,
+    /// so ProductConfProxy's 300000 is 300 s.
     /// </summary>
     public static uint GetTimeStamp()
     {
-        return (uint)Environment.TickCount;
+        return (uint)DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
     }
 
     /// <summary>

@@ -2,9 +2,9 @@
 // expel, resource help, message boards, browsing and searching alliances, alliance and player
 // simple info, member positions, applications and invitations, help requests, open flag,
 // description and logo, leadership. The player's alliance is State.Union (members with ranks
-// 1-5, 5 = leader); the other alliances, the boards and the city positions are kept here, seeded
-// on first use. Rank gates: rank change 3+, expel and settings 4+, leadership 5, and a member can
-// only act on lower ranks.
+// 1-5, 5 = leader); SeedAlliance adds an opened and an expired gift to its seed; the other
+// alliances, the boards and the city positions are kept here, seeded on first use. Rank gates:
+// rank change 3+, expel and settings 4+, leadership 5, and a member can only act on lower ranks.
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -28,6 +28,10 @@ namespace Game.Tests
             public Saved()
             {
                 Session.Start();
+                // The start's 701 checker runs once after login (the seeded command center is level 10):
+                // let it finish first, so it does not start later in another test's way.
+                BuildSuperWeaponTutoChecker pChecker = GameObject.Find("Main").GetComponent<BuildSuperWeaponTutoChecker>();
+                Assert.True(Session.Until(() => !pChecker.enabled, 3), "701 of the login done");
                 m_pServer = Serializer.DeepClone(Server);
                 m_pClient = Serializer.DeepClone(Client);
             }
@@ -43,12 +47,11 @@ namespace Game.Tests
                 return pObject;
             }
 
-            /// <summary>Starts the driver at step first, as a checker starts it.</summary>
-            public GameObject Run(int first)
+            /// <summary>Starts the driver at step first, as a checker starts it, and waits until it runs.</summary>
+            public void Run(int first)
             {
-                GameObject pObject = Make("TutoTests.Tuto");
-                pObject.AddComponent<TutoManager>().startStep = first;
-                return pObject;
+                Make("TutoTests.Tuto").AddComponent<TutoManager>().startStep = first;
+                Assert.True(On(first), "driver on " + first);
             }
 
             public void Restore()
@@ -142,14 +145,12 @@ namespace Game.Tests
             Saved pSaved = new Saved();
             try
             {
-                Assert.True(Session.Until(() => Client.base_info.step_list.Contains(701), 3), "701 at login");
-                Assert.True(Session.Until(() => !pMain.GetComponent<BuildSuperWeaponTutoChecker>().enabled, 3));
-                int nDone = Client.base_info.step;
+                Assert.Contains(701, Client.base_info.step_list);
+                int nDone = 401;
 
                 // 701 again, on a checker of its own, as if not done: waits while the command center upgrades.
                 Client.base_info.step_list.Remove(701);
-                Server.base_info.step = nDone = 401;
-                Client.base_info.step = nDone;
+                Server.base_info.step = Client.base_info.step = nDone;
                 BuildingBaseInfo pCenter = BuildingService.instance.getBaseBuildings().Find(p => p.type == 1);
                 BuildingBaseInfo pUpgrading = Serializer.DeepClone(pCenter);
                 pUpgrading.status = 3;
@@ -241,8 +242,8 @@ namespace Game.Tests
                 pSaved.Make("BuildingDetailView(Clone)");
                 Assert.True(On(23));
                 Assert.True(Saves(39, 40, 38));
-                Assert.False(pMove.canInterruputByUser);
                 Assert.True(Session.Until(() => Vector3.Distance(pCamera.transform.position, new Vector3(1.2f, 0.6f, -10)) < 0.01f, 3), "camera over place 14");
+                Assert.False(pMove.canInterruputByUser);
                 Assert.True(Stays(23));
             }
             finally

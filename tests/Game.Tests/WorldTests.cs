@@ -64,6 +64,7 @@ namespace Game.Tests
                 pTo.hero_info = pFrom.hero_info;
                 pTo.hero_change_info = pFrom.hero_change_info;
                 pTo.building_info = pFrom.building_info;
+                pTo.vip_info = pFrom.vip_info;
             }
         }
 
@@ -160,9 +161,9 @@ namespace Game.Tests
             }
         }
 
-        // March time across kingdoms (K10 is nine kingdoms of 500 tiles east) set by the slowest unit chosen by hand:
-        // gunships alone 4500 x 10 x 100/120 / 1.025 = 10:09:45; with tanks 15:14:38, over the 12 h limit, so go
-        // refuses and nothing is sent.
+        // March time across kingdoms (K10 is nine kingdoms of 500 tiles east) set by the slowest unit chosen by hand,
+        // at premium level 4 ("March speed +5%" and the data center's 2.5 %): gunships alone 4500 x 10 x 100/120 / 1.075
+        // = 09:41:23; with tanks 14:32:05, over the 12 h limit, so go refuses and nothing is sent.
         [Fact]
         public void MarchTimeFollowsDistanceAndSlowestUnitAndLimitsTheMarch()
         {
@@ -170,21 +171,24 @@ namespace Game.Tests
             Saved saved = new Saved();
             try
             {
+                Client.vip_info.vip_level = 4;
                 BattleTroopView view = TroopView(saved, Pos(10, 120, 140));
+                // The label prints the float sum as is (7.5000005 on this runtime).
+                Assert.StartsWith("Speed bonus: 7.500", Label(view.gameObject, "btns/Button/buffTxt"));
                 view.manuChoose();
                 ChooseBattleArmyView choose = GameObject.Find("ChooseBattleArmyView(Clone)").GetComponent<ChooseBattleArmyView>();
                 choose.setChoose(2, 50);
                 choose.ok();
                 Engine.Frame();
                 Assert.Equal(new[] { "0:3x50" }, Troops.list.Select(Troop));
-                Assert.Equal("Time: 10:09:45", Label(view.gameObject, "btns/Button/timeTxt"));
+                Assert.Equal("Time: 09:41:23", Label(view.gameObject, "btns/Button/timeTxt"));
 
                 view.manuChoose();
                 GameObject.Find("ChooseBattleArmyView(Clone)").GetComponent<ChooseBattleArmyView>().setChoose(1, 30);
                 GameObject.Find("ChooseBattleArmyView(Clone)").GetComponent<ChooseBattleArmyView>().ok();
                 Engine.Frame();
                 Assert.Equal(new[] { "0:3x50", "1:2x30" }, Troops.list.Select(Troop));
-                Assert.Equal("Time: 15:14:38", Label(view.gameObject, "btns/Button/timeTxt"));
+                Assert.Equal("Time: 14:32:05", Label(view.gameObject, "btns/Button/timeTxt"));
 
                 int nOut = Client.army_info.out_army.Count;
                 view.go();
