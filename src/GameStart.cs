@@ -49,6 +49,8 @@ public class GameStart : MonoBehaviour
         m_bStarted = true;
         HeartBeatManager.create();
         new GameObject("CheckIsVerifyVer").AddComponent<CheckIsVerifyVer>();
+        // The scene object that asks for map info after each scene load.
+        new GameObject("DetectIsInBattleScene").AddComponent<DetectIsInBattleScene>();
 
         // Services whose Initialize() nothing else calls.
         AllianceGiftService.GetInstance.Initialize();
@@ -65,6 +67,7 @@ public class GameStart : MonoBehaviour
         o = SWService.instance;
         o = HeroService.GetInstance;
         o = EventService.GetInstance;
+        o = QuestService.instance;
 
         // The main tutorial while it is not finished, and the side tutorials' checkers.
         if (GameConfig.enableTuto && !TutoConfigProxy.instance.isCompleteTuto)

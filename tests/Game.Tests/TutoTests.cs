@@ -140,9 +140,9 @@ namespace Game.Tests
         [Fact]
         public void CheckersStartTheirTutorialOnlyWhenTheirConditionsHold()
         {
+            Saved pSaved = new Saved();
             GameObject pMain = GameObject.Find("Main");
             BuildMissileTutoChecker pMissile = pMain.GetComponent<BuildMissileTutoChecker>();
-            Saved pSaved = new Saved();
             try
             {
                 Assert.Contains(701, Client.base_info.step_list);
