@@ -130,6 +130,14 @@ namespace Game.Tests
             {
                 Troops.reason = SendTroopReasoinEnum.ATK;
                 Troops.armyActionType = ArmyActionEnum.ATK;
+                // The seeded army at home, whatever earlier tests' timers settled into it.
+                foreach (CUserData user in new[] { Server, Client })
+                {
+                    user.army_info.army.Clear();
+                    user.army_info.army.Add(new ArmyDesc { soldier_type = 1, soldier_num = 500 });
+                    user.army_info.army.Add(new ArmyDesc { soldier_type = 2, soldier_num = 300 });
+                    user.army_info.army.Add(new ArmyDesc { soldier_type = 3, soldier_num = 120 });
+                }
                 BattleTroopView view = TroopView(saved, Pos(1, 132, 131));
                 GameObject root = view.gameObject;
                 view.autoChoose();
