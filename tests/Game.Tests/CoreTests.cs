@@ -292,11 +292,11 @@ namespace Game.Tests
                 pCalls.Add(p);
                 fCalledAt = Time.time;
                 DelayCall.call(q => pCalls.Add(q), 0f, "next");
-            }, 0.2f, "first");
+            }, 1f, "first");
             Engine.Frame();
             Assert.Empty(pCalls);
-            Assert.True(Session.Until(() => pCalls.Count > 0, 3));
-            Assert.True(fCalledAt - fStart >= 0.2f);
+            Assert.True(Session.Until(() => pCalls.Count > 0, 5));
+            Assert.True(fCalledAt - fStart >= 1f);
             Assert.Equal(new object[] { "first" }, pCalls);
             Engine.Frame();
             Engine.Frame();
