@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// One building at one level (a row of conf/conf_build_c.xml). The advanced id is type * 100 + level,
-/// so the row of the level below is id - 1. The fill* checks read the player's buildings, techs and
-/// resources as they are now.
+/// One building at one level (a row of conf/conf_build_c.xml). The advanced id is (level - 1) * 100 + type:
+/// the level-1 row's id is the type, and the row of the level below is id - 100. The fill* checks read
+/// the player's buildings, techs and resources as they are now.
 /// </summary>
 public class BuildAdvancedVO
 {

@@ -3,7 +3,7 @@ using XmlParser;
 
 /// <summary>
 /// Lazily created singleton holding the building levels of conf/conf_build_c.xml, keyed by advanced id
-/// (type * 100 + level). Loaded on first access (InitConfig touches it).
+/// ((level - 1) * 100 + type). Loaded on first access (InitConfig touches it).
 /// </summary>
 public class BuildConfProxy
 {

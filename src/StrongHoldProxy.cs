@@ -3,7 +3,7 @@ using XmlParser;
 
 /// <summary>
 /// Lazily created singleton holding the stronghold levels of conf/conf_stronghold_c.xml, keyed by
-/// advanced building id (level n is id - 1 of level n + 1), plus the same rows in level order.
+/// advanced building id (level n is id - 100 of level n + 1), plus the same rows in level order.
 /// </summary>
 public class StrongHoldProxy
 {

@@ -44,7 +44,7 @@ namespace GameServer
             }
             u.building_info = new DBBuilding();
             int[,] buildings = { { 1, 1, 10 }, { 2, 2, 2 }, { 3, 3, 2 }, { 4, 4, 1 }, { 5, 5, 1 }, { 6, 6, 2 }, { 7, 7, 1 },
-                                 { 8, 8, 1 }, { 9, 9, 1 }, { 10, 10, 1 }, { 12, 12, 1 }, { 15, 15, 1 }, { 29, 29, 1 } };
+                                 { 8, 8, 1 }, { 9, 9, 1 }, { 10, 10, 1 }, { 12, 12, 1 }, { 15, 28, 1 }, { 29, 29, 1 } };
             for (int i = 0; i < buildings.GetLength(0); i++)
             {
                 BuildingBaseInfo b = new BuildingBaseInfo();
@@ -439,7 +439,7 @@ namespace GameServer
 
         // ---- buildings ----
 
-        /// <summary>Build config row id (type * 100 + level) on place pos: costs its resources, starts its timer.</summary>
+        /// <summary>Build config row id ((level - 1) * 100 + type) on place pos: costs its resources, starts its timer.</summary>
         [Handles(CmdID.ReqBuild)]
         private CsInfo CityBuild(CsInfo request)
         {
@@ -480,7 +480,7 @@ namespace GameServer
             CsInfo reply = new CsInfo();
             reply.cmd = CmdID.RspBuildUpdate;
             BuildingBaseInfo b = State.User.building_info.building_list.Find(p => p.pos == request.req_build_update.pos);
-            BuildAdvancedVO next = b == null ? null : BuildConfProxy.instance.getBuildAdvancedVOByID(b.type * 100 + b.level + 1);
+            BuildAdvancedVO next = b == null ? null : BuildConfProxy.instance.getBuildAdvancedVOByID(b.level * 100 + b.type);
             if (b == null || b.status != 0 || next == null || !CityPay(CityBuildCost(next), 0, false))
             {
                 reply.result = 1;

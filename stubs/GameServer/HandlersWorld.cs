@@ -225,7 +225,7 @@ namespace GameServer
             {
                 buff += CalBuffUtil.parseBuffText(vip.strMarchspeed, true);
             }
-            DataCenterVO center = DataCenterProxy.instance.getDataCenterVOList().Find(d => u.building_info.building_list.Exists(b => b.type * 100 + b.level == d.buildID));
+            DataCenterVO center = DataCenterProxy.instance.getDataCenterVOList().Find(d => u.building_info.building_list.Exists(b => (b.level - 1) * 100 + b.type == d.buildID));
             if (center != null)
             {
                 buff += center.marchSpeedAdd;
@@ -237,7 +237,7 @@ namespace GameServer
         private int WorldMaxCorps()
         {
             BuildingBaseInfo hq = State.User.building_info.building_list.Find(b => b.type == BuildType.STRONGHOLD);
-            StrongHoldVO vo = hq == null ? null : StrongHoldProxy.instance.getStrongHoldVOByID(hq.type * 100 + hq.level);
+            StrongHoldVO vo = hq == null ? null : StrongHoldProxy.instance.getStrongHoldVOByID((hq.level - 1) * 100 + hq.type);
             return vo == null ? 1 : Math.Max(1, vo.cropsNum);
         }
 

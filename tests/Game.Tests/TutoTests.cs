@@ -184,6 +184,57 @@ namespace Game.Tests
             }
         }
 
+        // L2: steps that name building rows (level-1 id = type): 40 points at the academy (12) and 20 at the
+        // repair center (29) in the building list, 21 waits for a repair center record (a new player has none),
+        // 22 for its construction to end; 24 points at the barracks (28) in the city.
+        [Fact]
+        public void BuildStepsFindTheirBuildingsByConfigId()
+        {
+            Saved pSaved = new Saved();
+            try
+            {
+                GameObject pList = pSaved.Make("ChooseBuildingView(Clone)", "mask/list/academy", "mask/list/repair");
+                pList.AddComponent<Canvas>();
+                Transform pItems = pList.transform.Find("mask/list");
+                pItems.Find("academy").gameObject.AddComponent<ARender>().data = new BuildingVO(null, BuildConfProxy.instance.getBuildAdvancedVOByID(12));
+                pItems.Find("repair").gameObject.AddComponent<ARender>().data = new BuildingVO(null, BuildConfProxy.instance.getBuildAdvancedVOByID(29));
+                GameObject pCamera = pSaved.Make("Main Camera");
+                pCamera.tag = "MainCamera";
+                pCamera.AddComponent<Camera>().orthographicSize = 3.8f;
+                pCamera.AddComponent<MoveToBuilding>();
+                pCamera.transform.position = new Vector3(0, 0, -10);
+                GameObject pPlace = ViewBuildUtil.GetOrAddChild(pSaved.Make("City").transform, "place15");
+                BuildingArea pArea = pPlace.AddComponent<BuildingArea>();
+                pArea.building = pPlace.AddComponent<CityBuilding>();
+                pArea.building.data = BuildingService.instance.getBuildingVOByPos(15);
+                System.Func<GameObject, bool> points = o => Session.Until(() => GameObject.Find("ClickMask").GetComponent<FollowRect>().target == o, 3);
+                foreach (int nStep in new[] { 40, 24 })
+                {
+                    pSaved.Run(nStep);
+                    Assert.True(points(nStep == 40 ? pItems.Find("academy").gameObject : pPlace), "step " + nStep);
+                    UnityEngine.Object.Destroy(GameObject.Find("TutoTests.Tuto"));
+                    Engine.Frame();
+                }
+
+                Client.building_info.building_list.RemoveAll(p => p.type == 29);
+                pSaved.Run(20);
+                Assert.True(points(pItems.Find("repair").gameObject), "repair center chosen");
+                pSaved.Make("BuildingDetailView(Clone)");
+                Assert.True(On(21));
+                Assert.True(Stays(21));
+                BuildingService.instance.reqBuild(29, 11);
+                Assert.True(On(22), "repair center record");
+                Assert.True(Stays(22));
+                ProgressService.instance.reqSpeedUp(ProgressService.instance.getProgressList().Find(p => p.param == "11").progress_inst, 0, 0);
+                Assert.True(On(201), "construction done");
+                Assert.True(Saves(20, 21, 22));
+            }
+            finally
+            {
+                pSaved.Restore();
+            }
+        }
+
         // L5: quest guide: 14 waits for the quest screen, 15 for quest 2's reward to be taken (the server's
         // notice), 16 for the quest screen to close, 17 for a build indicator.
         [Fact]
