@@ -25,7 +25,7 @@ public class ALAuthority2ndView : MonoBehaviour
         m_nRank = nRank;
         GetComponent<PreView>().preView = pPreView;
 
-        CreateText(transform, "Title", LM.getText("AllianceAuthorityChangeView@Text_" + nRank));
+        ViewBuildUtil.AddText(transform, "Title", LM.getText("AllianceAuthorityChangeView@Text_" + nRank));
 
         GameObject pList = new GameObject("List");
         pList.transform.SetParent(transform, false);
@@ -37,7 +37,7 @@ public class ALAuthority2ndView : MonoBehaviour
 
             GameObject pRow = new GameObject("Render_" + nID);
             pRow.transform.SetParent(pList.transform, false);
-            CreateText(pRow.transform, "Text", string.Empty);
+            ViewBuildUtil.AddText(pRow.transform, "Text", string.Empty);
             new GameObject("trueImg").transform.SetParent(pRow.transform, false);
             new GameObject("falseImg").transform.SetParent(pRow.transform, false);
             pRow.transform.Find("trueImg").gameObject.AddComponent<Image>();
@@ -46,10 +46,7 @@ public class ALAuthority2ndView : MonoBehaviour
             pRender.data = new string[] { LM.getText("com@Authority_" + nID), m_nRank >= nMinRank ? "1" : "0" };
         }
 
-        GameObject pClose = new GameObject("CloseBtn");
-        pClose.transform.SetParent(transform, false);
-        pClose.AddComponent<Button>().onClick.AddListener(OnCloseBtnClick);
-        CreateText(pClose.transform, "Text", LM.getText("com@OK"));
+        ViewBuildUtil.AddButton(transform, "CloseBtn", LM.getText("com@OK"), OnCloseBtnClick);
     }
 
     /// <summary>
@@ -72,14 +69,5 @@ public class ALAuthority2ndView : MonoBehaviour
     {
         GetComponent<PreView>().isBack = true;
         Destroy(gameObject);
-    }
-
-    private static Text CreateText(Transform pParent, string strName, string strText)
-    {
-        GameObject pObject = new GameObject(strName);
-        pObject.transform.SetParent(pParent, false);
-        Text pText = pObject.AddComponent<Text>();
-        pText.text = strText;
-        return pText;
     }
 }

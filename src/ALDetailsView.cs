@@ -26,11 +26,11 @@ public class ALDetailsView : MonoBehaviour
 
     void Awake()
     {
-        m_pNickText = CreateText(transform, "Text_Nick", string.Empty);
-        m_pMemberText = CreateText(transform, "Text_Member", string.Empty);
-        m_pServerText = CreateText(transform, "Text_Server", string.Empty);
-        m_pJoinButton = CreateButton("JoinBtn", LM.getText("com@yes"), OnJoinBtnClick);
-        CreateButton("CloseBtn", LM.getText("com@OK"), OnCloseBtnClick);
+        m_pNickText = ViewBuildUtil.AddText(transform, "Text_Nick", string.Empty);
+        m_pMemberText = ViewBuildUtil.AddText(transform, "Text_Member", string.Empty);
+        m_pServerText = ViewBuildUtil.AddText(transform, "Text_Server", string.Empty);
+        m_pJoinButton = ViewBuildUtil.AddButton(transform, "JoinBtn", LM.getText("com@yes"), OnJoinBtnClick).gameObject;
+        ViewBuildUtil.AddButton(transform, "CloseBtn", LM.getText("com@OK"), OnCloseBtnClick);
         m_pJoinButton.SetActive(false);
     }
 
@@ -75,23 +75,5 @@ public class ALDetailsView : MonoBehaviour
         {
             AllianceCreateAndJoinService.instance.removeEventListener("ON_GET_ALLIANCE_SIMPLE_INFO", OnGetAllianceInfo);
         }
-    }
-
-    private GameObject CreateButton(string strName, string strLabel, UnityEngine.Events.UnityAction pOnClick)
-    {
-        GameObject pObject = new GameObject(strName);
-        pObject.transform.SetParent(transform, false);
-        pObject.AddComponent<Button>().onClick.AddListener(pOnClick);
-        CreateText(pObject.transform, "Text", strLabel);
-        return pObject;
-    }
-
-    private static Text CreateText(Transform pParent, string strName, string strText)
-    {
-        GameObject pObject = new GameObject(strName);
-        pObject.transform.SetParent(pParent, false);
-        Text pText = pObject.AddComponent<Text>();
-        pText.text = strText;
-        return pText;
     }
 }

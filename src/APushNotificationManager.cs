@@ -36,11 +36,6 @@ public class APushNotificationManager : TInstance<APushNotificationManager>
         }
     }
 
-    public string strRegistrationID
-    {
-        get { return m_strRegistrationID; }
-    }
-
     protected override void OnInitialize()
     {
         if (!m_bListening)

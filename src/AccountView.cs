@@ -24,13 +24,13 @@ public class AccountView : MonoBehaviour
 
     void Awake()
     {
-        m_pAccountText = CreateText(transform, "Text_Account", string.Empty);
+        m_pAccountText = ViewBuildUtil.AddText(transform, "Text_Account", string.Empty);
         m_pBindPanel = new GameObject("BindPanel");
         m_pBindPanel.transform.SetParent(transform, false);
         m_pAccountInput = CreateInput(m_pBindPanel.transform, "InputField_Account");
         m_pPasswordInput = CreateInput(m_pBindPanel.transform, "InputField_Password");
-        CreateButton(m_pBindPanel.transform, "BindBtn", LM.getText("com@BindAccount"), OnBindBtnClick);
-        CreateButton(transform, "CloseBtn", LM.getText("com@OK"), OnCloseBtnClick);
+        ViewBuildUtil.AddButton(m_pBindPanel.transform, "BindBtn", LM.getText("com@BindAccount"), OnBindBtnClick);
+        ViewBuildUtil.AddButton(transform, "CloseBtn", LM.getText("com@OK"), OnCloseBtnClick);
 
         SocketWrapper.Instance.OnSeverMsg += OnSeverMsg;
         RefreshView();
@@ -93,22 +93,5 @@ public class AccountView : MonoBehaviour
         InputField pInput = pObject.AddComponent<InputField>();
         pInput.text = string.Empty;
         return pInput;
-    }
-
-    private static void CreateButton(Transform pParent, string strName, string strLabel, UnityEngine.Events.UnityAction pOnClick)
-    {
-        GameObject pObject = new GameObject(strName);
-        pObject.transform.SetParent(pParent, false);
-        pObject.AddComponent<Button>().onClick.AddListener(pOnClick);
-        CreateText(pObject.transform, "Text", strLabel);
-    }
-
-    private static Text CreateText(Transform pParent, string strName, string strText)
-    {
-        GameObject pObject = new GameObject(strName);
-        pObject.transform.SetParent(pParent, false);
-        Text pText = pObject.AddComponent<Text>();
-        pText.text = strText;
-        return pText;
     }
 }

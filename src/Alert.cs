@@ -86,11 +86,11 @@ public class Alert : MonoBehaviour
         m_pOnCancel = pOnCancel;
         m_pParam = pParam;
 
-        CreateText(transform, "Text", strText == null ? string.Empty : LM.getText(strText));
-        CreateButton("OKBtn", string.IsNullOrEmpty(strOkText) ? LM.getText("com@OK") : strOkText, OnClickOk);
+        ViewBuildUtil.AddText(transform, "Text", strText == null ? string.Empty : LM.getText(strText));
+        ViewBuildUtil.AddButton(transform, "OKBtn", string.IsNullOrEmpty(strOkText) ? LM.getText("com@OK") : strOkText, OnClickOk);
         if (bIsConfirm)
         {
-            CreateButton("CancelBtn", string.IsNullOrEmpty(strCancelText) ? LM.getText("com@cancelLabel") : strCancelText, OnClickCancel);
+            ViewBuildUtil.AddButton(transform, "CancelBtn", string.IsNullOrEmpty(strCancelText) ? LM.getText("com@cancelLabel") : strCancelText, OnClickCancel);
         }
 
         g_pAlertList.Add(this);
@@ -104,24 +104,6 @@ public class Alert : MonoBehaviour
                 m_pKeyManager.addView(gameObject);
             }
         }
-    }
-
-    private static Text CreateText(Transform pParent, string strName, string strText)
-    {
-        GameObject pObject = new GameObject(strName);
-        pObject.transform.SetParent(pParent, false);
-        Text pText = pObject.AddComponent<Text>();
-        pText.text = strText;
-        return pText;
-    }
-
-    private void CreateButton(string strName, string strLabel, UnityEngine.Events.UnityAction pOnClick)
-    {
-        GameObject pObject = new GameObject(strName);
-        pObject.transform.SetParent(transform, false);
-        Button pButton = pObject.AddComponent<Button>();
-        pButton.onClick.AddListener(pOnClick);
-        CreateText(pObject.transform, "Text", strLabel);
     }
 
     private void OnClickOk()

@@ -23,17 +23,17 @@ public class AllianceAuthorityChangeView : MonoBehaviour
         m_pDBUnionUser = pDBUnionUser;
 
         UserSimpleInfo pInfo = AllianceCreateAndJoinService.instance.getUserSimpleInfoByID(pDBUnionUser.user_id);
-        CreateText(transform, "Title", pInfo != null ? pInfo.name : pDBUnionUser.user_id.ToString());
+        ViewBuildUtil.AddText(transform, "Title", pInfo != null ? pInfo.name : pDBUnionUser.user_id.ToString());
 
         DBUnionUser pMe = AllianceMemberService.GetInstance.GetMyAllianceUser();
         int nMyLevel = pMe == null ? 0 : pMe.user_level;
         for (int nLevel = nMyLevel - 1; nLevel >= 1; nLevel--)
         {
             int nTarget = nLevel;
-            GameObject pButton = CreateButton("LevelBtn_" + nLevel, LM.getText("AllianceAuthorityChangeView@Text_" + nLevel), () => OnLevelBtnClick(nTarget));
+            Button pButton = ViewBuildUtil.AddButton(transform, "LevelBtn_" + nLevel, LM.getText("AllianceAuthorityChangeView@Text_" + nLevel), () => OnLevelBtnClick(nTarget));
             pButton.GetComponent<Button>().interactable = nLevel != pDBUnionUser.user_level;
         }
-        CreateButton("CloseBtn", LM.getText("com@cancelLabel"), OnCloseBtnClick);
+        ViewBuildUtil.AddButton(transform, "CloseBtn", LM.getText("com@cancelLabel"), OnCloseBtnClick);
 
         AllianceCreateAndJoinService.instance.addEventListener(AllianceCreateAndJoinService.ON_ALLIANCE_MEMBER_CHANGE, OnMemberChange);
     }
@@ -63,23 +63,5 @@ public class AllianceAuthorityChangeView : MonoBehaviour
         {
             AllianceCreateAndJoinService.instance.removeEventListener(AllianceCreateAndJoinService.ON_ALLIANCE_MEMBER_CHANGE, OnMemberChange);
         }
-    }
-
-    private GameObject CreateButton(string strName, string strLabel, UnityEngine.Events.UnityAction pOnClick)
-    {
-        GameObject pObject = new GameObject(strName);
-        pObject.transform.SetParent(transform, false);
-        pObject.AddComponent<Button>().onClick.AddListener(pOnClick);
-        CreateText(pObject.transform, "Text", strLabel);
-        return pObject;
-    }
-
-    private static Text CreateText(Transform pParent, string strName, string strText)
-    {
-        GameObject pObject = new GameObject(strName);
-        pObject.transform.SetParent(pParent, false);
-        Text pText = pObject.AddComponent<Text>();
-        pText.text = strText;
-        return pText;
     }
 }

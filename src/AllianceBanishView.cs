@@ -23,15 +23,15 @@ public class AllianceBanishView : MonoBehaviour
         m_pDBUnionUser = pDBUnionUser;
 
         UserSimpleInfo pInfo = AllianceCreateAndJoinService.instance.getUserSimpleInfoByID(pDBUnionUser.user_id);
-        CreateText(transform, "Title", pInfo != null ? pInfo.name : pDBUnionUser.user_id.ToString());
+        ViewBuildUtil.AddText(transform, "Title", pInfo != null ? pInfo.name : pDBUnionUser.user_id.ToString());
 
         GameObject pInput = new GameObject("InputField");
         pInput.transform.SetParent(transform, false);
         m_pInputField = pInput.AddComponent<InputField>();
         m_pInputField.text = string.Empty;
 
-        CreateButton("OKBtn", LM.getText("com@confirmed"), OnOKBtnClick);
-        CreateButton("CancelBtn", LM.getText("com@cancelLabel"), OnCancelBtnClick);
+        ViewBuildUtil.AddButton(transform, "OKBtn", LM.getText("com@confirmed"), OnOKBtnClick);
+        ViewBuildUtil.AddButton(transform, "CancelBtn", LM.getText("com@cancelLabel"), OnCancelBtnClick);
     }
 
     public void OnOKBtnClick()
@@ -43,22 +43,5 @@ public class AllianceBanishView : MonoBehaviour
     public void OnCancelBtnClick()
     {
         Destroy(gameObject);
-    }
-
-    private void CreateButton(string strName, string strLabel, UnityEngine.Events.UnityAction pOnClick)
-    {
-        GameObject pObject = new GameObject(strName);
-        pObject.transform.SetParent(transform, false);
-        pObject.AddComponent<Button>().onClick.AddListener(pOnClick);
-        CreateText(pObject.transform, "Text", strLabel);
-    }
-
-    private static Text CreateText(Transform pParent, string strName, string strText)
-    {
-        GameObject pObject = new GameObject(strName);
-        pObject.transform.SetParent(pParent, false);
-        Text pText = pObject.AddComponent<Text>();
-        pText.text = strText;
-        return pText;
     }
 }

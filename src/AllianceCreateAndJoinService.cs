@@ -25,7 +25,6 @@ public class AllianceCreateAndJoinService : EventDispatcher
     /// <summary>
     /// Member change kinds of CmdRspUnionMemberChange.type.
     /// </summary>
-    public const int MEMBER_CHANGE_UPDATE = 1;
     public const int MEMBER_CHANGE_REMOVE = 2;
 
     private static AllianceCreateAndJoinService s_pInstance;
@@ -197,31 +196,6 @@ public class AllianceCreateAndJoinService : EventDispatcher
         pCsInfo.cmd = CmdID.ReqAgreeInvite;
         pCsInfo.req_agree_invite = new CmdReqAgreeInvite();
         pCsInfo.req_agree_invite.union_id = nUnionID;
-        return SocketWrapper.Instance.SendData(pCsInfo);
-    }
-
-    /// <summary>
-    /// The player's alliance invites a player.
-    /// </summary>
-    public uint reqInviteUser(int nUserID)
-    {
-        CsInfo pCsInfo = new CsInfo();
-        pCsInfo.cmd = CmdID.ReqInviteUnion;
-        pCsInfo.req_invite_union = new CmdReqInviteUnion();
-        pCsInfo.req_invite_union.user_id = nUserID;
-        return SocketWrapper.Instance.SendData(pCsInfo);
-    }
-
-    /// <summary>
-    /// The player's alliance takes back an invitation.
-    /// </summary>
-    public uint reqCancelInvite(int nUserID)
-    {
-        CsInfo pCsInfo = new CsInfo();
-        pCsInfo.cmd = CmdID.ReqCancelInvite;
-        pCsInfo.ext_info = new CsExtInfo();
-        pCsInfo.ext_info.req_cancel_invite = new CmdReqCancelInvite();
-        pCsInfo.ext_info.req_cancel_invite.user_id = nUserID;
         return SocketWrapper.Instance.SendData(pCsInfo);
     }
 

@@ -45,19 +45,4 @@ public class BattleBgProxy
             m_pDictionary[nID] = pNode.GetValue("battlebg_path>0>_text");
         }
     }
-
-    /// <summary>
-    /// Sprite path by background id.
-    /// </summary>
-    public Dictionary<int, string> pDictionary
-    {
-        get
-        {
-            if (m_pDictionary == null)
-            {
-                m_pDictionary = new Dictionary<int, string>();
-            }
-            return m_pDictionary;
-        }
-    }
 }

@@ -13,15 +13,6 @@ public class BattleObjectBg : MonoBehaviour
     public class BgData
     {
         public int bgID;
-
-        public BgData()
-        {
-        }
-
-        public BgData(int nBgID)
-        {
-            bgID = nBgID;
-        }
     }
 
     public List<Sprite> bgSprites = new List<Sprite>();

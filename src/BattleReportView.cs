@@ -32,7 +32,7 @@ public class BattleReportView : MonoBehaviour
 
         string strAttacker = pAttack == null ? string.Empty : pAttack.name;
         string strDefender = pDefence == null ? string.Empty : pDefence.name;
-        GetText("mask/Panel/title/Text").text = strAttacker + " VS " + strDefender + "  " +
+        ViewBuildUtil.AddText(transform, "mask/Panel/title/Text", null).text = strAttacker + " VS " + strDefender + "  " +
             LM.getText(m_pFightData.win_flag == 1 ? "com@attackSuccess_1" : "com@attackSuccess_2");
 
         string strSource = string.Empty;
@@ -44,10 +44,10 @@ public class BattleReportView : MonoBehaviour
                 strSource += UserResourceUtil.GetResourceName(i + 1) + " " + UserResourceUtil.GetFormated(arrRob[i]) + "\n";
             }
         }
-        GetText("mask/Panel/source/Text").text = strSource;
+        ViewBuildUtil.AddText(transform, "mask/Panel/source/Text", null).text = strSource;
 
-        GetText("mask/Panel/players/attacker/Text").text = SideText("com@attacker", pAttack);
-        GetText("mask/Panel/players/defender/Text").text = SideText("com@defencer", pDefence);
+        ViewBuildUtil.AddText(transform, "mask/Panel/players/attacker/Text", null).text = SideText("com@attacker", pAttack);
+        ViewBuildUtil.AddText(transform, "mask/Panel/players/defender/Text", null).text = SideText("com@defencer", pDefence);
     }
 
     private static string SideText(string strLabelKey, FightResult pResult)
@@ -62,25 +62,4 @@ public class BattleReportView : MonoBehaviour
     /// <summary>
     /// The Text at path under this view, made (with its parents) when missing.
     /// </summary>
-    private Text GetText(string strPath)
-    {
-        Transform pParent = transform;
-        foreach (string strName in strPath.Split('/'))
-        {
-            Transform pChild = pParent.Find(strName);
-            if (pChild == null)
-            {
-                GameObject pObject = new GameObject(strName);
-                pObject.transform.SetParent(pParent, false);
-                pChild = pObject.transform;
-            }
-            pParent = pChild;
-        }
-        Text pText = pParent.GetComponent<Text>();
-        if (pText == null)
-        {
-            pText = pParent.gameObject.AddComponent<Text>();
-        }
-        return pText;
-    }
 }

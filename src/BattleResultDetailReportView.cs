@@ -29,31 +29,19 @@ public class BattleResultDetailReportView : MonoBehaviour
 
                 GameObject pRow = new GameObject("Render_" + i);
                 pRow.transform.SetParent(transform, false);
-                CreateText(pRow.transform, "Text_Name", pUnit != null ? pUnit.name : pResult.type.ToString());
-                CreateText(pRow.transform, "Text_Left", pResult.armyleft.ToString("N0"));
-                CreateText(pRow.transform, "Text_Lose", pResult.armylose.ToString("N0"));
-                CreateText(pRow.transform, "Text_Recover", pResult.armyrecover.ToString("N0"));
+                ViewBuildUtil.AddText(pRow.transform, "Text_Name", pUnit != null ? pUnit.name : pResult.type.ToString());
+                ViewBuildUtil.AddText(pRow.transform, "Text_Left", pResult.armyleft.ToString("N0"));
+                ViewBuildUtil.AddText(pRow.transform, "Text_Lose", pResult.armylose.ToString("N0"));
+                ViewBuildUtil.AddText(pRow.transform, "Text_Recover", pResult.armyrecover.ToString("N0"));
             }
         }
 
-        GameObject pClose = new GameObject("CloseBtn");
-        pClose.transform.SetParent(transform, false);
-        pClose.AddComponent<Button>().onClick.AddListener(OnCloseBtnClick);
-        CreateText(pClose.transform, "Text", LM.getText("com@OK"));
+        ViewBuildUtil.AddButton(transform, "CloseBtn", LM.getText("com@OK"), OnCloseBtnClick);
     }
 
     public void OnCloseBtnClick()
     {
         GetComponent<PreView>().isBack = true;
         Destroy(gameObject);
-    }
-
-    private static Text CreateText(Transform pParent, string strName, string strText)
-    {
-        GameObject pObject = new GameObject(strName);
-        pObject.transform.SetParent(pParent, false);
-        Text pText = pObject.AddComponent<Text>();
-        pText.text = strText;
-        return pText;
     }
 }

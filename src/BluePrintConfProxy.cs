@@ -32,11 +32,6 @@ public class BluePrintConfProxy
         }
     }
 
-    public static bool HasInstance
-    {
-        get { return m_pInstance != null; }
-    }
-
     public void SetSource()
     {
         Dictionary<int, string> pDictionary = new Dictionary<int, string>();
@@ -70,20 +65,5 @@ public class BluePrintConfProxy
     public bool isDone
     {
         get { return m_bIsDone; }
-    }
-
-    /// <summary>
-    /// Blueprint name by blueprint id; empty until loaded.
-    /// </summary>
-    public Dictionary<int, string> pDictionary
-    {
-        get
-        {
-            if (m_pDictionary == null)
-            {
-                m_pDictionary = new Dictionary<int, string>();
-            }
-            return m_pDictionary;
-        }
     }
 }

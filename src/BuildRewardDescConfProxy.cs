@@ -45,19 +45,4 @@ public class BuildRewardDescConfProxy
             m_pDictionary[nID] = LMForConf.combinLang(pNode.GetValue("buildrewarddesc_desc>0>_text"), pNode);
         }
     }
-
-    /// <summary>
-    /// Unlock text by advanced building id.
-    /// </summary>
-    public Dictionary<int, string> pDictionary
-    {
-        get
-        {
-            if (m_pDictionary == null)
-            {
-                m_pDictionary = new Dictionary<int, string>();
-            }
-            return m_pDictionary;
-        }
-    }
 }

@@ -56,15 +56,9 @@ public class ChangePageView : MonoBehaviour
 
     private T GetOrAddChild<T>(string strName) where T : Component
     {
-        Transform pChild = transform.Find(strName);
-        if (pChild == null)
-        {
-            GameObject pObject = new GameObject(strName);
-            pObject.transform.SetParent(transform, false);
-            pChild = pObject.transform;
-        }
+        GameObject pChild = ViewBuildUtil.GetOrAddChild(transform, strName);
         T pComponent = pChild.GetComponent<T>();
-        return pComponent != null ? pComponent : pChild.gameObject.AddComponent<T>();
+        return pComponent != null ? pComponent : pChild.AddComponent<T>();
     }
 
     public void prevPage()

@@ -18,11 +18,6 @@ public class ChatOptionView : MonoBehaviour
         OnSettingChange(null);
     }
 
-    public void show()
-    {
-        gameObject.SetActive(true);
-    }
-
     public void hide()
     {
         gameObject.SetActive(false);
@@ -52,17 +47,6 @@ public class ChatOptionView : MonoBehaviour
     /// </summary>
     private Text GetOrCreateButton(string strName, UnityEngine.Events.UnityAction pOnClick)
     {
-        Transform pChild = transform.Find(strName);
-        if (pChild == null)
-        {
-            GameObject pObject = new GameObject(strName);
-            pObject.transform.SetParent(transform, false);
-            pObject.AddComponent<Button>();
-            new GameObject("Text").transform.SetParent(pObject.transform, false);
-            pObject.transform.Find("Text").gameObject.AddComponent<Text>();
-            pChild = pObject.transform;
-        }
-        pChild.GetComponent<Button>().onClick.AddListener(pOnClick);
-        return pChild.Find("Text").GetComponent<Text>();
+        return ViewBuildUtil.AddButton(transform, strName, null, pOnClick).transform.Find("Text").GetComponent<Text>();
     }
 }

@@ -35,11 +35,11 @@ public class ChatRenderOptionView : MonoBehaviour
     {
         if (m_pNameText != null)
             return;
-        m_pNameText = GetOrCreateText("Text_Name");
-        m_pTranslationText = GetOrCreateText("Text_Translation");
-        AddButton("TranslateBtn", OnTranslateBtnClick);
-        AddButton("MailBtn", OnMailBtnClick);
-        AddButton("CloseBtn", OnCloseBtnClick);
+        m_pNameText = ViewBuildUtil.AddText(transform, "Text_Name", null);
+        m_pTranslationText = ViewBuildUtil.AddText(transform, "Text_Translation", null);
+        ViewBuildUtil.AddButton(transform, "TranslateBtn", null, OnTranslateBtnClick);
+        ViewBuildUtil.AddButton(transform, "MailBtn", null, OnMailBtnClick);
+        ViewBuildUtil.AddButton(transform, "CloseBtn", null, OnCloseBtnClick);
     }
 
     public void OnTranslateBtnClick()
@@ -67,35 +67,5 @@ public class ChatRenderOptionView : MonoBehaviour
     public void OnCloseBtnClick()
     {
         gameObject.SetActive(false);
-    }
-
-    private Transform GetOrCreate(string strName)
-    {
-        Transform pChild = transform.Find(strName);
-        if (pChild == null)
-        {
-            GameObject pObject = new GameObject(strName);
-            pObject.transform.SetParent(transform, false);
-            pChild = pObject.transform;
-        }
-        return pChild;
-    }
-
-    private Text GetOrCreateText(string strName)
-    {
-        Transform pChild = GetOrCreate(strName);
-        Text pText = pChild.GetComponent<Text>();
-        if (pText == null)
-            pText = pChild.gameObject.AddComponent<Text>();
-        return pText;
-    }
-
-    private void AddButton(string strName, UnityEngine.Events.UnityAction pOnClick)
-    {
-        Transform pChild = GetOrCreate(strName);
-        Button pButton = pChild.GetComponent<Button>();
-        if (pButton == null)
-            pButton = pChild.gameObject.AddComponent<Button>();
-        pButton.onClick.AddListener(pOnClick);
     }
 }

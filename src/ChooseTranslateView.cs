@@ -26,10 +26,10 @@ public class ChooseTranslateView : MonoBehaviour
         foreach (LocalizationVO pVO in pList)
         {
             string strCode = pVO.strTranslateCode;
-            Button pButton = CreateButton("Lang_" + strCode, pVO.strDesc, () => OnChoose(strCode));
+            Button pButton = ViewBuildUtil.AddButton(transform, "Lang_" + strCode, pVO.strDesc, () => OnChoose(strCode));
             pButton.interactable = strCode != strCurrent;
         }
-        CreateButton("CloseBtn", LM.getText("com@cancelLabel"), OnCloseBtnClick);
+        ViewBuildUtil.AddButton(transform, "CloseBtn", LM.getText("com@cancelLabel"), OnCloseBtnClick);
     }
 
     private void OnChoose(string strCode)
@@ -42,17 +42,5 @@ public class ChooseTranslateView : MonoBehaviour
     {
         GetComponent<PreView>().isBack = true;
         Destroy(gameObject);
-    }
-
-    private Button CreateButton(string strName, string strLabel, UnityEngine.Events.UnityAction pOnClick)
-    {
-        GameObject pObject = new GameObject(strName);
-        pObject.transform.SetParent(transform, false);
-        Button pButton = pObject.AddComponent<Button>();
-        pButton.onClick.AddListener(pOnClick);
-        GameObject pLabel = new GameObject("Text");
-        pLabel.transform.SetParent(pObject.transform, false);
-        pLabel.AddComponent<Text>().text = strLabel;
-        return pButton;
     }
 }

@@ -11,7 +11,6 @@ using UnityEngine.UI;
 public class CommonReportView : MonoBehaviour
 {
     private MailVO m_pMailVO;
-    private MailDesc m_pMailDesc;
     private GameObject m_pCloseView;
 
     public static CommonReportView create()
@@ -24,17 +23,16 @@ public class CommonReportView : MonoBehaviour
     public void initView(MailVO pMailVO, MailDesc pMailDesc, GameObject pPreView, GameObject pCloseView)
     {
         m_pMailVO = pMailVO;
-        m_pMailDesc = pMailDesc;
         m_pCloseView = pCloseView;
         GetComponent<PreView>().preView = pPreView;
 
-        CreateText(transform, "Text_Title", pMailVO.strTitle);
-        CreateText(transform, "Text_From", pMailVO.strFromName);
-        CreateText(transform, "Text_Date", pMailVO.strDate);
-        CreateText(transform, "Text_Message", MessageText(pMailVO));
-        CreateButton("SaveBtn", LM.getText("com@confirmed"), OnSaveBtnClick);
-        CreateButton("DeleteBtn", LM.getText("com@askToDelete"), OnDeleteBtnClick);
-        CreateButton("CloseBtn", LM.getText("com@OK"), OnCloseBtnClick);
+        ViewBuildUtil.AddText(transform, "Text_Title", pMailVO.strTitle);
+        ViewBuildUtil.AddText(transform, "Text_From", pMailVO.strFromName);
+        ViewBuildUtil.AddText(transform, "Text_Date", pMailVO.strDate);
+        ViewBuildUtil.AddText(transform, "Text_Message", MessageText(pMailVO));
+        ViewBuildUtil.AddButton(transform, "SaveBtn", LM.getText("com@confirmed"), OnSaveBtnClick);
+        ViewBuildUtil.AddButton(transform, "DeleteBtn", LM.getText("com@askToDelete"), OnDeleteBtnClick);
+        ViewBuildUtil.AddButton(transform, "CloseBtn", LM.getText("com@OK"), OnCloseBtnClick);
 
         if (!pMailVO.bIsReaded)
         {
@@ -86,22 +84,5 @@ public class CommonReportView : MonoBehaviour
     {
         GetComponent<PreView>().isBack = true;
         Destroy(gameObject);
-    }
-
-    private void CreateButton(string strName, string strLabel, UnityEngine.Events.UnityAction pOnClick)
-    {
-        GameObject pObject = new GameObject(strName);
-        pObject.transform.SetParent(transform, false);
-        pObject.AddComponent<Button>().onClick.AddListener(pOnClick);
-        CreateText(pObject.transform, "Text", strLabel);
-    }
-
-    private static Text CreateText(Transform pParent, string strName, string strText)
-    {
-        GameObject pObject = new GameObject(strName);
-        pObject.transform.SetParent(pParent, false);
-        Text pText = pObject.AddComponent<Text>();
-        pText.text = strText;
-        return pText;
     }
 }

@@ -30,10 +30,7 @@ public class EventAllianceRankView : MonoBehaviour
         pList.transform.SetParent(transform, false);
         m_pList = pList.transform;
 
-        GameObject pClose = new GameObject("CloseBtn");
-        pClose.transform.SetParent(transform, false);
-        pClose.AddComponent<Button>().onClick.AddListener(OnCloseBtnClick);
-        CreateText(pClose.transform, "Text", LM.getText("com@OK"));
+        ViewBuildUtil.AddButton(transform, "CloseBtn", LM.getText("com@OK"), OnCloseBtnClick);
 
         AllianceCreateAndJoinService.instance.addEventListener(AllianceCreateAndJoinService.ON_ALLIANCE_USER_SIMPLE_INFO_CHANGE, OnInfoChange);
         TInstanceWithEventDispatcher<EventService>.GetInstance.AddEventListener(EventService.ON_EVENT_POINT_CHANGE, OnInfoChange);
@@ -71,9 +68,9 @@ public class EventAllianceRankView : MonoBehaviour
 
             GameObject pRow = new GameObject("Render_" + i);
             pRow.transform.SetParent(m_pList, false);
-            CreateText(pRow.transform, "Text_Rank", (i + 1).ToString());
-            CreateText(pRow.transform, "Text_Name", pUser == null ? string.Empty : pUser.name);
-            CreateText(pRow.transform, "Text_Point", pInfo.ulPoint.ToString("N0"));
+            ViewBuildUtil.AddText(pRow.transform, "Text_Rank", (i + 1).ToString());
+            ViewBuildUtil.AddText(pRow.transform, "Text_Name", pUser == null ? string.Empty : pUser.name);
+            ViewBuildUtil.AddText(pRow.transform, "Text_Point", pInfo.ulPoint.ToString("N0"));
         }
     }
 
@@ -89,14 +86,5 @@ public class EventAllianceRankView : MonoBehaviour
             AllianceCreateAndJoinService.instance.removeEventListener(AllianceCreateAndJoinService.ON_ALLIANCE_USER_SIMPLE_INFO_CHANGE, OnInfoChange);
         if (TInstanceWithEventDispatcher<EventService>.HasInstance)
             TInstanceWithEventDispatcher<EventService>.GetInstance.RemoveEventListener(EventService.ON_EVENT_POINT_CHANGE, OnInfoChange);
-    }
-
-    private static Text CreateText(Transform pParent, string strName, string strText)
-    {
-        GameObject pObject = new GameObject(strName);
-        pObject.transform.SetParent(pParent, false);
-        Text pText = pObject.AddComponent<Text>();
-        pText.text = strText;
-        return pText;
     }
 }

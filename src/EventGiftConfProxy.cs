@@ -28,11 +28,6 @@ public class EventGiftConfProxy
         }
     }
 
-    public static bool HasInstance
-    {
-        get { return m_pInstance != null; }
-    }
-
     public void SetSource()
     {
         m_pDictionary = new Dictionary<int, EventGiftVO>();

@@ -27,11 +27,6 @@ public class ForgeCoreConfProxy
         }
     }
 
-    public static bool HasInstance
-    {
-        get { return m_pInstance != null; }
-    }
-
     public void SetSource()
     {
         m_pDictionary = new Dictionary<int, ForgeCoreVO>();

@@ -27,11 +27,6 @@ public class ForgePartConfProxy
         }
     }
 
-    public static bool HasInstance
-    {
-        get { return m_pInstance != null; }
-    }
-
     public void SetSource()
     {
         m_pDictionary = new Dictionary<int, ForgePartVO>();

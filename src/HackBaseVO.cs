@@ -6,14 +6,4 @@ public class HackBaseVO
 {
     public int level;
     public string strReducetime = string.Empty;
-
-    public HackBaseVO()
-    {
-    }
-
-    public HackBaseVO(int nLevel, string strReduce)
-    {
-        level = nLevel;
-        strReducetime = strReduce;
-    }
 }

@@ -10,7 +10,6 @@ using data;
 public class HeroPropertyView : MonoBehaviour
 {
     private uint _transDex;
-    private int _uid;
 
     public static HeroPropertyView create()
     {
@@ -26,7 +25,6 @@ public class HeroPropertyView : MonoBehaviour
 
     public void initView(int uid, GameObject pre)
     {
-        _uid = uid;
         GetComponent<PreView>().preView = pre;
         HeroService.GetInstance.AddEventListener(HeroService.RSP_CMD_RSP_HERO_INFO_SUCCESS, onHeroInfo);
         _transDex = HeroService.GetInstance.reqHeroPropertyOrPlayerDetails(uid);

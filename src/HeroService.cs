@@ -14,7 +14,6 @@ public class HeroService : TInstanceWithEventDispatcher<HeroService>
     /// <summary>
     /// Hero status (DBHeroInfo.status): 0 free, 1 imprisoned, 2 killed, 3 released and returning.
     /// </summary>
-    public const int STATUS_FREE = 0;
     public const int STATUS_PRISON = 1;
     public const int STATUS_KILLED = 2;
 

@@ -4,8 +4,6 @@
 /// </summary>
 public class LanughMissileSession : EventDispatcher
 {
-    public const string ON_MISSILE_NUM_CHANGE = "ON_MISSILE_NUM_CHANGE";
-
     private static LanughMissileSession _instance;
 
     public static LanughMissileSession GetInstance

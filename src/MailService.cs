@@ -6,7 +6,7 @@ using data;
 /// read mark, save, delete and send. Replies update MailSession and dispatch
 /// ON_GET_MAIL_DESC_INFO_SUCCESS (MailDesc) / ON_GET_MAIL_DESC_INFO_FAIL,
 /// ON_DELETE_MAIL_SUCCESS (CmdRspDelMail), ON_SAVE_MAIL_SUCCESS (MailVO),
-/// ON_SEND_MAIL_SUCCESS / ON_SEND_MAIL_FAIL.
+/// ON_SEND_MAIL_SUCCESS.
 /// </summary>
 public class MailService : TInstanceWithEventDispatcher<MailService>
 {
@@ -15,7 +15,6 @@ public class MailService : TInstanceWithEventDispatcher<MailService>
     public const string ON_DELETE_MAIL_SUCCESS = "ON_DELETE_MAIL_SUCCESS";
     public const string ON_SAVE_MAIL_SUCCESS = "ON_SAVE_MAIL_SUCCESS";
     public const string ON_SEND_MAIL_SUCCESS = "ON_SEND_MAIL_SUCCESS";
-    public const string ON_SEND_MAIL_FAIL = "ON_SEND_MAIL_FAIL";
 
     /// <summary>
     /// Mails fetched per page; type 0 asks for every mailbox type.
@@ -190,7 +189,8 @@ public class MailService : TInstanceWithEventDispatcher<MailService>
                 }
                 break;
             case CmdID.RspSendMail:
-                DispatchEvent(pCsInfo.result == 0 ? ON_SEND_MAIL_SUCCESS : ON_SEND_MAIL_FAIL);
+                if (pCsInfo.result == 0)
+                    DispatchEvent(ON_SEND_MAIL_SUCCESS);
                 break;
             case CmdID.RspNoticeMailChange:
                 // New mail arrived: load the first page again.

@@ -102,19 +102,9 @@ public class MailSession : TInstanceWithEventDispatcher<MailSession>
         DispatchEvent(ON_SESSION_CHANGE);
     }
 
-    public int nUnReadCount
-    {
-        get { return m_pMailList.FindAll(p => !p.bIsReaded).Count; }
-    }
-
     public bool IsSelected(MailVO pMailVO)
     {
         return m_pSelectedList.IndexOf(pMailVO) != -1;
-    }
-
-    public List<MailVO> pSelectedList
-    {
-        get { return m_pSelectedList; }
     }
 
     /// <summary>

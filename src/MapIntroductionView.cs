@@ -10,7 +10,6 @@ public class MapIntroductionView : MonoBehaviour
     public const int PAGE_NUM = 3;
 
     private int _page;
-    private MapIntroductionType _type;
 
     public static MapIntroductionView create()
     {
@@ -20,14 +19,8 @@ public class MapIntroductionView : MonoBehaviour
         return view;
     }
 
-    public int page
-    {
-        get { return _page; }
-    }
-
     public void initview(MapIntroductionType type)
     {
-        _type = type;
         _page = 1;
         refreshView();
     }

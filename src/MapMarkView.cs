@@ -23,10 +23,7 @@ public class MapMarkView : MonoBehaviour
         pList.transform.SetParent(transform, false);
         m_pList = pList.transform;
 
-        GameObject pClose = new GameObject("CloseBtn");
-        pClose.transform.SetParent(transform, false);
-        pClose.AddComponent<Button>().onClick.AddListener(OnCloseBtnClick);
-        CreateText(pClose.transform, "Text", LM.getText("com@OK"));
+        ViewBuildUtil.AddButton(transform, "CloseBtn", LM.getText("com@OK"), OnCloseBtnClick);
 
         MapMarkService.instance.addEventListener(MapMarkService.ON_MAP_MARK_CHANGE, OnMapMarkChange);
         m_bInvalidate = true;
@@ -61,13 +58,10 @@ public class MapMarkView : MonoBehaviour
             MapMarkVO pMark = pMarkList[i];
             GameObject pRow = new GameObject("Render_" + i);
             pRow.transform.SetParent(m_pList, false);
-            CreateText(pRow.transform, "Text_Name", pMark.title);
-            CreateText(pRow.transform, "Text_Position", pMark.posStr);
+            ViewBuildUtil.AddText(pRow.transform, "Text_Name", pMark.title);
+            ViewBuildUtil.AddText(pRow.transform, "Text_Position", pMark.posStr);
 
-            GameObject pDelete = new GameObject("DeleteBtn");
-            pDelete.transform.SetParent(pRow.transform, false);
-            pDelete.AddComponent<Button>().onClick.AddListener(() => MapMarkService.instance.deleteMapMark(pMark));
-            CreateText(pDelete.transform, "Text", LM.getText("com@askToDelete"));
+            ViewBuildUtil.AddButton(pRow.transform, "DeleteBtn", LM.getText("com@askToDelete"), () => MapMarkService.instance.deleteMapMark(pMark));
         }
     }
 
@@ -79,14 +73,5 @@ public class MapMarkView : MonoBehaviour
     void OnDestroy()
     {
         MapMarkService.instance.removeEventListener(MapMarkService.ON_MAP_MARK_CHANGE, OnMapMarkChange);
-    }
-
-    private static Text CreateText(Transform pParent, string strName, string strText)
-    {
-        GameObject pObject = new GameObject(strName);
-        pObject.transform.SetParent(pParent, false);
-        Text pText = pObject.AddComponent<Text>();
-        pText.text = strText;
-        return pText;
     }
 }

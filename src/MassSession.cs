@@ -11,10 +11,7 @@ public class MassSession
     /// </summary>
     public class MassInfo
     {
-        public int mass_id;
-        public int leader;
         public Position move_pos;
-        public Position target_pos;
         public uint begin_time;
     }
 

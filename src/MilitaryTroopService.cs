@@ -4,13 +4,11 @@ using data;
 /// <summary>
 /// The player's troops: the army at home (army_info.army), the damaged units of the repair center
 /// (building_info.hospital_info) and the repair and training requests, kept from the login data
-/// and the server's replies. Dispatches ON_UPDATE_REPAIR (repair center changed) and
-/// ON_UPDATE_ARMY (army changed).
+/// and the server's replies. Dispatches ON_UPDATE_REPAIR (repair center changed).
 /// </summary>
 public class MilitaryTroopService : TInstanceWithEventDispatcher<MilitaryTroopService>
 {
     public const string ON_UPDATE_REPAIR = "ON_UPDATE_REPAIR";
-    public const string ON_UPDATE_ARMY = "ON_UPDATE_ARMY";
 
     /// <summary>
     /// CmdReqRepair.type of troops (the defence building's repairs send 1).
@@ -146,7 +144,6 @@ public class MilitaryTroopService : TInstanceWithEventDispatcher<MilitaryTroopSe
         }
         userData.army_info.army.Clear();
         userData.army_info.army.AddRange(pArmy);
-        DispatchEvent(ON_UPDATE_ARMY);
     }
 
     private void onSeverMsg(CsInfo info)

@@ -7,27 +7,20 @@ using UnityEngine.UI;
 /// </summary>
 public class MonsterLifeBar : MonoBehaviour
 {
-    private float _value = 1f;
-
-    public float value
-    {
-        get { return _value; }
-    }
-
     public void setLife(ulong left, ulong max)
     {
-        _value = max == 0 ? 0f : Mathf.Clamp01((float)((double)left / (double)max));
+        float fValue = max == 0 ? 0f : Mathf.Clamp01((float)((double)left / (double)max));
         Transform pBar = transform.Find("bar");
         if (pBar != null)
         {
             Vector3 scale = pBar.localScale;
-            scale.x = _value;
+            scale.x = fValue;
             pBar.localScale = scale;
         }
         Slider pSlider = GetComponent<Slider>();
         if (pSlider != null)
         {
-            pSlider.value = _value;
+            pSlider.value = fValue;
         }
     }
 }

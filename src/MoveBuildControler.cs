@@ -17,12 +17,7 @@ public class MoveBuildControler : MonoBehaviour
     {
         BuildingSession.instance.isMovingBuilding = true;
 
-        GameObject pDone = new GameObject("DoneBtn");
-        pDone.transform.SetParent(transform, false);
-        pDone.AddComponent<Button>().onClick.AddListener(OnDoneBtnClick);
-        GameObject pLabel = new GameObject("Text");
-        pLabel.transform.SetParent(pDone.transform, false);
-        pLabel.AddComponent<Text>().text = LM.getText("com@OK");
+        ViewBuildUtil.AddButton(transform, "DoneBtn", LM.getText("com@OK"), OnDoneBtnClick);
     }
 
     public void OnDoneBtnClick()

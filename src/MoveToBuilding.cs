@@ -19,11 +19,6 @@ public class MoveToBuilding : MonoBehaviour
         canInterruputByUser = true;
     }
 
-    public bool isMoving
-    {
-        get { return _target != null; }
-    }
-
     public void moveToTarget(GameObject target, float speed, Action onComplete)
     {
         _target = target;

@@ -21,10 +21,10 @@ public class OptionView : MonoBehaviour
         for (int i = 1; i < LM.LANG_ARR.Length; i++)
         {
             int nLang = i;
-            Button pButton = CreateButton("Lang_" + LM.getLangNameByID(i), LM.getLangNameByID(i), () => OnLangClick(nLang));
+            Button pButton = ViewBuildUtil.AddButton(transform, "Lang_" + LM.getLangNameByID(i), LM.getLangNameByID(i), () => OnLangClick(nLang));
             pButton.interactable = i != LM.CURRENT_LANG;
         }
-        CreateButton("CloseBtn", LM.getText("com@OK"), OnCloseBtnClick);
+        ViewBuildUtil.AddButton(transform, "CloseBtn", LM.getText("com@OK"), OnCloseBtnClick);
     }
 
     private void OnLangClick(int nLang)
@@ -43,17 +43,5 @@ public class OptionView : MonoBehaviour
     {
         GetComponent<PreView>().isBack = true;
         Destroy(gameObject);
-    }
-
-    private Button CreateButton(string strName, string strLabel, UnityEngine.Events.UnityAction pOnClick)
-    {
-        GameObject pObject = new GameObject(strName);
-        pObject.transform.SetParent(transform, false);
-        Button pButton = pObject.AddComponent<Button>();
-        pButton.onClick.AddListener(pOnClick);
-        GameObject pLabel = new GameObject("Text");
-        pLabel.transform.SetParent(pObject.transform, false);
-        pLabel.AddComponent<Text>().text = strLabel;
-        return pButton;
     }
 }

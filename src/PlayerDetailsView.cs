@@ -28,16 +28,16 @@ public class PlayerDetailsView : MonoBehaviour
         m_nUserID = nUserID;
         GetComponent<PreView>().preView = pPreView;
 
-        CreateText(transform, "Text_Name", string.Empty);
-        CreateText(transform, "Text_Power", string.Empty);
-        CreateText(transform, "Text_Hero", string.Empty);
-        CreateText(transform, "Text_Alliance", string.Empty);
-        CreateText(transform, "Text_Kingdom", nKingdom < 0 ? string.Empty : nKingdom.ToString());
+        ViewBuildUtil.AddText(transform, "Text_Name", string.Empty);
+        ViewBuildUtil.AddText(transform, "Text_Power", string.Empty);
+        ViewBuildUtil.AddText(transform, "Text_Hero", string.Empty);
+        ViewBuildUtil.AddText(transform, "Text_Alliance", string.Empty);
+        ViewBuildUtil.AddText(transform, "Text_Kingdom", nKingdom < 0 ? string.Empty : nKingdom.ToString());
         if (nUserID != LoginService.Instance.userID)
         {
-            CreateButton("MailBtn", LM.getText("com@sendMail"), OnMailBtnClick);
+            ViewBuildUtil.AddButton(transform, "MailBtn", LM.getText("com@sendMail"), OnMailBtnClick);
         }
-        CreateButton("CloseBtn", LM.getText("com@OK"), OnCloseBtnClick);
+        ViewBuildUtil.AddButton(transform, "CloseBtn", LM.getText("com@OK"), OnCloseBtnClick);
 
         AllianceCreateAndJoinService.instance.addEventListener(AllianceCreateAndJoinService.ON_GET_USER_SIMPLE_INFO, OnGetUserInfo);
         m_uTransDex = AllianceCreateAndJoinService.instance.reqUserSimpleInfo(new List<int> { nUserID });
@@ -74,22 +74,5 @@ public class PlayerDetailsView : MonoBehaviour
         {
             AllianceCreateAndJoinService.instance.removeEventListener(AllianceCreateAndJoinService.ON_GET_USER_SIMPLE_INFO, OnGetUserInfo);
         }
-    }
-
-    private void CreateButton(string strName, string strLabel, UnityEngine.Events.UnityAction pOnClick)
-    {
-        GameObject pObject = new GameObject(strName);
-        pObject.transform.SetParent(transform, false);
-        pObject.AddComponent<Button>().onClick.AddListener(pOnClick);
-        CreateText(pObject.transform, "Text", strLabel);
-    }
-
-    private static Text CreateText(Transform pParent, string strName, string strText)
-    {
-        GameObject pObject = new GameObject(strName);
-        pObject.transform.SetParent(pParent, false);
-        Text pText = pObject.AddComponent<Text>();
-        pText.text = strText;
-        return pText;
     }
 }

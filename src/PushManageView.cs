@@ -31,20 +31,10 @@ public class PushManageView : MonoBehaviour
         foreach (string strCategory in CATEGORY_ARR)
         {
             string strName = strCategory;
-            GameObject pObject = new GameObject("Push_" + strName);
-            pObject.transform.SetParent(transform, false);
-            pObject.AddComponent<Button>().onClick.AddListener(() => OnCategoryClick(strName));
-            GameObject pLabel = new GameObject("Text");
-            pLabel.transform.SetParent(pObject.transform, false);
-            pLabel.AddComponent<Text>();
+            ViewBuildUtil.AddButton(transform, "Push_" + strName, string.Empty, () => OnCategoryClick(strName));
             ShowFlag(strName);
         }
-        GameObject pClose = new GameObject("CloseBtn");
-        pClose.transform.SetParent(transform, false);
-        pClose.AddComponent<Button>().onClick.AddListener(OnCloseBtnClick);
-        GameObject pCloseLabel = new GameObject("Text");
-        pCloseLabel.transform.SetParent(pClose.transform, false);
-        pCloseLabel.AddComponent<Text>().text = LM.getText("com@OK");
+        ViewBuildUtil.AddButton(transform, "CloseBtn", LM.getText("com@OK"), OnCloseBtnClick);
     }
 
     private void ShowFlag(string strCategory)

@@ -19,12 +19,9 @@ public class QuestInfoView : MonoBehaviour
 
     void Awake()
     {
-        m_pTitleText = CreateText(transform, "Text_Title", string.Empty);
-        m_pDescText = CreateText(transform, "Text_Desc", string.Empty);
-        GameObject pClose = new GameObject("CloseBtn");
-        pClose.transform.SetParent(transform, false);
-        pClose.AddComponent<Button>().onClick.AddListener(OnCloseBtnClick);
-        CreateText(pClose.transform, "Text", LM.getText("com@OK"));
+        m_pTitleText = ViewBuildUtil.AddText(transform, "Text_Title", string.Empty);
+        m_pDescText = ViewBuildUtil.AddText(transform, "Text_Desc", string.Empty);
+        ViewBuildUtil.AddButton(transform, "CloseBtn", LM.getText("com@OK"), OnCloseBtnClick);
     }
 
     public MissionKind kind
@@ -59,14 +56,5 @@ public class QuestInfoView : MonoBehaviour
     public void OnCloseBtnClick()
     {
         Destroy(gameObject);
-    }
-
-    private static Text CreateText(Transform pParent, string strName, string strText)
-    {
-        GameObject pObject = new GameObject(strName);
-        pObject.transform.SetParent(pParent, false);
-        Text pText = pObject.AddComponent<Text>();
-        pText.text = strText;
-        return pText;
     }
 }

@@ -27,12 +27,7 @@ public class QuickHintManageView : MonoBehaviour
         m_pToggle.isOn = !(PlayerPrefs.HasKey("showBuildingName") && PlayerPrefs.GetInt("showBuildingName") == 0);
         m_pToggle.onValueChanged.AddListener(OnToggleChange);
 
-        GameObject pClose = new GameObject("CloseBtn");
-        pClose.transform.SetParent(transform, false);
-        pClose.AddComponent<Button>().onClick.AddListener(OnCloseBtnClick);
-        GameObject pLabel = new GameObject("Text");
-        pLabel.transform.SetParent(pClose.transform, false);
-        pLabel.AddComponent<Text>().text = LM.getText("com@OK");
+        ViewBuildUtil.AddButton(transform, "CloseBtn", LM.getText("com@OK"), OnCloseBtnClick);
     }
 
     public void OnToggleChange(bool bIsOn)

@@ -15,7 +15,7 @@ public class RankInfoPanel : MonoBehaviour
     {
         gameObject.SetActive(true);
 
-        GetText("Text_Title").text = strTitle;
+        ViewBuildUtil.AddText(transform, "Text_Title", strTitle);
 
         // The first step not reached yet; all reached shows the last one.
         int nReached = 0;
@@ -23,7 +23,7 @@ public class RankInfoPanel : MonoBehaviour
             nReached++;
         string strNext = pPointSection.Count == 0 ? string.Empty :
             pPointSection[nReached < pPointSection.Count ? nReached : pPointSection.Count - 1].ToString("N0");
-        GetText("Text_Point").text = strText1 + " " + ulNowPoint.ToString("N0") + " / " + strNext;
+        ViewBuildUtil.AddText(transform, "Text_Point", strText1 + " " + ulNowPoint.ToString("N0") + " / " + strNext);
 
         string strRank = strText2;
         for (int i = 0; i < pRankSectionList.Count; i++)
@@ -32,21 +32,6 @@ public class RankInfoPanel : MonoBehaviour
             string strGift = i < pRankGiftList.Count ? pRankGiftList[i].ToString() : string.Empty;
             strRank += "\n" + (pSection.min == pSection.max ? pSection.min.ToString() : pSection.min + "-" + pSection.max) + " : " + strGift;
         }
-        GetText("Text_Rank").text = strRank;
-    }
-
-    private Text GetText(string strName)
-    {
-        Transform pChild = transform.Find(strName);
-        if (pChild == null)
-        {
-            GameObject pObject = new GameObject(strName);
-            pObject.transform.SetParent(transform, false);
-            pChild = pObject.transform;
-        }
-        Text pText = pChild.GetComponent<Text>();
-        if (pText == null)
-            pText = pChild.gameObject.AddComponent<Text>();
-        return pText;
+        ViewBuildUtil.AddText(transform, "Text_Rank", strRank);
     }
 }

@@ -26,14 +26,11 @@ public class RankingDetalView : MonoBehaviour
         GetComponent<PreView>().preView = pPreView;
         m_pRankingListVO = TInstance<RankingDetalSession>.GetInstance.pRankingListVO;
 
-        CreateText(transform, "Text_Title", m_pRankingListVO == null ? string.Empty : m_pRankingListVO.strName);
+        ViewBuildUtil.AddText(transform, "Text_Title", m_pRankingListVO == null ? string.Empty : m_pRankingListVO.strName);
         GameObject pList = new GameObject("List");
         pList.transform.SetParent(transform, false);
         m_pList = pList.transform;
-        GameObject pClose = new GameObject("CloseBtn");
-        pClose.transform.SetParent(transform, false);
-        pClose.AddComponent<Button>().onClick.AddListener(OnCloseBtnClick);
-        CreateText(pClose.transform, "Text", LM.getText("com@OK"));
+        ViewBuildUtil.AddButton(transform, "CloseBtn", LM.getText("com@OK"), OnCloseBtnClick);
 
         TInstanceWithEventDispatcher<SimpleInfoService>.GetInstance.AddEventListener(SimpleInfoService.ON_GET_RANK_LIST, OnRankListChange);
         AllianceCreateAndJoinService.instance.addEventListener(AllianceCreateAndJoinService.ON_ALLIANCE_USER_SIMPLE_INFO_CHANGE, OnRankListChange);
@@ -74,9 +71,9 @@ public class RankingDetalView : MonoBehaviour
             UserSimpleInfo pUser = AllianceCreateAndJoinService.instance.getUserSimpleInfoByID(pRankList[i].uin, false);
             GameObject pRow = new GameObject("Render_" + i);
             pRow.transform.SetParent(m_pList, false);
-            CreateText(pRow.transform, "Text_Rank", (i + 1).ToString());
-            CreateText(pRow.transform, "Text_Name", pUser == null ? pRankList[i].uin.ToString() : pUser.name);
-            CreateText(pRow.transform, "Text_Point", pRankList[i].point.ToString("N0"));
+            ViewBuildUtil.AddText(pRow.transform, "Text_Rank", (i + 1).ToString());
+            ViewBuildUtil.AddText(pRow.transform, "Text_Name", pUser == null ? pRankList[i].uin.ToString() : pUser.name);
+            ViewBuildUtil.AddText(pRow.transform, "Text_Point", pRankList[i].point.ToString("N0"));
         }
     }
 
@@ -92,14 +89,5 @@ public class RankingDetalView : MonoBehaviour
             TInstanceWithEventDispatcher<SimpleInfoService>.GetInstance.RemoveEventListener(SimpleInfoService.ON_GET_RANK_LIST, OnRankListChange);
         if (AllianceCreateAndJoinService.hasIntance())
             AllianceCreateAndJoinService.instance.removeEventListener(AllianceCreateAndJoinService.ON_ALLIANCE_USER_SIMPLE_INFO_CHANGE, OnRankListChange);
-    }
-
-    private static Text CreateText(Transform pParent, string strName, string strText)
-    {
-        GameObject pObject = new GameObject(strName);
-        pObject.transform.SetParent(pParent, false);
-        Text pText = pObject.AddComponent<Text>();
-        pText.text = strText;
-        return pText;
     }
 }

@@ -23,9 +23,9 @@ public class RankingListMainView : MonoBehaviour
         for (int nID = 1; (pVO = RankingListConfProxy.GetInstance.GetRankingListVOByID(nID)) != null; nID++)
         {
             RankingListVO pChosen = pVO;
-            CreateButton("Rank_" + nID, pVO.strName, () => OnRankClick(pChosen));
+            ViewBuildUtil.AddButton(transform, "Rank_" + nID, pVO.strName, () => OnRankClick(pChosen));
         }
-        CreateButton("CloseBtn", LM.getText("com@OK"), OnCloseBtnClick);
+        ViewBuildUtil.AddButton(transform, "CloseBtn", LM.getText("com@OK"), OnCloseBtnClick);
     }
 
     private void OnRankClick(RankingListVO pVO)
@@ -39,15 +39,5 @@ public class RankingListMainView : MonoBehaviour
     {
         GetComponent<PreView>().isBack = true;
         Destroy(gameObject);
-    }
-
-    private void CreateButton(string strName, string strLabel, UnityEngine.Events.UnityAction pOnClick)
-    {
-        GameObject pObject = new GameObject(strName);
-        pObject.transform.SetParent(transform, false);
-        pObject.AddComponent<Button>().onClick.AddListener(pOnClick);
-        GameObject pLabel = new GameObject("Text");
-        pLabel.transform.SetParent(pObject.transform, false);
-        pLabel.AddComponent<Text>().text = strLabel;
     }
 }

@@ -53,7 +53,7 @@ public class SCGenericRender : MonoBehaviour
         if (proIcons.vipMissionIcon == null)
             proIcons.vipMissionIcon = TResources.loadSprite("icon/other/questType3", "png");
 
-        Transform pAccBtn = GetOrCreate("accBtn");
+        Transform pAccBtn = ViewBuildUtil.GetOrAddChild(transform, "accBtn").transform;
         Button pButton = pAccBtn.GetComponent<Button>();
         if (pButton == null)
             pButton = pAccBtn.gameObject.AddComponent<Button>();
@@ -75,17 +75,17 @@ public class SCGenericRender : MonoBehaviour
 
     protected virtual void init()
     {
-        Transform pIcon = GetOrCreate("icon");
+        Transform pIcon = ViewBuildUtil.GetOrAddChild(transform, "icon").transform;
         Image pImage = pIcon.GetComponent<Image>();
         if (pImage == null)
             pImage = pIcon.gameObject.AddComponent<Image>();
         pImage.sprite = getIconSprite();
 
-        GetText("nameTxt").text = getName();
-        GetText("processTxt").text = getProcessName();
-        m_pTimeText = GetText("timeTxt");
+        ViewBuildUtil.AddText(transform, "nameTxt", getName());
+        ViewBuildUtil.AddText(transform, "processTxt", getProcessName());
+        m_pTimeText = ViewBuildUtil.AddText(transform, "timeTxt", string.Empty);
 
-        Transform pSlider = GetOrCreate("Slider");
+        Transform pSlider = ViewBuildUtil.GetOrAddChild(transform, "Slider").transform;
         m_pSlider = pSlider.GetComponent<Slider>();
         if (m_pSlider == null)
             m_pSlider = pSlider.gameObject.AddComponent<Slider>();
@@ -121,27 +121,6 @@ public class SCGenericRender : MonoBehaviour
     /// </summary>
     public virtual void acc()
     {
-        new HandleBuildOrTecAccCommand().excute(m_pData as ProgressInfo);
-    }
-
-    private Transform GetOrCreate(string strName)
-    {
-        Transform pChild = transform.Find(strName);
-        if (pChild == null)
-        {
-            GameObject pObject = new GameObject(strName);
-            pObject.transform.SetParent(transform, false);
-            pChild = pObject.transform;
-        }
-        return pChild;
-    }
-
-    private Text GetText(string strName)
-    {
-        Transform pChild = GetOrCreate(strName);
-        Text pText = pChild.GetComponent<Text>();
-        if (pText == null)
-            pText = pChild.gameObject.AddComponent<Text>();
-        return pText;
+        SCProgressView.acc(m_pData as ProgressInfo);
     }
 }

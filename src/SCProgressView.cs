@@ -64,8 +64,7 @@ public class SCProgressView : MonoBehaviour
             rowObject.transform.SetParent(list, false);
             SCGenericRender render = rowObject.AddComponent<SCGenericRender>();
             render.data = progress;
-            ProgressInfo rowProgress = progress;
-            ViewBuildUtil.AddButton(rowObject.transform, "accBtn", LM.getText("com@acc"), delegate { acc(rowProgress); });
+            ViewBuildUtil.AddButton(rowObject.transform, "accBtn", LM.getText("com@acc"), null);
         }
     }
 

@@ -3,13 +3,10 @@ using data;
 
 /// <summary>
 /// The player's super weapons (home_user_data.super_weapon_info), kept from the login data and
-/// the build and info replies. Lower-case dispatcher: ON_SUPER_WEAPON_CHANGE (data: the
-/// SuperWeaponInfo that changed).
+/// the build and info replies.
 /// </summary>
-public class SWService : EventDispatcher
+public class SWService
 {
-    public const string ON_SUPER_WEAPON_CHANGE = "ON_SUPER_WEAPON_CHANGE";
-
     private static SWService _instance;
 
     public static SWService instance
@@ -62,7 +59,6 @@ public class SWService : EventDispatcher
         {
             list.Add(weapon);
         }
-        dispatchEvent(ON_SUPER_WEAPON_CHANGE, weapon);
     }
 
     private void onSeverMsg(CsInfo info)

@@ -24,11 +24,11 @@ public class SendMailView : MonoBehaviour
 
     void Awake()
     {
-        m_pToText = CreateText(transform, "Text_To", string.Empty);
+        m_pToText = ViewBuildUtil.AddText(transform, "Text_To", string.Empty);
         m_pTitleInput = CreateInput("InputField_Title");
         m_pContentInput = CreateInput("InputField_Content");
-        m_pSendButton = CreateButton("SendBtn", LM.getText("com@sendMail"), OnSendBtnClick);
-        CreateButton("CloseBtn", LM.getText("com@cancelLabel"), OnCloseBtnClick);
+        m_pSendButton = ViewBuildUtil.AddButton(transform, "SendBtn", LM.getText("com@sendMail"), OnSendBtnClick);
+        ViewBuildUtil.AddButton(transform, "CloseBtn", LM.getText("com@cancelLabel"), OnCloseBtnClick);
         MailService.GetInstance.AddEventListener(MailService.ON_SEND_MAIL_SUCCESS, OnSendSuccess);
     }
 
@@ -94,24 +94,5 @@ public class SendMailView : MonoBehaviour
         InputField pInput = pObject.AddComponent<InputField>();
         pInput.text = string.Empty;
         return pInput;
-    }
-
-    private Button CreateButton(string strName, string strLabel, UnityEngine.Events.UnityAction pOnClick)
-    {
-        GameObject pObject = new GameObject(strName);
-        pObject.transform.SetParent(transform, false);
-        Button pButton = pObject.AddComponent<Button>();
-        pButton.onClick.AddListener(pOnClick);
-        CreateText(pObject.transform, "Text", strLabel);
-        return pButton;
-    }
-
-    private static Text CreateText(Transform pParent, string strName, string strText)
-    {
-        GameObject pObject = new GameObject(strName);
-        pObject.transform.SetParent(pParent, false);
-        Text pText = pObject.AddComponent<Text>();
-        pText.text = strText;
-        return pText;
     }
 }

@@ -47,15 +47,12 @@ public class SimpleVListForAlliance : MonoBehaviour
 
             GameObject pRow = new GameObject("Render_" + i);
             pRow.transform.SetParent(transform, false);
-            CreateText(pRow.transform, "Text_Name", pInfo.union_nick);
-            CreateText(pRow.transform, "Text_Member", pInfo.union_member_num.ToString());
+            ViewBuildUtil.AddText(pRow.transform, "Text_Name", pInfo.union_nick);
+            ViewBuildUtil.AddText(pRow.transform, "Text_Member", pInfo.union_member_num.ToString());
 
-            GameObject pButton = new GameObject("Button");
-            pButton.transform.SetParent(pRow.transform, false);
             int nUnionID = pInfo.union_id;
             AllianceHandleType eType = type;
-            pButton.AddComponent<Button>().onClick.AddListener(() => OnRowBtnClick(eType, nUnionID));
-            CreateText(pButton.transform, "Text", LM.getText(eType == AllianceHandleType.cancelApply ? "com@cancelLabel" : "com@confirmed"));
+            ViewBuildUtil.AddButton(pRow.transform, "Button", LM.getText(eType == AllianceHandleType.cancelApply ? "com@cancelLabel" : "com@confirmed"), () => OnRowBtnClick(eType, nUnionID));
         }
     }
 
@@ -65,14 +62,5 @@ public class SimpleVListForAlliance : MonoBehaviour
             AllianceCreateAndJoinService.instance.reqCancelJoin(nUnionID);
         else
             AllianceCreateAndJoinService.instance.reqAgreeInvite(nUnionID);
-    }
-
-    private static Text CreateText(Transform pParent, string strName, string strText)
-    {
-        GameObject pObject = new GameObject(strName);
-        pObject.transform.SetParent(pParent, false);
-        Text pText = pObject.AddComponent<Text>();
-        pText.text = strText;
-        return pText;
     }
 }

@@ -7,10 +7,6 @@ public class TileVOWithK
     public int x;
     public int y;
 
-    public TileVOWithK()
-    {
-    }
-
     public TileVOWithK(int nK, int nX, int nY)
     {
         k = nK;

@@ -32,11 +32,6 @@ public class TutoManager : MonoBehaviour
     private int _stepFrame;
     private GameObject _clickMask;
 
-    public ATuto currentStep
-    {
-        get { return _step; }
-    }
-
     void Start()
     {
         if (!GameConfig.enableTuto || !LoginService.hasInstance || LoginService.Instance.loginInfo == null)

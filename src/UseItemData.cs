@@ -6,10 +6,6 @@ public class UseItemData
     public ItemVO pItemVO;
     public int nNum = 1;
 
-    public UseItemData()
-    {
-    }
-
     public UseItemData(ItemVO pVO, int nCount)
     {
         pItemVO = pVO;

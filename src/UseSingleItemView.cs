@@ -22,10 +22,10 @@ public class UseSingleItemView : MonoBehaviour
         m_pOnConfirm = pOnConfirm;
         int nOwned = PackService.GetInstance.GetItemNum(nItemID);
 
-        CreateText(transform, "Text_Title", strTitle);
-        CreateText(transform, "Text_Item", ItemConfProxy.GetInstance.GetItemVOByID(nItemID).strName + " x " + nOwned);
-        CreateButton("OKBtn", LM.getText("com@confirmed"), OnOKBtnClick);
-        CreateButton("CancelBtn", LM.getText("com@cancelLabel"), OnCancelBtnClick);
+        ViewBuildUtil.AddText(transform, "Text_Title", strTitle);
+        ViewBuildUtil.AddText(transform, "Text_Item", ItemConfProxy.GetInstance.GetItemVOByID(nItemID).strName + " x " + nOwned);
+        ViewBuildUtil.AddButton(transform, "OKBtn", LM.getText("com@confirmed"), OnOKBtnClick);
+        ViewBuildUtil.AddButton(transform, "CancelBtn", LM.getText("com@cancelLabel"), OnCancelBtnClick);
     }
 
     public void OnOKBtnClick()
@@ -40,24 +40,5 @@ public class UseSingleItemView : MonoBehaviour
     public void OnCancelBtnClick()
     {
         Destroy(gameObject);
-    }
-
-    private Button CreateButton(string strName, string strLabel, UnityEngine.Events.UnityAction pOnClick)
-    {
-        GameObject pObject = new GameObject(strName);
-        pObject.transform.SetParent(transform, false);
-        Button pButton = pObject.AddComponent<Button>();
-        pButton.onClick.AddListener(pOnClick);
-        CreateText(pObject.transform, "Text", strLabel);
-        return pButton;
-    }
-
-    private static Text CreateText(Transform pParent, string strName, string strText)
-    {
-        GameObject pObject = new GameObject(strName);
-        pObject.transform.SetParent(pParent, false);
-        Text pText = pObject.AddComponent<Text>();
-        pText.text = strText;
-        return pText;
     }
 }

@@ -2,8 +2,7 @@ using data;
 
 /// <summary>
 /// Premium (VIP) state: level, points and active time in loginInfo.home_user_data.vip_info.
-/// Activating with an item (reqVipOn), adding points with an item (reqAddVipPoints) and fetching
-/// the state (reqVipInfo) all answer with the new state, which replaces the login copy, then
+/// Fetching the state (reqVipInfo) answers with the new state, which replaces the login copy, then
 /// RSP_VIP_INFO_SUCCESS is dispatched. Starts with its first use.
 /// </summary>
 public class VIPService : TInstanceWithEventDispatcher<VIPService>
@@ -64,32 +63,6 @@ public class VIPService : TInstanceWithEventDispatcher<VIPService>
         return SocketWrapper.Instance.SendData(pCsInfo);
     }
 
-    /// <summary>
-    /// Uses a premium-time item.
-    /// </summary>
-    public uint reqVipOn(int nItemID)
-    {
-        CsInfo pCsInfo = new CsInfo();
-        pCsInfo.cmd = CmdID.ReqVipOn;
-        pCsInfo.ext_info1 = new CsExtInfo1();
-        pCsInfo.ext_info1.req_vip_on = new CmdReqVipOn();
-        pCsInfo.ext_info1.req_vip_on.item_id = nItemID;
-        return SocketWrapper.Instance.SendData(pCsInfo);
-    }
-
-    /// <summary>
-    /// Uses a premium-points item.
-    /// </summary>
-    public uint reqAddVipPoints(int nItemID)
-    {
-        CsInfo pCsInfo = new CsInfo();
-        pCsInfo.cmd = CmdID.ReqAddVipPoints;
-        pCsInfo.ext_info1 = new CsExtInfo1();
-        pCsInfo.ext_info1.req_add_vip_points = new CmdReqAddVipPoints();
-        pCsInfo.ext_info1.req_add_vip_points.item_id = nItemID;
-        return SocketWrapper.Instance.SendData(pCsInfo);
-    }
-
     private void OnSeverMsg(CsInfo pCsInfo)
     {
         if (pCsInfo.result != 0 || pCsInfo.ext_info1 == null || LoginService.Instance.loginInfo == null)
@@ -97,27 +70,15 @@ public class VIPService : TInstanceWithEventDispatcher<VIPService>
 
         if (pCsInfo.cmd == CmdID.RspGetVipInfo)
         {
-            Apply(pCsInfo.ext_info1.rsp_get_vip_info.vip_info, null, pCsInfo.ext_info1.rsp_get_vip_info.source_change_info);
-        }
-        else if (pCsInfo.cmd == CmdID.RspVipOn)
-        {
-            Apply(pCsInfo.ext_info1.rsp_vip_on.vip_info, pCsInfo.ext_info1.rsp_vip_on.item_info, pCsInfo.ext_info1.rsp_vip_on.source_change_info);
-        }
-        else if (pCsInfo.cmd == CmdID.RspAddVipPoints)
-        {
-            Apply(pCsInfo.ext_info1.rsp_add_vip_points.vip_info, pCsInfo.ext_info1.rsp_add_vip_points.item_info, pCsInfo.ext_info1.rsp_add_vip_points.source_change_info);
+            Apply(pCsInfo.ext_info1.rsp_get_vip_info.vip_info, pCsInfo.ext_info1.rsp_get_vip_info.source_change_info);
         }
     }
 
-    private void Apply(DBVipInfo pVipInfo, DBItemInfo pItemInfo, SourceChangeInfo pSourceChangeInfo)
+    private void Apply(DBVipInfo pVipInfo, SourceChangeInfo pSourceChangeInfo)
     {
         if (pVipInfo != null)
         {
             LoginService.Instance.loginInfo.home_user_data.vip_info = pVipInfo;
-        }
-        if (pItemInfo != null)
-        {
-            PackService.GetInstance.UpdateUserItem(pItemInfo);
         }
         if (pSourceChangeInfo != null)
         {

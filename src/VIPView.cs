@@ -26,14 +26,11 @@ public class VIPView : MonoBehaviour
 
     void Awake()
     {
-        m_pLevelText = CreateText(transform, "Text_Level");
-        m_pPointText = CreateText(transform, "Text_Point");
-        m_pLeftTimeText = CreateText(transform, "Text_LeftTime");
-        m_pPerksText = CreateText(transform, "Text_Perks");
-        GameObject pClose = new GameObject("CloseBtn");
-        pClose.transform.SetParent(transform, false);
-        pClose.AddComponent<Button>().onClick.AddListener(OnCloseBtnClick);
-        CreateText(pClose.transform, "Text").text = LM.getText("com@OK");
+        m_pLevelText = ViewBuildUtil.AddText(transform, "Text_Level", string.Empty);
+        m_pPointText = ViewBuildUtil.AddText(transform, "Text_Point", string.Empty);
+        m_pLeftTimeText = ViewBuildUtil.AddText(transform, "Text_LeftTime", string.Empty);
+        m_pPerksText = ViewBuildUtil.AddText(transform, "Text_Perks", string.Empty);
+        ViewBuildUtil.AddButton(transform, "CloseBtn", LM.getText("com@OK"), OnCloseBtnClick);
     }
 
     public void initView(GameObject pPreView)
@@ -104,14 +101,5 @@ public class VIPView : MonoBehaviour
     {
         if (TInstanceWithEventDispatcher<VIPService>.HasInstance)
             TInstanceWithEventDispatcher<VIPService>.GetInstance.RemoveEventListener(VIPService.RSP_VIP_INFO_SUCCESS, OnVipInfoChange);
-    }
-
-    private static Text CreateText(Transform pParent, string strName)
-    {
-        GameObject pObject = new GameObject(strName);
-        pObject.transform.SetParent(pParent, false);
-        Text pText = pObject.AddComponent<Text>();
-        pText.text = string.Empty;
-        return pText;
     }
 }

@@ -12,19 +12,8 @@ public class VSPanel : MonoBehaviour
     {
         gameObject.SetActive(true);
 
-        Transform pChild = transform.Find("Text");
-        if (pChild == null)
-        {
-            GameObject pObject = new GameObject("Text");
-            pObject.transform.SetParent(transform, false);
-            pChild = pObject.transform;
-        }
-        Text pText = pChild.GetComponent<Text>();
-        if (pText == null)
-            pText = pChild.gameObject.AddComponent<Text>();
-
         List<string> pNames = new List<string>();
         pServerList.ForEach(n => pNames.Add(n.ToString()));
-        pText.text = string.Join(" VS ", pNames.ToArray());
+        ViewBuildUtil.AddText(transform, "Text", string.Join(" VS ", pNames.ToArray()));
     }
 }

@@ -7,27 +7,6 @@ public class WorldKingdom
     public const int TILES = 500;
     public const int ROW_LENGTH = 10;
 
-    public int k;
-
-    public WorldKingdom()
-    {
-    }
-
-    public WorldKingdom(int nK)
-    {
-        k = nK;
-    }
-
-    public int column
-    {
-        get { return getColumn(k); }
-    }
-
-    public int row
-    {
-        get { return getRow(k); }
-    }
-
     public static int getColumn(int nK)
     {
         return nK <= 0 ? 0 : (nK - 1) % ROW_LENGTH;

@@ -10,10 +10,6 @@ public class ZoneVO
     public int x;
     public int y;
 
-    public ZoneVO()
-    {
-    }
-
     public ZoneVO(int nK, int nX, int nY)
     {
         k = nK;
