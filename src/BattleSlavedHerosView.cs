@@ -21,6 +21,7 @@ public class BattleSlavedHerosView : MonoBehaviour {
 	void Start() {
 		if (userInfo == null) {
 			AllianceCreateAndJoinService.instance.addEventListener("ON_GET_USER_SIMPLE_INFO", onGetUserSimpleInfo);
+			AllianceCreateAndJoinService.instance.reqUserSimpleInfo(new List<int> { uid });
 		}
 		refreshView();
 

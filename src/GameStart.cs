@@ -78,6 +78,17 @@ public class GameStart : MonoBehaviour
         gameObject.AddComponent<BuildSuperWeaponTutoChecker>();
     }
 
+    // TalkingDataManager is not a MonoBehaviour: the start hands it the engine's pause and quit.
+    void OnApplicationPause(bool pause)
+    {
+        TInstance<TalkingDataManager>.GetInstance.OnApplicationPause(pause);
+    }
+
+    void OnApplicationQuit()
+    {
+        TInstance<TalkingDataManager>.GetInstance.OnApplicationQuit();
+    }
+
     void OnLevelWasLoaded(int level)
     {
         // The reconnect scene's view: scenes are not written, so the start makes it.

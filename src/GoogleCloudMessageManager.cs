@@ -88,6 +88,7 @@ public class GoogleCloudMessageManager : APushNotificationManager
         {
             base.Login();
             // Subscribe before LocadAppLaunchNotificationId so its callback is not missed.
+            SA_Singleton<AndroidNotificationManager>.instance.OnNotificationIdLoaded -= OnNotificationIdLoaded;
             SA_Singleton<AndroidNotificationManager>.instance.OnNotificationIdLoaded += OnNotificationIdLoaded;
             SA_Singleton<AndroidNotificationManager>.instance.LocadAppLaunchNotificationId();
         }

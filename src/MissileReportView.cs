@@ -80,6 +80,7 @@ public class MissileReportView : MonoBehaviour
     private void Start()
     {
         this.saveBtn = base.transform.Find("titlePanel/saveBtn").GetComponent<Button>();
+        TInstanceWithEventDispatcher<MailSession>.GetInstance.AddEventListener("ON_SESSION_CHANGE", OnSessionChange);
     }
 
     /// <summary>
@@ -333,5 +334,7 @@ public class MissileReportView : MonoBehaviour
     private void OnDestroy()
     {
         base.transform.GetComponent<PreView>().isBack = true;
+        TInstanceWithEventDispatcher<MailSession>.GetInstance.RemoveEventListener("ON_SESSION_CHANGE", OnSessionChange);
+        TInstanceWithEventDispatcher<MailService>.GetInstance.RemoveEventListener("ON_DELETE_MAIL_SUCCESS", new Action<TEvent>(this.OnDeleteMailSuccess));
     }
 }

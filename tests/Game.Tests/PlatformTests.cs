@@ -201,6 +201,12 @@ namespace Game.Tests
                 Session.Server.State.User.pay.google_pay_info_list = new PayInfo();
             }
 
+            // The engine's pause reaches TalkingData through the start: the session ends and starts again.
+            int calls = TalkingDataGA.Calls.Count;
+            Engine.Pause(true);
+            Engine.Pause(false);
+            Assert.Equal(new[] { "OnEnd", "OnStart game-android GooglePlay" }, TalkingDataGA.Calls.GetRange(calls, 2));
+
             GameObject tutorial = new GameObject("PlatformTests.Tuto");
             try
             {
