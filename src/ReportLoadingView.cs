@@ -22,6 +22,7 @@ public class ReportLoadingView : MonoBehaviour
     {
         base.transform.GetComponent<PreView>().preView = pre;
         this.pCreateMailViewData = cmvd;
+        this.titleNameStr = cmvd.pMailVO.strTitle;
     }
 
     private void closeThis()

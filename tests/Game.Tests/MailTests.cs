@@ -177,6 +177,8 @@ namespace Game.Tests
             GameObject loader = Loader(mail);
             try
             {
+                Engine.Frame();
+                Assert.Equal(mail.strTitle, loader.transform.Find("ViewTopUI/nameTxt").GetComponent<Text>().text);
                 if (view == "CommonReportView")
                 {
                     Assert.True(Session.Until(() => GameObject.Find(view) != null && loader == null), "report shown, loader closed");
