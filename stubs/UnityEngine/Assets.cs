@@ -99,12 +99,14 @@ namespace UnityEngine
     public sealed class AssetBundle : Object { }
 
     /// <summary>Load(path): a TextAsset from Engine.ResourcesPath/path.&lt;any text extension&gt; (path without extension,
-    /// matched case-insensitively); Sprite, Texture2D, AudioClip, Font: a blank placeholder named by the path, always;
-    /// GameObject (prefabs are not written) and anything else absent: null. The same asset object is returned each time.</summary>
+    /// matched case-insensitively); a GameObject built from path.prefab (see Prefab), null where there is none;
+    /// Sprite, Texture2D, AudioClip, Font: a blank placeholder named by the path, always; anything else: null.
+    /// The same asset object is returned each time.</summary>
     public static class Resources
     {
         static readonly Dictionary<string, Object> s_cache = new Dictionary<string, Object>();
         static readonly string[] s_textExt = { ".txt", ".xml", ".bytes", ".json", ".csv", ".html", ".htm", ".yaml", ".fnt" };
+        static readonly string[] s_prefabExt = { ".prefab" };
 
         public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
         public static Object Load(string path) { return Load(path, typeof(Object)); }
@@ -118,10 +120,15 @@ namespace UnityEngine
                 if (s_cache.TryGetValue(key, out o)) return o;
                 if (typeof(TextAsset) == type || type == typeof(Object))
                 {
-                    string file = FindFile(path);
+                    string file = FindFile(path, s_textExt);
                     if (file != null) o = new TextAsset(File.ReadAllBytes(file)) { name = Path.GetFileNameWithoutExtension(file) };
                 }
-                else o = Placeholder(type, path);
+                if (o == null && (type == typeof(GameObject) || type == typeof(Object)))
+                {
+                    string file = FindFile(path, s_prefabExt);
+                    if (file != null) o = Prefab.Load(file);
+                }
+                else if (o == null) o = Placeholder(type, path);
                 if (o != null) s_cache[key] = o;
                 return o;
             }
@@ -147,7 +154,7 @@ namespace UnityEngine
 
         internal static void ClearCache() { lock (s_cache) s_cache.Clear(); }
 
-        static string FindFile(string path)
+        static string FindFile(string path, string[] extensions)
         {
             string dir = Engine.ResourcesPath;
             string[] parts = path.Replace('\\', '/').Split('/');
@@ -165,7 +172,7 @@ namespace UnityEngine
             string last = parts[parts.Length - 1];
             string[] files = Directory.GetFiles(dir);
             Array.Sort(files, StringComparer.Ordinal);
-            foreach (string ext in s_textExt)
+            foreach (string ext in extensions)
                 foreach (string f in files)
                     if (string.Equals(Path.GetFileName(f), last + ext, StringComparison.OrdinalIgnoreCase)) return f;
             return null;

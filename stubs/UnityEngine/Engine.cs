@@ -233,7 +233,7 @@ namespace UnityEngine
         internal static void Refresh(Behaviour beh)
         {
             MonoBehaviour b = beh as MonoBehaviour;
-            if (b == null || b.m_destroyed || b.m_dying || ReferenceEquals(b.m_gameObject, null)) return;
+            if (b == null || b.m_destroyed || b.m_dying || ReferenceEquals(b.m_gameObject, null) || b.m_gameObject.m_asset) return;
             if (!b.m_awoken)
             {
                 if (!b.m_gameObject.activeInHierarchy) return;
@@ -283,7 +283,7 @@ namespace UnityEngine
             Component c = Create(go, type);
             go.m_components.Add(c);
             MonoBehaviour b = c as MonoBehaviour;
-            if (b != null) { s_behaviours.Add(b); Refresh(b); }
+            if (b != null && !go.m_asset) { s_behaviours.Add(b); Refresh(b); }
             return c;
         }
 
@@ -386,18 +386,32 @@ namespace UnityEngine
             return go;
         }
 
-        /// <summary>Copies the fields of the script classes shallowly; references into the cloned hierarchy point to the
-        /// copies, arrays and lists are copied, UnityEvents start without runtime listeners (as in the engine).</summary>
+        /// <summary>Copies what the engine serializes: every field of the engine's own components, and of the game's
+        /// scripts the public or [SerializeField] fields of a serializable type (not [NonSerialized], static or readonly),
+        /// shallowly; the other fields keep what the new script's constructor gave them. References into the cloned
+        /// hierarchy point to the copies, arrays and lists are copied, UnityEvents keep only their editor-set calls.</summary>
         static void CopyFields(Component src, Component dst, Dictionary<Object, Object> map)
         {
             for (Type t = src.GetType(); t != null && t != typeof(MonoBehaviour) && t != typeof(Behaviour)
                 && t != typeof(Component) && t != typeof(Transform) && t != typeof(Object); t = t.BaseType)
             {
+                bool engine = t.Assembly == typeof(Object).Assembly;
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    f.SetValue(dst, Remap(f.GetValue(src), map));
+                    if (engine || Serialized(f)) f.SetValue(dst, Remap(f.GetValue(src), map));
             }
             Behaviour sb = src as Behaviour;
             if (sb != null) ((Behaviour)dst).m_enabled = sb.m_enabled;
+        }
+
+        static bool Serialized(FieldInfo f)
+        {
+            if (f.IsInitOnly || f.IsNotSerialized || (!f.IsPublic && !f.IsDefined(typeof(SerializeField), false))) return false;
+            Type t = f.FieldType;
+            if (t.IsArray) t = t.GetArrayRank() == 1 ? t.GetElementType() : typeof(void);
+            else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) t = t.GetGenericArguments()[0];
+            return t.IsPrimitive || t.IsEnum || t == typeof(string) || typeof(Object).IsAssignableFrom(t)
+                || typeof(Events.UnityEventBase).IsAssignableFrom(t) || (t.IsValueType && t.Assembly == typeof(Object).Assembly)
+                || (t.IsSerializable && !t.IsGenericType && t.Assembly != typeof(object).Assembly);
         }
 
         static object Remap(object v, Dictionary<Object, Object> map)
@@ -405,9 +419,14 @@ namespace UnityEngine
             if (v == null) return null;
             Object o = v as Object;
             if (o != null) { Object r; return map.TryGetValue(o, out r) ? r : o; }
-            if (v is Events.UnityEventBase)
+            Events.UnityEventBase ev = v as Events.UnityEventBase;
+            if (ev != null)
             {
-                try { return Activator.CreateInstance(v.GetType(), true); } catch (MissingMethodException) { return v; }
+                Events.UnityEventBase copy;
+                try { copy = (Events.UnityEventBase)Activator.CreateInstance(v.GetType(), true); } catch (MissingMethodException) { return v; }
+                foreach (Events.PersistentCall pc in ev.m_persistent)
+                    copy.m_persistent.Add(new Events.PersistentCall((Object)Remap(pc.target, map), pc.method, pc.argument));
+                return copy;
             }
             Array a = v as Array;
             if (a != null)

@@ -96,6 +96,8 @@ namespace UnityEngine
         internal readonly List<Component> m_components = new List<Component>();
         internal bool m_activeSelf = true;
         internal bool m_dontDestroyOnLoad;
+        /// <summary>Part of a prefab asset (Resources.Load): not a live object, its scripts get no messages.</summary>
+        internal bool m_asset;
         string m_tag = "Untagged";
         int m_layer;
 
@@ -111,7 +113,8 @@ namespace UnityEngine
             Transform t = new Transform();
             t.m_gameObject = this;
             m_components.Add(t);
-            Engine.s_objects.Add(this);
+            m_asset = !register;
+            if (register) Engine.s_objects.Add(this);
         }
 
         public Transform transform { get { return (Transform)m_components[0]; } }

@@ -9,13 +9,55 @@ namespace UnityEngine.Events
     public delegate void UnityAction();
     public delegate void UnityAction<T0>(T0 arg0);
 
-    /// <summary>Listeners added in code (there are no editor-set ones).</summary>
+    /// <summary>A call set in the editor (a prefab's wiring): a public method of a component, by name, with an
+    /// optional fixed argument (text converted to the method's parameter type).</summary>
+    public sealed class PersistentCall
+    {
+        public readonly Object target;
+        public readonly string method, argument;
+        public PersistentCall(Object target, string method, string argument) { this.target = target; this.method = method; this.argument = argument; }
+
+        /// <summary>Calls the method on a live target: with the fixed argument, else with the event's own arguments when
+        /// it takes them, else with none.</summary>
+        internal void Invoke(object[] args)
+        {
+            if (!target) return;
+            foreach (System.Reflection.MethodInfo m in target.GetType().GetMethods())
+            {
+                if (m.Name != method) continue;
+                System.Reflection.ParameterInfo[] ps = m.GetParameters();
+                if (argument != null && ps.Length == 1)
+                {
+                    Type t = ps[0].ParameterType;
+                    m.Invoke(target, new object[] { t.IsEnum ? Enum.Parse(t, argument) : Convert.ChangeType(argument, t, System.Globalization.CultureInfo.InvariantCulture) });
+                }
+                else if (argument == null && ps.Length == args.Length) m.Invoke(target, args);
+                else if (argument == null && ps.Length == 0) m.Invoke(target, null);
+                else continue;
+                return;
+            }
+            Debug.LogError("Persistent call " + target.GetType().Name + "." + method + " not found.");
+        }
+    }
+
+    /// <summary>Listeners added in code, and the editor-set calls of a prefab, which run first and which
+    /// RemoveAllListeners leaves, as in the engine.</summary>
     public abstract class UnityEventBase
     {
         internal readonly List<Delegate> m_calls = new List<Delegate>();
+        internal readonly List<PersistentCall> m_persistent = new List<PersistentCall>();
         public void RemoveAllListeners() { m_calls.Clear(); }
+        internal void AddPersistent(PersistentCall call) { m_persistent.Add(call); }
         internal void Add(Delegate d) { if (d != null) m_calls.Add(d); }
         internal void Remove(Delegate d) { m_calls.RemoveAll(c => c.Equals(d)); }
+        internal void InvokePersistent(params object[] args)
+        {
+            foreach (PersistentCall c in m_persistent.ToArray())
+            {
+                try { c.Invoke(args); }
+                catch (System.Reflection.TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException ?? e).Throw(); }
+            }
+        }
     }
 
     [Serializable]
@@ -23,8 +65,9 @@ namespace UnityEngine.Events
     {
         public void AddListener(UnityAction call) { Add(call); }
         public void RemoveListener(UnityAction call) { Remove(call); }
-        /// <summary>Calls the listeners in the order added (a snapshot: changes during the call apply next time).</summary>
-        public void Invoke() { foreach (Delegate d in m_calls.ToArray()) ((UnityAction)d)(); }
+        /// <summary>Calls the editor-set calls, then the listeners in the order added (a snapshot: changes during the call
+        /// apply next time).</summary>
+        public void Invoke() { InvokePersistent(); foreach (Delegate d in m_calls.ToArray()) ((UnityAction)d)(); }
     }
 
     [Serializable]
@@ -32,7 +75,7 @@ namespace UnityEngine.Events
     {
         public void AddListener(UnityAction<T0> call) { Add(call); }
         public void RemoveListener(UnityAction<T0> call) { Remove(call); }
-        public void Invoke(T0 arg0) { foreach (Delegate d in m_calls.ToArray()) ((UnityAction<T0>)d)(arg0); }
+        public void Invoke(T0 arg0) { InvokePersistent(arg0); foreach (Delegate d in m_calls.ToArray()) ((UnityAction<T0>)d)(arg0); }
     }
 }
 

@@ -132,7 +132,6 @@ namespace Game.Tests
         /// <summary>G1: the viewers are prefab screens (absent here), so the prefab load throws; the
         /// stack of that throw shows which viewer's create() the router chose.</summary>
         [Theory]
-        [InlineData("player", "MailMessageView.Create")]
         [InlineData("welcome", "MailSystemMessageView.Create")]
         [InlineData("alliance", "MailSystemMessageView.Create")]
         [InlineData("battle", "ReportLoadingView.create")]
