@@ -52,6 +52,7 @@ public class ALChangeImg3rdView : MonoBehaviour {
 	}
 	/* 保持原样 */
 	public void keepOriginal(){
+		GetComponent<PreView>().isBack = true;
 		Destroy(this.gameObject);
 	}
 	/* 确定按钮 */
@@ -66,6 +67,7 @@ public class ALChangeImg3rdView : MonoBehaviour {
 	}
 	void updateData(TEvent e){
 		Alert.Show(null, LM.getText("com@changeSuccess"));
+		GetComponent<PreView>().isBack = true;
 		Destroy(this.gameObject);
 	}
 

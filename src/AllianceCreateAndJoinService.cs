@@ -150,6 +150,18 @@ public class AllianceCreateAndJoinService : EventDispatcher
     }
 
     /// <summary>
+    /// Asks for the simple info of every member of the player's alliance (on login and on entering
+    /// one), so the member rows, which read getUserSimpleInfoByID once, show the names.
+    /// </summary>
+    public void reqMemberSimpleInfo()
+    {
+        if (pUnionData != null && pUnionData.user_list.Count > 0)
+        {
+            reqUserSimpleInfo(pUnionData.user_list.ConvertAll(p => p.user_id));
+        }
+    }
+
+    /// <summary>
     /// City of an alliance member -> ON_GET_ALLIANCE_POS (MapCityNode).
     /// </summary>
     public uint reqAlliancePosByID(int nUserID)
@@ -335,6 +347,8 @@ public class AllianceCreateAndJoinService : EventDispatcher
         if (pNotice.union_user_info != null)
         {
             LoginService.Instance.loginInfo.home_user_data.union_user_info = pNotice.union_user_info;
+            // The player's invitations come with it: a join clears them.
+            dispatchEvent(ON_USER_INVITE_LIST_CHANGE);
         }
         if (pNotice.union_data != null)
         {
@@ -368,6 +382,7 @@ public class AllianceCreateAndJoinService : EventDispatcher
         {
             LoginService.Instance.loginInfo.home_user_data.union_user_info = pUserData;
         }
+        reqMemberSimpleInfo();
         dispatchEvent(ON_CREATE_ALLIANCE);
     }
 

@@ -53,6 +53,7 @@ public class AllianceReviewSendView : MonoBehaviour
 		// The view closes right after sending; the result reaches AllianceReviewView through
 		// service events.
 		TInstanceWithEventDispatcher<AllianceReviewService>.GetInstance.ReqSendAllianceReview(m_nAllianceID, m_pInputField.text);
+		transform.GetComponent<PreView>().isBack = true;
 		Destroy(gameObject);
 	}
 }

@@ -42,6 +42,7 @@ public class GameStart : MonoBehaviour
         // the reconnect's too, starts them again.
         TranslateService.GetInstance.Initialize();
         object o = BattleService.Instance;
+        AllianceCreateAndJoinService.instance.reqMemberSimpleInfo();
         if (m_bStarted)
         {
             return;

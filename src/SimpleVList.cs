@@ -6,8 +6,8 @@ using UnityEngine.UI;
 /// List view: one row per dataProvider item, made from getRenderPrefab(item) (renderPrefab unless
 /// a subclass picks another) as a child of this object, with its ARender's renderOrder and data
 /// set. With reuseRenders (the default) rows already made are given the new data and only the
-/// missing ones are made; without it every row is made again. Clicking a row's Button selects the
-/// row (refreshSelectedRender) and calls its onClickRender().
+/// missing or destroyed ones are made; without it every row is made again. Clicking a row's
+/// Button selects the row (refreshSelectedRender) and calls its onClickRender().
 /// </summary>
 public class SimpleVList : MonoBehaviour
 {
@@ -79,6 +79,15 @@ public class SimpleVList : MonoBehaviour
             if (i >= m_pRenderList.Count)
             {
                 m_pRenderList.Add(CreateRender(m_pDataProvider[i]));
+            }
+            else if (m_pRenderList[i] == null)
+            {
+                // A row that destroyed itself (an empty rank group) is made again, before the next row.
+                m_pRenderList[i] = CreateRender(m_pDataProvider[i]);
+                if (i + 1 < m_pRenderList.Count && m_pRenderList[i + 1] != null)
+                {
+                    m_pRenderList[i].transform.SetSiblingIndex(m_pRenderList[i + 1].transform.GetSiblingIndex());
+                }
             }
             SetRenderData(m_pRenderList[i], i, m_pDataProvider[i]);
         }

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Issue 8 (area F): gifts, member service, message board, alliance browse, and the rules under them.</summary>
+    /// <summary>Issues 8 and 19 (area F): the alliance screens opened from their prefabs, the services under them, alliance browse.</summary>
     public class AllianceTests
     {
         const int Me = GameServer.PlayerState.PlayerUin;
@@ -67,6 +67,311 @@ namespace Game.Tests
             }
         }
 
+        static void Press(Component root, string path)
+        {
+            root.transform.Find(path).GetComponent<Button>().onClick.Invoke();
+        }
+
+        static string Txt(Component root, string path)
+        {
+            return root.transform.Find(path).GetComponent<Text>().text;
+        }
+
+        /// <summary>The open screen made from the prefab of that name.</summary>
+        static GameObject Screen(string name)
+        {
+            return GameObject.Find(name + "(Clone)");
+        }
+
+        /// <summary>The shown row of type T under screen whose Text_Name shows name, or null.</summary>
+        static T Row<T>(Component screen, string name) where T : Component
+        {
+            return screen.GetComponentsInChildren<T>().FirstOrDefault(r => Txt(r, "Text_Name") == name);
+        }
+
+        /// <summary>Destroys the screens left open (components or objects) and the alerts.</summary>
+        static void Close(params UnityEngine.Object[] screens)
+        {
+            foreach (UnityEngine.Object o in screens)
+            {
+                if (o) UnityEngine.Object.Destroy(o is Component ? ((Component)o).gameObject : o);
+            }
+            foreach (Alert a in UnityEngine.Object.FindObjectsOfType<Alert>()) UnityEngine.Object.Destroy(a.gameObject);
+            Engine.Frame();
+        }
+
+        static CsInfo MemberChange(int type, DBUnionUser user)
+        {
+            return new CsInfo { cmd = CmdID.RspUnionMemberChange, rsp_union_member_change = new CmdRspUnionMemberChange { type = type, union_user = user } };
+        }
+
+        // F1: the auto-join switch sends the opposite flag and keeps the confirmed one; the description editor counts
+        // the characters left and sends the text, closing on the alliance's new data.
+        [Fact]
+        public void AutoJoinSwitchedAndDescriptionChanged()
+        {
+            Session.Start();
+            string desc = Login.union_data.desc;
+            ALChangeAutoJoinView join = ALChangeAutoJoinView.create();
+            ALChangeDetailsView details = null;
+            try
+            {
+                Press(join, "Panel/content/Button");
+                Assert.True(Session.Until(() => Login.union_data.open_flag == 0), "closed to auto-join");
+                Assert.Equal(0, State.Union.open_flag);
+                Press(join, "Panel/content/Button");
+                Assert.True(Session.Until(() => Login.union_data.open_flag == 1), "open again");
+                Assert.Equal(1, State.Union.open_flag);
+                Press(join, "ViewTopUI/Button_Back");
+                Assert.True(Session.Until(() => join == null), "closed");
+
+                details = ALChangeDetailsView.create();
+                InputField input = details.transform.Find("panel/Panel_2/InputField").GetComponent<InputField>();
+                Assert.True(Session.Until(() => input.text == desc), "the description shown");
+                input.text = "Veterans only.";
+                Assert.Equal("486 / 500", Txt(details, "panel/Panel_2/Text"));
+                Press(details, "panel/Panel/OKBtn");
+                Assert.True(Session.Until(() => details == null), "closed on the change");
+                Assert.Equal(new[] { "Veterans only.", "Veterans only." }, new[] { State.Union.desc, Login.union_data.desc });
+            }
+            finally
+            {
+                State.Union.desc = Login.union_data.desc = desc;
+                Close(join, details);
+            }
+        }
+
+        // F2: the logo screen opens the picker over itself, the picker the confirmation of the chosen logo; OK pays 100
+        // cash and goes back to the picker (issue 25), the picker's back to the logo screen.
+        [Fact]
+        public void LogoChangedThroughPickerAndConfirmation()
+        {
+            Session.Start();
+            int pic = Login.union_data.union_pic, cash = Login.home_user_data.base_info.cash;
+            ALChangeImg1stView first = ALChangeImg1stView.create();
+            GameObject picker = null, confirm = null;
+            try
+            {
+                Press(first, "panel/Button_Scan");
+                picker = Screen("ALChangeImg2ndView");
+                Assert.False(first.gameObject.activeSelf);
+                Transform logos = picker.transform.Find("mask/list");
+                Assert.True(Session.Until(() => logos.childCount == 12 && Txt(logos.GetChild(6), "idTxt") == "7"), "twelve logos");
+                Transform seventh = logos.GetChild(6);
+                seventh.GetComponent<Button>().onClick.Invoke();
+                Assert.True(seventh.Find("selectedImg").gameObject.activeSelf);
+                Press(picker.transform, "Button_ON");
+                confirm = Screen("ALChangeImg3rdView");
+                Assert.False(picker.activeSelf);
+                Press(confirm.transform, "OKBtn");
+                Assert.True(Session.Until(() => confirm == null && picker.activeSelf), "back on the picker");
+                Assert.Equal(new[] { 7, 7 }, new[] { State.Union.union_pic, Login.union_data.union_pic });
+                Assert.True(Session.Until(() => Login.home_user_data.base_info.cash == cash - 100), "paid");
+                Press(picker.transform, "ViewTopUI/Button_Back");
+                Assert.True(Session.Until(() => picker == null && first.gameObject.activeSelf), "back on the logo screen");
+            }
+            finally
+            {
+                State.Union.union_pic = Login.union_data.union_pic = pic;
+                State.User.base_info.cash = cash;
+                LoginService.Instance.updateCash(cash);
+                Close(first, picker, confirm);
+            }
+        }
+
+        // F3: the hand-over takes the member's name typed as shown; a wrong one sends nothing, the right one makes the
+        // member leader (the player steps down to rank 4) and closes.
+        [Fact]
+        public void LeadershipHandedOverOnTheTypedName()
+        {
+            Session.Start();
+            AllianceMemberService members = AllianceMemberService.GetInstance;
+            int boss = Login.union_data.union_boss;
+            ALChangeLeaderAlertView alert = ALChangeLeaderAlertView.create();
+            alert.data = new[] { "Mira", "2", "10002", "41000" };
+            InputField name = alert.transform.Find("alert/content/Panel_3/InputField").GetComponent<InputField>();
+            try
+            {
+                Assert.True(Session.Until(() => Txt(alert, "alert/content/Panel_1/ALCLAVNameTxt") == "Mira"), "name shown");
+                name.text = "mira";
+                Press(alert, "alert/content/OKBtn");
+                Assert.True(Alert.hasInstance, "wrong name");
+                name.text = "Mira";
+                Press(alert, "alert/content/OKBtn");
+                Assert.True(Session.Until(() => alert == null && Login.union_data.union_boss == 10002), "handed over");
+                Assert.True(Session.Until(() => members.GetAllianceUserDataByID(10002).user_level == 5 && members.GetMyAllianceUser().user_level == 4), "ranks");
+                Assert.Equal(10002, State.Union.union_boss);
+            }
+            finally
+            {
+                State.Union.union_boss = Login.union_data.union_boss = boss;
+                foreach (DBUnionUser u in State.Union.user_list.FindAll(u => u.user_id == Me || u.user_id == 10002))
+                {
+                    u.user_level = u.user_id == Me ? 5 : 4;
+                    Session.Server.Push(MemberChange(1, u));
+                }
+                Assert.True(Session.Until(() => members.GetMyAllianceUser().user_level == 5 && members.GetAllianceUserDataByID(10002).user_level == 4), "ranks back");
+                Close(alert);
+            }
+        }
+
+        // F5: the help screen lists the members' requests the player can still help; help all helps each (10 points
+        // a help), leaves only the player's own open requests listed and turns the button off.
+        [Fact]
+        public void HelpAllHelpsEveryOpenRequest()
+        {
+            Session.Start();
+            List<UnionHelpInfo> serverHelp = State.Union.help_list.ConvertAll(h => ProtoBuf.Serializer.DeepClone(h));
+            List<UnionHelpInfo> clientHelp = Login.union_data.help_list.ConvertAll(h => ProtoBuf.Serializer.DeepClone(h));
+            int score = Login.home_user_data.union_user_info.help_union_score;
+            AllianceHelpView view = AllianceHelpView.create();
+            Button all = view.transform.Find("bottom/helpAllBtn").GetComponent<Button>();
+            try
+            {
+                Assert.True(Session.Until(() => view.transform.Find("mask/list").childCount == 1 && all.interactable), "Mira's request");
+                all.onClick.Invoke();
+                Assert.True(Session.Until(() => Login.home_user_data.union_user_info.help_union_score == score + 10), "helped");
+                Assert.Contains(Me, State.Union.help_list.Find(h => h.uin == 10002).uin_list);
+                Assert.True(Session.Until(() => view.transform.Find("mask/list").childCount == 0), "nothing left to help");
+                Assert.False(all.interactable);
+            }
+            finally
+            {
+                State.Union.help_list.Clear();
+                State.Union.help_list.AddRange(serverHelp);
+                Login.union_data.help_list.Clear();
+                Login.union_data.help_list.AddRange(clientHelp);
+                State.User.union_user_info.help_union_score = Login.home_user_data.union_user_info.help_union_score = score;
+                Close(view);
+            }
+        }
+
+        /// <summary>The roster as shown: each rank group's member names (comma-separated), groups split by '|'.</summary>
+        static string Roster(AllianceMemberView roster)
+        {
+            return string.Join("|", roster.GetComponentsInChildren<AllianceMemberViewRender>().Select(g =>
+                string.Join(",", g.GetComponentsInChildren<AllianceMemberViewSubRender>().Select(r => Txt(r, "Text_Name")))));
+        }
+
+        // F8: the roster groups the members by rank, 5 to 1, empty ranks left out; a rank change sent from a member's
+        // actions moves the member into the group that was empty (issue 25: its row made again); an expel with a reason
+        // removes the member's row.
+        [Fact]
+        public void RosterRankChangedAndMemberExpelled()
+        {
+            Session.Start();
+            AllianceMemberService members = AllianceMemberService.GetInstance;
+            State.AddMember(10033, "Wren", "Oda", 1, 500);
+            Session.Server.Push(MemberChange(1, State.Union.user_list.Last()));
+            Assert.True(Session.Until(() => members.GetAllianceUserDataByID(10033) != null
+                && AllianceCreateAndJoinService.instance.getUserSimpleInfoByID(10033) != null), "Wren joined");
+            AllianceMemberView roster = AllianceMemberView.Create();
+            roster.InitView(null);
+            try
+            {
+                Assert.True(Session.Until(() => Roster(roster) == "Commander|Mira|Dorn|Sela,Wren"), Roster(roster));
+                Press(Row<AllianceMemberViewSubRender>(roster, "Sela"), "Button");
+                Press(Screen("AllianceMemberSelectView").transform, "Panel/Button_Level");
+                Press(GameObject.Find("AllianceAuthorityChangeView").transform, "LevelBtn_2");
+                Assert.True(Session.Until(() => Roster(roster) == "Commander|Mira|Dorn|Sela|Wren"), Roster(roster));
+                Assert.Equal(2, State.Union.user_list.Find(u => u.user_id == 10004).user_level);
+
+                Press(Row<AllianceMemberViewSubRender>(roster, "Wren"), "Button");
+                Press(Screen("AllianceMemberSelectView").transform, "Panel/Button_Banish");
+                GameObject banish = GameObject.Find("AllianceBanishView");
+                banish.transform.Find("InputField").GetComponent<InputField>().text = "inactive";
+                Press(banish.transform, "OKBtn");
+                Assert.True(Session.Until(() => Roster(roster) == "Commander|Mira|Dorn|Sela|"), Roster(roster));
+                Assert.DoesNotContain(State.Union.user_list, u => u.user_id == 10033);
+            }
+            finally
+            {
+                State.Union.user_list.RemoveAll(u => u.user_id == 10033);
+                Login.union_data.user_list.RemoveAll(u => u.user_id == 10033);
+                members.ChengeAuthority(10004, 1);
+                Assert.True(Session.Until(() => members.GetAllianceUserDataByID(10004).user_level == 1), "rank 1 again");
+                Close(roster);
+            }
+        }
+
+        // F9: a member's gift button opens the goods of tab 1 over the roster; a click on a goods row gives it to that
+        // member for its price; back shows the roster again.
+        [Fact]
+        public void GiftSentToAMemberFromTheRoster()
+        {
+            Session.Start();
+            int cash = Login.home_user_data.base_info.cash;
+            AllianceMemberView roster = AllianceMemberView.Create();
+            roster.InitView(null);
+            GameObject gifts = null;
+            try
+            {
+                Assert.True(Session.Until(() => Row<AllianceMemberViewSubRender>(roster, "Mira") != null), "Mira listed");
+                Press(Row<AllianceMemberViewSubRender>(roster, "Mira"), "Button");
+                Press(Screen("AllianceMemberSelectView").transform, "Panel/Button_Gift");
+                gifts = Screen("AllianceMemberGiftView");
+                Assert.False(roster.gameObject.activeSelf);
+                Assert.True(Session.Until(() => Row<AllianceMemberGiftRender>(gifts.transform, "Ore Crate") != null), "crates listed");
+                Assert.Equal("150", Txt(Row<AllianceMemberGiftRender>(gifts.transform, "Ore Crate"), "Text_Price"));
+                AllianceMemberService members = AllianceMemberService.GetInstance;
+                TEvent sent = Await(members, Row<AllianceMemberGiftRender>(gifts.transform, "Ore Crate").GetComponent<Button>().onClick.Invoke,
+                    AllianceMemberService.ON_SEND_GIFT_SUCCESS, AllianceMemberService.ON_SEND_GIFT_FAIL);
+                CmdRspUnionSendGift gift = (CmdRspUnionSendGift)sent.data;
+                Assert.Equal(new[] { 10002, 3 }, new[] { gift.recive_id, gift.item_id });
+                Assert.Equal(new[] { cash - 150, cash - 150 }, new[] { Login.home_user_data.base_info.cash, State.User.base_info.cash });
+                Press(gifts.transform, "Button_Back");
+                Assert.True(Session.Until(() => gifts == null && roster.gameObject.activeSelf), "back on the roster");
+            }
+            finally
+            {
+                State.User.base_info.cash = cash;
+                LoginService.Instance.updateCash(cash);
+                Close(roster, gifts);
+            }
+        }
+
+        // F8/F11 names (issue 24): the members' names are asked for on login and on entering an alliance, so the roster
+        // shows them when first drawn; the join notice refreshes the invitations too.
+        [Fact]
+        public void MemberNamesAskedOnLoginAndOnEntering()
+        {
+            Session.Start();
+            Func<int, bool> known = id => AllianceCreateAndJoinService.instance.getUserSimpleInfoByID(id, false) != null;
+            DBUnionData union = Login.union_data;
+            DBUnionUserData user = Login.home_user_data.union_user_info;
+            int logins = 0, invites = 0;
+            Action<TEvent> onLogin = e => logins++, onInvites = e => invites++;
+            LoginService.Instance.addEventListener(LoginService.ON_LOGIN_SUCCESS, onLogin);
+            AllianceCreateAndJoinService.instance.addEventListener(AllianceCreateAndJoinService.ON_USER_INVITE_LIST_CHANGE, onInvites);
+            State.AddMember(10034, "Ivo", "Brak", 1, 700);
+            AllianceMemberView roster = null;
+            try
+            {
+                LoginService.Instance.Relogin();
+                Assert.True(Session.Until(() => logins > 0 && known(10034)), "asked on login");
+
+                DBUnionData entered = ProtoBuf.Serializer.DeepClone(union);
+                entered.user_list.Add(new DBUnionUser { user_id = 10035, user_level = 2 });
+                State.Users[10035] = new UserSimpleInfo { uin = 10035, name = "Oska" };
+                Session.Server.Push(new CsInfo { cmd = CmdID.RspNoticeJoin, rsp_notice_join = new CmdRspNoticeJoin { union_data = entered, union_user_info = user } });
+                Assert.True(Session.Until(() => known(10035)), "asked on entering");
+                Assert.Equal(1, invites);
+                roster = AllianceMemberView.Create();
+                roster.InitView(null);
+                Assert.True(Session.Until(() => Roster(roster) == "Commander|Mira|Dorn|Oska|Sela"), Roster(roster));
+            }
+            finally
+            {
+                LoginService.Instance.removeEventListener(LoginService.ON_LOGIN_SUCCESS, onLogin);
+                AllianceCreateAndJoinService.instance.removeEventListener(AllianceCreateAndJoinService.ON_USER_INVITE_LIST_CHANGE, onInvites);
+                State.Union.user_list.RemoveAll(u => u.user_id == 10034);
+                State.Users.Remove(10034);
+                State.Users.Remove(10035);
+                EnterAlliance(union, user);
+                Close(roster);
+            }
+        }
+
         // F4: the gift screen over the gift service. At login gift 1 is unopened, 2 opened, 3 expired.
         [Fact]
         public void GiftsCountedOpenedNoticedCleanedAndLevelShown()
@@ -75,16 +380,9 @@ namespace Game.Tests
             AllianceGiftService gifts = AllianceGiftService.GetInstance;
             Assert.Equal(new[] { 3, 1 }, new[] { gifts.nGiftNum, gifts.nUnOpenGiftNum });
 
-            GameObject root = new GameObject("AllianceGiftView");
-            root.AddComponent<PreView>();
-            Child<Transform>(root, "Panel/Panel_Load");
-            Text value = Child<Text>(root, "Panel_Info/Slider/Text_Value");
-            Child<Text>(root, "Panel_Info/Slider/Text_Level");
-            Slider slider = Child<Slider>(root, "Panel_Info/Slider");
-            Child<ScrollRect>(root, "Panel/Mask");
-            SimpleVList list = List(root, "Panel/Mask/List");
-            Child<Button>(root, "Panel/Button_CleanALL");
-            AllianceGiftView view = root.AddComponent<AllianceGiftView>();
+            AllianceGiftView view = AllianceGiftView.Create();
+            Text value = view.transform.Find("Panel_Info/Slider/Text_Value").GetComponent<Text>();
+            Slider slider = view.transform.Find("Panel_Info/Slider").GetComponent<Slider>();
             ulong score = Login.union_data.gift_score;
             try
             {
@@ -94,18 +392,19 @@ namespace Game.Tests
                 Assert.IsType<DBUnionGift>(byId[1]);
                 Assert.Equal(2, ((DBUnionUserGift)byId[2]).award_list.Count);
                 Assert.IsType<DBUnionGift>(byId[3]);
-                Assert.Equal(3, list.dataProvider.Count);
+                Assert.Equal(3, view.GetComponentsInChildren<AllianceGiftRender>().Length);
                 // Score 1200: level 4 (total 1500), 500 over level 3's 700, of the level's 800.
                 Assert.Equal(4, gifts.nGiftLevel);
                 Assert.True(Session.Until(() => value.text == "500/800"), value.text);
                 Assert.Equal(new[] { 500f, 800f }, new[] { slider.value, slider.maxValue });
 
-                // Opening gift 1 brings its item and the server's resources.
+                // Opening gift 1 (its row's open button) brings its item and the server's resources.
                 ulong stone = Login.home_user_data.base_info.source1;
                 int items = PackService.GetInstance.GetItemNum(101);
+                AllianceGiftRender row = view.GetComponentsInChildren<AllianceGiftRender>().First(r => r.data is DBUnionGift && ((DBUnionGift)r.data).inst_id == 1);
                 TEvent opened = Await(gifts, () =>
                 {
-                    gifts.OpenGift(1);
+                    Press(row, "Button_Open");
                     Assert.True(gifts.IsRequestGift(1));
                 }, AllianceGiftService.ON_OPEN_GIFT_SUCCESS, AllianceGiftService.ON_OPEN_GIFT_FAIL);
                 Assert.Equal(AllianceGiftService.ON_OPEN_GIFT_SUCCESS, opened.name);
@@ -123,9 +422,10 @@ namespace Game.Tests
                 Assert.Equal(new[] { 4, 1 }, new[] { gifts.nGiftNum, gifts.nUnOpenGiftNum });
 
                 // Clean all: the opened 1 and 2 and the expired 3 go; the fresh one stays unopened.
-                Assert.NotNull(Await(gifts, view.OnCleanALLBtnClick, AllianceGiftService.ON_CLEAN_GIFT_SUCCESS));
+                Assert.NotNull(Await(gifts, () => Press(view, "Panel/Button_CleanALL"), AllianceGiftService.ON_CLEAN_GIFT_SUCCESS));
                 Assert.Equal(new[] { 90 }, gifts.pALLGiftList.Select(g => ((DBUnionGift)g).inst_id));
                 Assert.Equal(new[] { 1, 1 }, new[] { gifts.nGiftNum, gifts.nUnOpenGiftNum });
+                Assert.True(Session.Until(() => view.GetComponentsInChildren<AllianceGiftRender>().Length == 1), "one row left");
 
                 // A score of 0 is level 1 with 0 of its 100 points.
                 Login.union_data.gift_score = 0;
@@ -136,8 +436,7 @@ namespace Game.Tests
             finally
             {
                 Login.union_data.gift_score = score;
-                UnityEngine.Object.Destroy(root);
-                Engine.Frame();
+                Close(view);
             }
         }
 
@@ -216,9 +515,7 @@ namespace Game.Tests
             Assert.True(Session.Until(() => members.GetAllianceUserDataByID(10004).user_level == 1), "rank 1 again");
 
             State.AddMember(10030, "Vorn", "Ilk", 1, 1000);
-            CsInfo joined = new CsInfo { cmd = CmdID.RspUnionMemberChange };
-            joined.rsp_union_member_change = new CmdRspUnionMemberChange { type = 1, union_user = State.Union.user_list.Last() };
-            Session.Server.Push(joined);
+            Session.Server.Push(MemberChange(1, State.Union.user_list.Last()));
             Assert.True(Session.Until(() => members.GetAllianceUserDataByID(10030) != null), "member joined");
             members.BanishMember(10030, "inactive");
             Assert.True(Session.Until(() => members.GetAllianceUserDataByID(10030) == null), "member expelled");
@@ -248,58 +545,45 @@ namespace Game.Tests
             Session.Start();
             DBUnionUser me = AllianceMemberService.GetInstance.GetMyAllianceUser();
             int rank = me.user_level;
-            GameObject root = new GameObject("AllianceMemberSelectView");
-            Button expel = Child<Button>(root, "Panel/Button_Banish");
-            Button change = Child<Button>(root, "Panel/Button_Level");
-            Child<Image>(root, "Panel/Image_Icon");
-            Child<Text>(root, "Panel/Text_Name");
+            AllianceMemberSelectView view = AllianceMemberSelectView.Create();
             try
             {
                 me.user_level = myRank;
-                root.AddComponent<AllianceMemberSelectView>().InitView(new DBUnionUser { user_id = 10003, user_level = targetRank }, null);
+                view.InitView(new DBUnionUser { user_id = 10003, user_level = targetRank }, null);
                 Engine.Frame();
-                Assert.Equal(canChange, change.interactable);
-                Assert.Equal(canExpel, expel.interactable);
+                Assert.Equal(canChange, view.transform.Find("Panel/Button_Level").GetComponent<Button>().interactable);
+                Assert.Equal(canExpel, view.transform.Find("Panel/Button_Banish").GetComponent<Button>().interactable);
             }
             finally
             {
                 me.user_level = rank;
-                UnityEngine.Object.Destroy(root);
-                Engine.Frame();
+                Close(view);
             }
         }
 
-        // F11's split: the chosen amounts fit the market's capacity plus its rate (10,000 + 30% here); a slider that
-        // would pass it takes the excess evenly from the others; the load shows without the rate.
+        // F11: the resource help screen lists the members by rank; a member's button opens the resources to send over
+        // it. The chosen amounts fit the market's capacity plus its rate (10,000 + 30% here); a slider that would pass
+        // it takes the excess evenly from the others; the load shows without the rate. Help sends them.
         [Fact]
-        public void ResourceHelpCapacitySplit()
+        public void ResourceHelpSentToAMemberWithinTheMarketsLoad()
         {
             Session.Start();
-            GameObject root = new GameObject("AllianceResourceHelpSelectView");
-            root.AddComponent<PreView>();
-            Button help = Child<Button>(root, "Panel/Panel/Button");
-            Text load = Child<Text>(root, "Panel/Panel/Text_LoadValue");
-            Text tax = Child<Text>(root, "Panel/Panel/Text_LoadValueWithRate");
-            Text rate = Child<Text>(root, "Panel/Panel/Text_RateValue");
-            Child<ResourcePanel>(root, "Panel/Panel_Res");
-            Slider[] sliders = new Slider[5];
-            for (int i = 0; i < 5; i++)
-            {
-                Child<InputField>(root, "Panel/Panel_ResSelect" + (i + 1) + "/InputField");
-                sliders[i] = Child<Slider>(root, "Panel/Panel_ResSelect" + (i + 1) + "/Slider");
-            }
-            AllianceResourceHelpSelectView view = root.AddComponent<AllianceResourceHelpSelectView>();
-            for (int i = 0; i < 5; i++)
-            {
-                int id = i;
-                sliders[i].onValueChanged.AddListener(v => view.OnResourceSliderChange(id));
-            }
             BuildingBaseInfo market = new BuildingBaseInfo { inst = 900, pos = 40, type = 11, level = 1 };
             Login.home_user_data.building_info.building_list.Add(market);
+            DBBaseInfo own = Login.home_user_data.base_info;
+            ulong[] before = { own.source1, own.source2, own.source3 };
+            AllianceResourceHelpView list = AllianceResourceHelpView.Create();
+            list.InitView(null);
+            GameObject select = null;
             try
             {
-                view.InitView(AllianceMemberService.GetInstance.GetAllianceUserDataByID(10002));
+                Assert.True(Session.Until(() => Row<AllianceResourceHelpViewSubRender>(list, "Mira") != null), "Mira listed");
+                Press(Row<AllianceResourceHelpViewSubRender>(list, "Mira"), "Button");
+                select = Screen("AllianceResourceHelpSelectView");
+                Assert.False(list.gameObject.activeSelf);
                 Engine.Frame();
+                Slider[] sliders = Enumerable.Range(1, 5).Select(i => select.transform.Find("Panel/Panel_ResSelect" + i + "/Slider").GetComponent<Slider>()).ToArray();
+                Button help = select.transform.Find("Panel/Panel/Button").GetComponent<Button>();
                 Assert.Equal(13000f, sliders[0].maxValue);
                 Assert.False(help.interactable);
                 sliders[0].value = 6000;
@@ -307,45 +591,79 @@ namespace Game.Tests
                 Assert.Equal(new[] { 6000f, 7000f }, new[] { sliders[0].value, sliders[1].value });
                 sliders[2].value = 3000;
                 Assert.Equal(new[] { 4500f, 5500f, 3000f, 0f, 0f }, sliders.Select(s => s.value));
-                Assert.Equal(10000.ToString("N0") + "/" + 10000.ToString("N0"), load.text);
-                Assert.Equal("-" + 3000.ToString("N0"), tax.text);
-                Assert.Equal("30%", rate.text);
+                Assert.Equal(10000.ToString("N0") + "/" + 10000.ToString("N0"), Txt(select.transform, "Panel/Panel/Text_LoadValue"));
+                Assert.Equal("-" + 3000.ToString("N0"), Txt(select.transform, "Panel/Panel/Text_LoadValueWithRate"));
+                Assert.Equal("30%", Txt(select.transform, "Panel/Panel/Text_RateValue"));
                 Assert.True(help.interactable);
+
+                help.onClick.Invoke();
+                Assert.True(Session.Until(() => own.source1 == before[0] - 4500), "sent");
+                Assert.Equal(new[] { before[1] - 5500, before[2] - 3000 }, new[] { own.source2, own.source3 });
+                Assert.Equal(new[] { own.source1, own.source2, own.source3 }, new[] { State.User.base_info.source1, State.User.base_info.source2, State.User.base_info.source3 });
             }
             finally
             {
+                State.User.base_info.source1 = own.source1 = before[0];
+                State.User.base_info.source2 = own.source2 = before[1];
+                State.User.base_info.source3 = own.source3 = before[2];
                 Login.home_user_data.building_info.building_list.Remove(market);
-                UnityEngine.Object.Destroy(root);
-                Engine.Frame();
+                Close(list, select);
             }
         }
 
+        /// <summary>The posts a board shows, top first.</summary>
+        static string Posts(AllianceReviewView view)
+        {
+            return string.Join("|", view.GetComponentsInChildren<AllianceReviewViewRender>().Select(r => Txt(r, "Text_Desc")));
+        }
+
         // F12: the player's board read (nothing unread after), a member's post counted as unread by the alliance-info
-        // notice, another alliance's board, a post to it.
+        // notice, another alliance's board, a post to it from the send screen, which goes back to the board showing the
+        // post first (issue 25).
         [Fact]
         public void BoardReadPostedAndUnreadCounted()
         {
             Session.Start();
             AllianceReviewService board = AllianceReviewService.GetInstance;
-            Func<int, List<UnionSpeakInfo>> read = id => (List<UnionSpeakInfo>)Await(board, () => board.ReqGetAllianceReview(id), AllianceReviewService.ON_GET_ALLIANCE_REVIEW_SUCCESS).data;
-            Assert.Equal(new[] { "Help requests are open.", "Gather at the north gate." }, read(Own).Select(s => s.desc));
-            Assert.Equal(new[] { 2, 0 }, new[] { board.GetALLReviewNum(), board.GetUneadReviewNum() });
+            AllianceReviewView view = AllianceReviewView.Create();
+            view.InitView(null);
+            GameObject send = null;
+            try
+            {
+                Assert.True(Session.Until(() => Posts(view) == "Help requests are open.|Gather at the north gate."), Posts(view));
+                Assert.Equal(new[] { 2, 0 }, new[] { board.GetALLReviewNum(), board.GetUneadReviewNum() });
 
-            DBUnionData changed = ProtoBuf.Serializer.DeepClone(Login.union_data);
-            changed.speak_num++;
-            CsInfo notice = new CsInfo { cmd = CmdID.RspNoticeUnionInfoChange, ext_info = new CsExtInfo() };
-            notice.ext_info.rsp_notice_union_info_change = new CmdRspNoticeUnionInfoChange { union_data = changed };
-            Session.Server.Push(notice);
-            Assert.True(Session.Until(() => board.GetUneadReviewNum() == 1), "one unread");
+                DBUnionData changed = ProtoBuf.Serializer.DeepClone(Login.union_data);
+                changed.speak_num++;
+                CsInfo notice = new CsInfo { cmd = CmdID.RspNoticeUnionInfoChange, ext_info = new CsExtInfo() };
+                notice.ext_info.rsp_notice_union_info_change = new CmdRspNoticeUnionInfoChange { union_data = changed };
+                Session.Server.Push(notice);
+                Assert.True(Session.Until(() => board.GetUneadReviewNum() == 1), "one unread");
+                Close(view);
 
-            Assert.Equal(new[] { "Recruiting." }, read(601).Select(s => s.desc));
-            Assert.Equal(1, board.GetUneadReviewNum());
-            TEvent sent = Await(board, () => board.ReqSendAllianceReview(601, "Allies?"), AllianceReviewService.ON_SEND_ALLIANCE_MESSAGE_SUCCESS);
-            UnionSpeakInfo speak = (UnionSpeakInfo)sent.data;
-            Assert.Equal(new object[] { "Allies?", Me, Own }, new object[] { speak.desc, speak.user_id, speak.union_id });
-            Assert.Equal(new[] { "Allies?", "Recruiting." }, read(601).Select(s => s.desc));
-            read(Own);
-            Assert.Equal(0, board.GetUneadReviewNum());
+                view = AllianceReviewView.Create();
+                view.InitView(null, 601);
+                Assert.True(Session.Until(() => Posts(view) == "Recruiting."), Posts(view));
+                Assert.Equal(1, board.GetUneadReviewNum());
+                Press(view, "Button_Review");
+                send = Screen("AllianceReviewSendView");
+                Assert.False(view.gameObject.activeSelf);
+                send.transform.Find("Panel/InputField").GetComponent<InputField>().text = "Allies?";
+                Assert.Equal("7/150", Txt(send.transform, "Panel/Text"));
+                TEvent sent = Await(board, () => Press(send.transform, "Panel/Button_Review"), AllianceReviewService.ON_SEND_ALLIANCE_MESSAGE_SUCCESS);
+                UnionSpeakInfo speak = (UnionSpeakInfo)sent.data;
+                Assert.Equal(new object[] { "Allies?", Me, Own }, new object[] { speak.desc, speak.user_id, speak.union_id });
+                Assert.True(Session.Until(() => view.gameObject.activeSelf && Posts(view) == "Allies?|Recruiting."), Posts(view));
+                Close(view);
+
+                view = AllianceReviewView.Create();
+                view.InitView(null);
+                Assert.True(Session.Until(() => board.GetUneadReviewNum() == 0), "all read");
+            }
+            finally
+            {
+                Close(view, send);
+            }
         }
 
         /// <summary>The join page with the children it looks up, on a canvas of its own.</summary>
