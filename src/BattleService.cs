@@ -53,7 +53,8 @@ public class BattleService : EventDispatcher
     }
 
     /// <summary>
-    /// Attack animations still playing (begun less than ATK_ANI_TIME seconds ago).
+    /// Attack animations playing now (begun, and less than ATK_ANI_TIME seconds ago); those whose
+    /// march has not arrived yet wait in the list.
     /// </summary>
     public List<AtkAniData> atkList
     {
@@ -61,7 +62,7 @@ public class BattleService : EventDispatcher
         {
             int nNow = LoginService.hasInstance ? LoginService.Instance.serverTime : 0;
             _atkList.RemoveAll(p => nNow - p.beginTime > ATK_ANI_TIME);
-            return _atkList;
+            return _atkList.FindAll(p => p.beginTime <= nNow);
         }
     }
 

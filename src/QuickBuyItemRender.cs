@@ -3,7 +3,9 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Row of the quick buy: a shop offer (ShopItemVO: name and cash price) or an owned item
-/// (PackItemVO: name and count); its "Button" uses the item (buying it first when needed).
+/// (PackItemVO: name and count); its "Button" uses the item (buying it first when needed): through
+/// its QuickBuyItemView, or, as a row of another list (the hero's energy / experience quick buy,
+/// which sets no view), on the player.
 /// </summary>
 public class QuickBuyItemRender : ARender
 {
@@ -48,10 +50,18 @@ public class QuickBuyItemRender : ARender
     public override void onClickRender()
     {
         ItemVO item = itemVO;
-        if (item == null || view == null)
+        if (item == null)
         {
             return;
         }
-        view.useItem(item, data is ShopItemVO ? (data as ShopItemVO).nPrice : 0);
+        int price = data is ShopItemVO ? (data as ShopItemVO).nPrice : 0;
+        if (view != null)
+        {
+            view.useItem(item, price);
+        }
+        else if (QuickBuyItemView.canUse(item, price, transform.root.gameObject))
+        {
+            TInstanceWithEventDispatcher<PackService>.GetInstance.reqUseItem(new UseItemData(item, 1));
+        }
     }
 }

@@ -100,7 +100,7 @@ public class QuickBuyItemView : MonoBehaviour
     /// </summary>
     public void useItem(ItemVO item, int price)
     {
-        if (TInstanceWithEventDispatcher<PackService>.GetInstance.GetItemNum(item.nID) <= 0 && !HandleOpenShopCommand.CheckCashAndGoShop(price, gameObject))
+        if (!canUse(item, price, gameObject))
         {
             return;
         }
@@ -112,6 +112,15 @@ public class QuickBuyItemView : MonoBehaviour
         {
             TInstanceWithEventDispatcher<PackService>.GetInstance.reqUseItem(new UseItemData(item, 1));
         }
+    }
+
+    /// <summary>
+    /// True when the player owns the item or has the cash (price) to buy it; otherwise the shop
+    /// opens, returning to pPreView.
+    /// </summary>
+    public static bool canUse(ItemVO item, int price, GameObject pPreView)
+    {
+        return TInstanceWithEventDispatcher<PackService>.GetInstance.GetItemNum(item.nID) > 0 || HandleOpenShopCommand.CheckCashAndGoShop(price, pPreView);
     }
 
     public void finishWithCash()

@@ -6,8 +6,9 @@ using UnityEngine.UI;
 /// <summary>
 /// Points and ranking awards of an event (personal: type 1, alliance: type 2), a panel of the
 /// event screens: "Text_Title" the title, "Text_Point" strText1 with the points and the next
-/// point step, "Text_Rank" strText2 with one line per rank bracket and its award id. Children the
-/// panel lacks are made. SetRankInfo shows the panel.
+/// point step, "Text_Rank" strText2 (texts the panel lacks are made), and its "List" (SimpleVList
+/// of RankAwardRender rows) one row per rank bracket, int[]{type, min, max, gift id}.
+/// SetRankInfo shows the panel.
 /// </summary>
 public class RankInfoPanel : MonoBehaviour
 {
@@ -24,14 +25,14 @@ public class RankInfoPanel : MonoBehaviour
         string strNext = pPointSection.Count == 0 ? string.Empty :
             pPointSection[nReached < pPointSection.Count ? nReached : pPointSection.Count - 1].ToString("N0");
         ViewBuildUtil.AddText(transform, "Text_Point", strText1 + " " + ulNowPoint.ToString("N0") + " / " + strNext);
+        ViewBuildUtil.AddText(transform, "Text_Rank", strText2);
 
-        string strRank = strText2;
-        for (int i = 0; i < pRankSectionList.Count; i++)
+        // Brackets and gifts are paired by index.
+        List<object> pRows = new List<object>();
+        for (int i = 0; i < pRankSectionList.Count && i < pRankGiftList.Count; i++)
         {
-            RankSection pSection = pRankSectionList[i];
-            string strGift = i < pRankGiftList.Count ? pRankGiftList[i].ToString() : string.Empty;
-            strRank += "\n" + (pSection.min == pSection.max ? pSection.min.ToString() : pSection.min + "-" + pSection.max) + " : " + strGift;
+            pRows.Add(new int[] { nType, pRankSectionList[i].min, pRankSectionList[i].max, pRankGiftList[i] });
         }
-        ViewBuildUtil.AddText(transform, "Text_Rank", strRank);
+        this.GetTUI<SimpleVList>("List").dataProvider = pRows;
     }
 }

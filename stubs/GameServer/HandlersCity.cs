@@ -664,7 +664,8 @@ namespace GameServer
                 int price;
                 try
                 {
-                    price = ShopConfProxy.GetInstance.GetShopItemVOByID(itemId).nPrice * (num - have);
+                    // The goods that sell the item (goods ids are not item ids); none: not for sale.
+                    price = new List<ShopItemVO>(ShopConfProxy.GetInstance.pDictionary.Values).Find(g => g.pItemVO.nID == itemId).nPrice * (num - have);
                 }
                 catch (Exception)
                 {
@@ -683,7 +684,8 @@ namespace GameServer
             return true;
         }
 
-        /// <summary>Uses items: a resource crate (function 11..15) adds its param times the number to resource 1..5.</summary>
+        /// <summary>Uses items: a resource crate (function 11..15) adds its param times the number to resource 1..5; a hero
+        /// energy (58) or experience (25) item adds to the hero's.</summary>
         [Handles(CmdID.ReqUseItem)]
         private CsInfo CityUseItem(CsInfo request)
         {
@@ -702,6 +704,28 @@ namespace GameServer
             {
                 int res = item.nItemFunc - 10;
                 CitySetSource(res, CityGetSource(res) + (ulong)(item.nParam * num));
+            }
+            else if ((item.nItemFunc == 58 || item.nItemFunc == 25) && State.User.hero_info != null)
+            {
+                // Hero energy (up to the maximum) or experience: the hero's new state follows as a notice.
+                DBHeroInfo hero = State.User.hero_info;
+                if (item.nItemFunc == 58)
+                {
+                    hero.energy = Math.Min(hero.energy + (int)item.nParam * num, State.User.hero_change_info.hero_energy_max);
+                    State.User.hero_change_info.hero_energy = hero.energy;
+                }
+                else
+                {
+                    hero.hero_exp += (int)item.nParam * num;
+                }
+                CsInfo notice = new CsInfo();
+                notice.cmd = CmdID.RspCityStatusChange;
+                notice.ext_info = new CsExtInfo();
+                notice.ext_info.rsp_city_status_change = new CmdRspCityStatusChange();
+                notice.ext_info.rsp_city_status_change.uin = State.User.base_info.uin;
+                notice.ext_info.rsp_city_status_change.hero_info = hero;
+                notice.ext_info.rsp_city_status_change.hero_change_info = State.User.hero_change_info;
+                Server.Push(notice);
             }
             reply.rsp_use_item = new CmdRspUseItem();
             reply.rsp_use_item.item_info = CityItemInfo(req.item_id);

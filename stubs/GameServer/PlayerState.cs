@@ -60,10 +60,12 @@ namespace GameServer
             hero.hero_id = 1;
             hero.hero_name = "Valen";
             hero.hero_level = 10;
-            hero.hero_exp = 2000;
+            hero.hero_exp = 11500;
             hero.energy = 80;
             hero.hero_power = 15000;
             User.hero_info = hero;
+            // The hero's counts (battles, marches): none yet, so the troop screen's tutorial shows once.
+            User.hero_count = new DBHeroCount();
 
             User.pay = new DBPay();
             User.vip_info = new DBVipInfo();

@@ -11,8 +11,8 @@
 //   parentheses, name=value, comma-separated. GameObject(active=false, tag=..., layer=...) sets the object's own.
 // - A value is read by the member's type: a GameObject, Transform or component is the object at a path from the
 //   root ("." is the root), or @path, another prefab file (a list's row template); another asset (Sprite,
-//   AudioClip, ...) is loaded by its path; an array or list takes values split by '|'; numbers, bools, enums and
-//   strings as written ("..." keeps commas).
+//   AudioClip, ...) is loaded by its path; an array or list takes values split by '|'; a Color is "r g b a" (0..1);
+//   numbers, bools, enums and strings as written ("..." keeps commas).
 // - A UnityEvent (a Button's onClick) takes editor-set calls, Class.Method or Class.Method(argument), on the first
 //   component of that class in the prefab; several are split by '|'.
 // - A line starting with '#' is a comment; blank lines are skipped.
@@ -40,7 +40,7 @@ namespace UnityEngine
         internal static GameObject Load(string file)
         {
             GameObject root = null;
-            List<KeyValuePair<int, Transform>> parents = new List<KeyValuePair<int, Transform>>();
+            List<KeyValuePair<int, GameObject>> parents = new List<KeyValuePair<int, GameObject>>();
             List<Assignment> assignments = new List<Assignment>();
             string[] lines = File.ReadAllLines(file, Encoding.UTF8);
             for (int n = 0; n < lines.Length; n++)
@@ -57,9 +57,10 @@ namespace UnityEngine
                 {
                     while (parents.Count > 0 && parents[parents.Count - 1].Key >= indent) parents.RemoveAt(parents.Count - 1);
                     if (parents.Count == 0) throw Error(file, n, "a second root");
-                    go = Child(parents[parents.Count - 1].Value, name);
+                    go = Child(parents[parents.Count - 1].Value.transform, name);
                 }
-                parents.Add(new KeyValuePair<int, Transform>(indent, go.transform));
+                // The object, not its Transform: a RectTransform among its components replaces that.
+                parents.Add(new KeyValuePair<int, GameObject>(indent, go));
                 if (colon < 0) continue;
                 foreach (string item in Split(body.Substring(colon + 1), ','))
                 {
@@ -233,6 +234,11 @@ namespace UnityEngine
                 return c;
             }
             if (type.IsEnum) return Enum.Parse(type, value);
+            if (type == typeof(Color))
+            {
+                float[] c = Array.ConvertAll(value.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries), v => float.Parse(v, CultureInfo.InvariantCulture));
+                return new Color(c[0], c[1], c[2], c.Length > 3 ? c[3] : 1f);
+            }
             return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
         }
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using data;
 using UnityEngine;
 using UnityEngine.UI;
@@ -124,22 +125,26 @@ namespace Game.Tests
             }
         }
 
-        // K5: the quest screen's refresh asks to use the kind's refresh item; confirming replaces the quests not
-        // begun (paid with 50 cash without the item) and the refresh button waits for the answer.
+        // K5: the quest screen opens on the daily quests; its refresh asks to use the kind's refresh item; confirming
+        // replaces the quests not begun (paid with 50 cash without the item) and the refresh button waits for the answer.
         [Fact]
         public void QuestScreenRefreshReplacesQuestsNotBegun()
         {
-            GameObject root = new GameObject("QuestView");
-            root.SetActive(false);
+            QuestView view = QuestView.create();
+            GameObject root = view.gameObject;
             try
             {
-                Button refreshBtn = Child<Button>(root, "bottom/refreshBtn");
-                QuestView view = root.AddComponent<QuestView>();
                 view.data = new QuestTypeVO(MissionKind.DAY_MISSION, QuestService.instance.questData);
+                Button refreshBtn = root.transform.Find("bottom/refreshBtn").GetComponent<Button>();
                 List<int> oldIds = view.data.questVOList.ConvertAll(q => q.data.inst_id);
                 int cash = Client.base_info.cash;
+                Transform list = root.transform.Find("mask/list");
+                // The list holds the timer and premium panels, then a row per quest.
+                Assert.True(Session.Until(() => list.childCount == 2 + oldIds.Count), "quests listed");
+                Assert.Equal(new[] { LM.getText("com@dayMission"), LM.getText("com@dayQuestDesc").Split('|')[2] },
+                    new[] { root.transform.Find("ViewTopUI/nameTxt").GetComponent<Text>().text, root.transform.Find("top/questDescLabel").GetComponent<Text>().text });
 
-                view.refresh();
+                refreshBtn.onClick.Invoke();
                 GameObject dialog = GameObject.Find("UseSingleItemView");
                 Assert.Equal("Daily Quest Refresh x 0", dialog.transform.Find("Text_Item").GetComponent<Text>().text);
                 Assert.True(QuestUpdateAfter(() =>
@@ -192,33 +197,40 @@ namespace Game.Tests
             events.RemoveEventListener(EventService.ON_EVENT_POINT_CHANGE, onChange);
             Assert.Equal(700ul, events.GetEventPointByID(eventId, 1, false));
 
-            // K4: the top members in the panel's rows (names from the players' simple info), then the full ranking.
+            // K1, K4: the kingdom event panel of the event screen shows the event: the kingdoms, the rank brackets as rows
+            // with their awards (rank 1: event gift 3 of three items, 2~10: gift 2 of two; the alliance's: one gift each),
+            // the alliance's top members (names from the players' simple info); it opens the full ranking and the
+            // instructions.
             top.ForEach(r => AllianceCreateAndJoinService.instance.getUserSimpleInfoByID(r.pDBUnionUser.user_id));
             Assert.True(Session.Until(() => top.TrueForAll(r => AllianceCreateAndJoinService.instance.getUserSimpleInfoByID(r.pDBUnionUser.user_id, false) != null)), "names");
-            GameObject screen = new GameObject("EventScreen");
-            GameObject row = new GameObject("Render");
-            row.SetActive(false);
+            GameObject screen = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("ui/event/KingdomEventInfoPanel"));
             try
             {
-                Child<Image>(row, "Image_Icon");
-                Child<Text>(row, "Text_Name");
-                Child<Text>(row, "Text_Num");
-                row.AddComponent<EventAllianceRankRender>();
-                Child<SimpleVList>(screen, "EventAllianceRankPanel/List").renderPrefab = row;
-                EventAllianceRankPanel panel = Child<EventAllianceRankPanel>(screen, "EventAllianceRankPanel");
-                panel.SetAwardData(1, top);
-                Transform list = panel.transform.Find("List");
+                screen.GetComponent<KingdomEventInfoPanel>().data = kingdom;
+                Transform list = screen.transform.Find("EventAllianceRankPanel/List");
                 Assert.True(Session.Until(() => list.childCount == 3 && list.GetChild(0).Find("Text_Num").GetComponent<Text>().text != string.Empty), "rows");
                 Assert.Equal("Mira", list.GetChild(0).Find("Text_Name").GetComponent<Text>().text);
                 Assert.Equal(900.ToString("N0"), list.GetChild(0).Find("Text_Num").GetComponent<Text>().text);
+                Assert.Equal(Client.base_info.base_k + " VS " + (Client.base_info.base_k + 1), screen.transform.Find("Panel_2/Panel_VS/Text").GetComponent<Text>().text);
+                Transform ranks = screen.transform.Find("RankAwardPanel_1/List"), allianceRanks = screen.transform.Find("RankAwardPanel_2/List");
+                // A bracket row holds its title, then its awards.
+                Assert.True(Session.Until(() => ranks.childCount == 2 && ranks.GetChild(0).childCount == 4 && ranks.GetChild(1).childCount == 3
+                    && allianceRanks.childCount == 2 && allianceRanks.GetChild(1).childCount == 2), "rank brackets");
+                Assert.Equal(new[] { LM.getText("RankAwardRender@Text_Title", "1"), LM.getText("RankAwardRender@Text_Title", "2~10"), LM.getText("RankAwardRender@Text_Title", "2~5") },
+                    new[] { ranks.GetChild(0), ranks.GetChild(1), allianceRanks.GetChild(1) }.Select(r => r.Find("Text_Title").GetComponent<Text>().text));
 
-                panel.OnShowRankBtnClick();
+                screen.transform.Find("EventAllianceRankPanel/Button_ShowRank").GetComponent<Button>().onClick.Invoke();
                 GameObject ranking = GameObject.Find("EventAllianceRankView");
                 Assert.False(screen.activeSelf);
                 Assert.True(Session.Until(() => ranking.transform.Find("List").childCount == 3), "full ranking");
                 Assert.Equal("Dorn", ranking.transform.Find("List/Render_2/Text_Name").GetComponent<Text>().text);
-                ranking.GetComponent<EventAllianceRankView>().OnCloseBtnClick();
+                ranking.transform.Find("CloseBtn").GetComponent<Button>().onClick.Invoke();
                 Assert.True(Session.Until(() => screen.activeSelf), "back to the event screen");
+
+                screen.transform.Find("Button_OperatingInstructions").GetComponent<Button>().onClick.Invoke();
+                GameObject instructions = UnityEngine.Object.FindObjectOfType<KingdomEventInfoView>().gameObject;
+                instructions.transform.Find("Button_Close").GetComponent<Button>().onClick.Invoke();
+                Assert.True(Session.Until(() => instructions == null), "instructions closed");
             }
             finally
             {
@@ -226,7 +238,6 @@ namespace Game.Tests
                 Session.Server.Push(notice);
                 Session.Until(() => events.GetEventPointByID(eventId, 1, false) == 650, 5);
                 UnityEngine.Object.Destroy(screen);
-                UnityEngine.Object.Destroy(row);
             }
         }
 

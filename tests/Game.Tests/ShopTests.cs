@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using data;
 using ProtoBuf;
@@ -10,7 +11,8 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Issue 7 (area E): in-app purchase from the start (E1), the downloaded offer catalogue (E3) and its availability rules.</summary>
+    /// <summary>Issue 7 (area E): in-app purchase from the start (E1), the downloaded offer catalogue (E3) and its availability rules;
+    /// issue 20: the shop screens (E4-E7).</summary>
     public class ShopTests
     {
         public ShopTests()
@@ -42,11 +44,7 @@ namespace Game.Tests
 
             GameServer.PlayerState state = Session.Server.State;
             int cash = ClientBase.cash;
-            DBPay serverPay = Serializer.DeepClone(state.User.pay);
-            DBPay clientPay = Serializer.DeepClone(LoginService.Instance.loginInfo.home_user_data.pay);
-            int gifts = state.Union.union_gift_list.Count;
-            List<DBUnionGift> clientGifts = LoginService.Instance.loginInfo.union_data.union_gift_list;
-            int clientGiftCount = clientGifts.Count;
+            Action restore = SavedForPurchase();
             List<string> events = new List<string>();
             InAPPPurchaseEvent success = null;
             Action<TEvent> record = e => { events.Add(e.name); success = e as InAPPPurchaseEvent ?? success; };
@@ -86,7 +84,24 @@ namespace Game.Tests
                 manager.RemoveEventListener(AInAppPurchaseManager.ON_PURCHASE_FAIL, record);
                 manager.RemoveEventListener(AInAppPurchaseManager.ON_PURCHASE_SUCCESS, record);
                 LoginService.Instance.removeEventListener(LoginService.ON_CASH_UPDATE, record);
-                Session.Until(() => !manager.bIsPurchasing, 5);
+                restore();
+            }
+        }
+
+        /// <summary>Saves what a purchase changes (cash and pay on both sides, the alliance's gifts); the action waits for
+        /// the purchase to end and puts them back.</summary>
+        static Action SavedForPurchase()
+        {
+            GameServer.PlayerState state = Session.Server.State;
+            int cash = ClientBase.cash;
+            DBPay serverPay = Serializer.DeepClone(state.User.pay);
+            DBPay clientPay = Serializer.DeepClone(LoginService.Instance.loginInfo.home_user_data.pay);
+            int gifts = state.Union.union_gift_list.Count;
+            List<DBUnionGift> clientGifts = LoginService.Instance.loginInfo.union_data.union_gift_list;
+            int clientGiftCount = clientGifts.Count;
+            return () =>
+            {
+                Session.Until(() => !AInAppPurchaseManager.GetInstance.bIsPurchasing, 5);
                 state.User.base_info.cash = cash;
                 ClientBase.cash = cash;
                 state.User.pay = serverPay;
@@ -96,6 +111,66 @@ namespace Game.Tests
                 clientGifts.RemoveRange(clientGiftCount, clientGifts.Count - clientGiftCount);
                 AllianceGiftService.GetInstance.Dispose();
                 AllianceGiftService.GetInstance.Initialize();
+            };
+        }
+
+        static string Label(Transform root, string path)
+        {
+            return root.Find(path).GetComponent<Text>().text;
+        }
+
+        static void Press(Transform root, string path)
+        {
+            root.Find(path).GetComponent<Button>().onClick.Invoke();
+        }
+
+        // E4-E7: the shop opens from its command with a row of each rank (the rank-3 and rank-2 offers with their gifts,
+        // rank 2's price button with the price before its 20 % bonus), the banner carousel and the spending-tier boxes;
+        // the timed box's info and the banner's offer pop-up open and close; a paid purchase from the rank-3 row raises
+        // the cash shown.
+        [Fact]
+        public void ShopOpensWithRowsOfEachRankAndAPaidPurchaseRaisesTheCash()
+        {
+            Assert.True(Session.Until(() => AInAppPurchaseManager.GetInstance.IsInit && ProductConfProxy.GetInstance.IsInit), "store and catalogue ready");
+            int cash = ClientBase.cash;
+            Action restore = SavedForPurchase();
+            new HandleOpenShopCommand().excute(null);
+            Transform shop = UnityEngine.Object.FindObjectOfType<ShopView>().transform;
+            try
+            {
+                Transform list = shop.Find("Panel/Mask/List");
+                Assert.True(Session.Until(() => list.childCount == 4 && list.GetChild(1).Find("Panel/List").childCount == 3), "offers");
+                Assert.Equal(new[] { "ShopRank3Rander", "ShopRank2Rander", "ShopRank1Rander", "ShopRank1Rander" },
+                    new[] { 0, 1, 2, 3 }.Select(i => list.GetChild(i).GetComponent<ARender>().GetType().Name));
+                Assert.Equal(cash.ToString("N0"), Label(shop, "ViewTopUI/ChargeBtn/Text"));
+                Transform gifts = list.GetChild(0).Find("Panel/Panel/List");
+                Assert.True(Session.Until(() => gifts.childCount == 3 && Label(gifts.GetChild(0), "Text_Number") == "5"), "rank-3 gifts");
+                Assert.Equal(new[] { "Cash Pack", "Speed-up 5 min", "Stone Crate" }, new[] { Label(list.GetChild(0), "Panel_Name/Text_Name"),
+                    Label(gifts.GetChild(0), "Text_Name"), Label(gifts.GetChild(1), "Text_Name") });
+                Assert.Equal("$ " + (4.99 * 1.2).ToString("0.00"), Label(list.GetChild(1), "Button/Text_Price_Org"));
+
+                Press(shop, "Panel/ActivePriceBox/Button_Info");
+                Transform info = UnityEngine.Object.FindObjectOfType<ShopPriceBoxInfoView>().transform;
+                Assert.True(Session.Until(() => Label(info, "Panel/Text_Title") == LM.getText("ShopPriceBoxInfoView@ActivePriceBox1")), "tier box info");
+                Press(info, "Panel/Button_Close");
+
+                Transform banners = shop.Find("Panel/AdvertPanel/Mask/List");
+                Assert.True(Session.Until(() => banners.childCount == 1), "banner of the rank-3 offer");
+                Press(banners.GetChild(0), "Button");
+                Transform popUp = ShopPopUpView.Instance.transform;
+                Assert.True(Session.Until(() => popUp.Find("Panel/Panel/Mask/List").childCount == 3), "offer pop-up gifts");
+                Assert.Equal("Cash Pack", Label(popUp, "Panel_Name/Text_Name"));
+                Press(popUp, "Button_Close");
+                Assert.True(Session.Until(() => ShopPopUpView.Instance == null && info == null), "pop-ups closed");
+
+                AndroidInAppPurchaseManager.TestPayNext("cash_pack_1");
+                Press(list.GetChild(0), "Button");
+                Assert.True(Session.Until(() => Label(shop, "ViewTopUI/ChargeBtn/Text") == (cash + 100).ToString("N0")), "cash raised");
+            }
+            finally
+            {
+                UnityEngine.Object.Destroy(shop.gameObject);
+                restore();
             }
         }
 

@@ -10,7 +10,8 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>Issue 12 (area J): troop dispatch, missile launch, the starting hero, march labels, march times;
-    /// and the auto-choose rules of the troop screen. Seed: city at K1 (120, 140), command center 10 (4 troops of
+    /// and the auto-choose rules of the troop screen. Issue 20: the screens open from their prefabs (the hero attack
+    /// on a map monster, the hero's level-up and energy/experience quick buy). Seed: city at K1 (120, 140), command center 10 (4 troops of
     /// 10,000 men, 5 corps), data center 1 (+100 men, +2.5 % speed), 500 riflemen, 300 tanks (speed 80),
     /// 120 gunships (speed 120), hero 1 (cap 500), 20 missiles; city 10011 (not allied) at (132, 131), 15 tiles away.</summary>
     public class WorldTests
@@ -40,7 +41,7 @@ namespace Game.Tests
 
             public void Restore()
             {
-                foreach (GameObject pObject in made.Concat(new[] { GameObject.Find("Alert"), GameObject.Find("ChooseBattleArmyView(Clone)") }))
+                foreach (GameObject pObject in made.Concat(new[] { GameObject.Find("Alert"), GameObject.Find("ChooseBattleArmyView(Clone)"), GameObject.Find("BattleTroopView(Clone)") }))
                 {
                     UnityEngine.Object.Destroy(pObject);
                 }
@@ -59,6 +60,7 @@ namespace Game.Tests
 
             static void Put(CUserData pFrom, CUserData pTo)
             {
+                pTo.base_info.cash = pFrom.base_info.cash;
                 pTo.army_info = pFrom.army_info;
                 pTo.tactics_missile = pFrom.tactics_missile;
                 pTo.hero_info = pFrom.hero_info;
@@ -90,27 +92,27 @@ namespace Game.Tests
             return alert == null ? null : alert.transform.Find("Text").GetComponent<Text>().text;
         }
 
-        /// <summary>The troop screen with the children it looks up (its row prefab a BattleTroopRender), started.</summary>
+        /// <summary>The troop screen, opened as its callers open it, started.</summary>
         static BattleTroopView TroopView(Saved saved, Position target)
         {
-            GameObject root = new GameObject("BattleTroopView");
-            GameObject row = new GameObject("BattleTroopRender");
-            row.AddComponent<BattleTroopRender>();
-            row.SetActive(false);
-            saved.made.Add(root);
-            saved.made.Add(row);
-            root.AddComponent<Canvas>();
-            root.AddComponent<PreView>();
-            foreach (string path in new[] { "btns/Button/timeTxt", "btns/Button/buffTxt", "Panel/infoPanel/troopTxt", "Panel/infoPanel/armyTxt", "Panel/emptyTxt" })
-            {
-                Child<Text>(root, path);
-            }
-            Child<Image>(root, "heroPanel/hero");
-            Child<SimpleVList>(root, "Panel/mask/list").renderPrefab = row;
-            BattleTroopView view = root.AddComponent<BattleTroopView>();
+            BattleTroopView view = BattleTroopView.create();
             view.targetPos = target;
+            saved.made.Add(view.gameObject);
             Engine.Frame();
             return view;
+        }
+
+        /// <summary>The neighbour's city (10011 at 132, 131) from the map around the player's (asked as on entering the map).</summary>
+        static MapCityNode NeighbourCity()
+        {
+            BattleService.Instance.reqMapInfo(new List<ZoneVO>());
+            Assert.True(Session.Until(() => BattleService.Instance.getBattleMapInfo(Pos(1, 132, 131)) != null), "map info");
+            return BattleService.Instance.getBattleMapInfo(Pos(1, 132, 131)).cityInfo;
+        }
+
+        static void Press(GameObject root, string path)
+        {
+            root.transform.Find(path).GetComponent<Button>().onClick.Invoke();
         }
 
         static string Troop(TroopVO t)
@@ -118,9 +120,11 @@ namespace Game.Tests
             return t.id + ":" + t.type + "x" + t.num + (t.hasHero ? "+hero" : "");
         }
 
-        // J3: auto-choose takes every unit type (all fit a troop), the hero joins the biggest troop; the screen shows
-        // load, count/capacity, speed bonus and time (tanks slowest: 15 tiles x 10 s x 100/80 / 1.025 = 182 s);
-        // go sends the attack, the server keeps the march (arriving at that time) and answers the army left at home.
+        // J3: the troop screen opens from the map's city popup; auto-choose takes every unit type (all fit a troop), the
+        // hero joins the biggest troop; the screen shows load, count/capacity, speed bonus and time (tanks slowest: 15
+        // tiles x 10 s x 100/80 / 1.025 = 182 s); go sends the attack, the server keeps the march (arriving at that
+        // time) and answers the army left at home. L4: a player who never marched (the seed's hero counts) gets the
+        // troop tutorial over the chosen troops; a tap moves it on.
         [Fact]
         public void TroopDispatchAutoChoosesAndMarches()
         {
@@ -128,8 +132,7 @@ namespace Game.Tests
             Saved saved = new Saved();
             try
             {
-                Troops.reason = SendTroopReasoinEnum.ATK;
-                Troops.armyActionType = ArmyActionEnum.ATK;
+                PlayerPrefs.DeleteKey("troopTuto");
                 // The seeded army at home, whatever earlier tests' timers settled into it.
                 foreach (CUserData user in new[] { Server, Client })
                 {
@@ -138,11 +141,24 @@ namespace Game.Tests
                     user.army_info.army.Add(new ArmyDesc { soldier_type = 2, soldier_num = 300 });
                     user.army_info.army.Add(new ArmyDesc { soldier_type = 3, soldier_num = 120 });
                 }
-                BattleTroopView view = TroopView(saved, Pos(1, 132, 131));
+                BattleCityView popup = BattleCityView.create();
+                popup.data = NeighbourCity();
+                Press(popup.gameObject, "Panel/btns/atkBtn");
+                BattleTroopView view = UnityEngine.Object.FindObjectOfType<BattleTroopView>();
                 GameObject root = view.gameObject;
-                view.autoChoose();
+                saved.made.Add(root);
+                Engine.Frame();
+                Press(root, "btns/Button_AutoChoose");
                 Engine.Frame();
                 Assert.Equal(new[] { "0:1x500+hero", "1:2x300", "2:3x120" }, Troops.list.Select(Troop));
+                Assert.Equal(new object[] { ArmyActionEnum.ATK, 10011 }, new object[] { Troops.armyActionType, view.targetUserID });
+                CanvasGroup tutorial = root.transform.Find("ChooseBattleArmyTuto").GetComponent<CanvasGroup>();
+                Assert.True(Session.Until(() => tutorial.alpha == 1), "troop tutorial");
+                Assert.Equal(LM.getText("com@troopTuto1"), Label(root, "ChooseBattleArmyTuto/txtPanel/Text"));
+                Engine.HoldMouseButton(0);
+                Engine.Frame();
+                Engine.Frame();
+                Assert.Equal(LM.getText("com@troopTuto2"), Label(root, "ChooseBattleArmyTuto/txtPanel/Text"));
                 Assert.Equal(3, root.transform.Find("Panel/mask/list").childCount);
                 Assert.Equal("Load: " + 31000.ToString("N0"), Label(root, "Panel/infoPanel/troopTxt"));
                 Assert.Equal("Troops: " + 920.ToString("N0") + "/" + 30800.ToString("N0"), Label(root, "Panel/infoPanel/armyTxt"));
@@ -150,7 +166,7 @@ namespace Game.Tests
                 Assert.Equal("Time: 00:03:02", Label(root, "btns/Button/timeTxt"));
 
                 int nOut = Server.army_info.out_army.Count;
-                view.go();
+                Press(root, "btns/Button");
                 Assert.True(Session.Until(() => Client.army_info.out_army.Count == nOut + 1), "march answered");
                 ArmyInfo march = Server.army_info.out_army[nOut];
                 Assert.Equal(new object[] { ArmyActionEnum.ATK, 1, 0, "1_132_131", "1_120_140" },
@@ -271,8 +287,9 @@ namespace Game.Tests
             }
         }
 
-        // J5: the map around the city (asked as on entering the map) holds the neighbour's city; 5 of the 20 missiles
-        // chosen on its row fly 15 tiles x 10 s = 150 s; the launch takes them from the stock on both sides.
+        // J5: the map around the city (asked as on entering the map) holds the neighbour's city; its popup opens the
+        // missile launch; 5 of the 20 missiles chosen on their row fly 15 tiles x 10 s = 150 s; the launch takes them
+        // from the stock on both sides.
         [Fact]
         public void MissileLaunchSendsChosenMissiles()
         {
@@ -280,35 +297,17 @@ namespace Game.Tests
             Saved saved = new Saved();
             try
             {
-                BattleService.Instance.reqMapInfo(new List<ZoneVO>());
-                Assert.True(Session.Until(() => BattleService.Instance.getBattleMapInfo(Pos(1, 132, 131)) != null), "map info");
-                MapCityNode city = BattleService.Instance.getBattleMapInfo(Pos(1, 132, 131)).cityInfo;
+                MapCityNode city = NeighbourCity();
                 Assert.Equal(new object[] { 10011, "Lyse" }, new object[] { city.id, city.name });
-
-                GameObject root = new GameObject("LanuchMissileView");
-                GameObject row = new GameObject("LanuchMissileRender");
+                BattleCityView popup = BattleCityView.create();
+                popup.data = city;
+                Press(popup.gameObject, "Panel/btns/missileBtn");
+                GameObject root = UnityEngine.Object.FindObjectOfType<LanuchMissileView>().gameObject;
                 saved.made.Add(root);
-                saved.made.Add(row);
-                row.AddComponent<LanuchMissileRender>();
-                Child<Slider>(row, "Slider");
-                Child<Text>(row, "nameTxt");
-                Child<Image>(row, "icon");
-                Child<Text>(row, "leftTxt");
-                Child<InputField>(row, "choosedTxt");
-                row.SetActive(false);
-                root.AddComponent<TAudioSource>();
-                Child<SimpleVList>(root, "mask/list").renderPrefab = row;
-                foreach (string path in new[] { "emptyTxt", "infoPanel/armyTxt", "Button/timeTxt", "Button/buffTxt" })
-                {
-                    Child<Text>(root, path);
-                }
-                LanuchMissileView view = root.AddComponent<LanuchMissileView>();
-                view.data = city;
                 Engine.Frame();
                 Engine.Frame();
                 LanuchMissileRender render = root.GetComponentInChildren<LanuchMissileRender>();
                 Slider slider = render.transform.Find("Slider").GetComponent<Slider>();
-                slider.onValueChanged.AddListener(v => render.onSliderChange());
                 Assert.Equal("Count: 1/20", Label(root, "infoPanel/armyTxt"));
                 slider.value = 5;
                 Assert.Equal("Count: 5/20", Label(root, "infoPanel/armyTxt"));
@@ -316,7 +315,7 @@ namespace Game.Tests
                 Assert.Equal("Time: 00:02:30", Label(root, "Button/timeTxt"));
 
                 int nOut = Client.army_info.out_army.Count;
-                view.go();
+                Press(root, "Button");
                 Assert.True(Session.Until(() => Client.army_info.out_army.Count == nOut + 1), "launch answered");
                 ArmyInfo launch = Server.army_info.out_army.Last();
                 Assert.Equal(new object[] { ArmyActionEnum.MISSILE, "6x5", "1_132_131" },
@@ -343,33 +342,15 @@ namespace Game.Tests
             {
                 Client.hero_info = null;
                 Server.hero_info = null;
-                GameObject root = new GameObject("ChooseHeroView");
+                GameObject root = ChooseHeroView.create().gameObject;
                 saved.made.Add(root);
-                Child<Transform>(root, "alert").gameObject.SetActive(false);
-                Child<Image>(root, "alert/Panel/headImg");
-                Child<Text>(root, "alert/Panel/namePanel/Text");
-                Child<Text>(root, "alert/Panel/detailTxt_1");
-                Child<Button>(root, "alert/Panel/BtnPanel/Button_1");
-                Child<Transform>(root, "Panel/Button");
-                for (int i = 1; i <= 3; i++)
-                {
-                    string panel = "Panel/Panel_" + i;
-                    Child<Text>(root, panel + "/namePanel/Text");
-                    Child<Text>(root, panel + "/Panel_2/Text");
-                    for (int j = 1; j <= 5; j++)
-                    {
-                        Child<Text>(root, panel + "/Panel_1/Panel_" + j + "/Text_1");
-                        Child<Text>(root, panel + "/Panel_1/Panel_" + j + "/Text_2");
-                    }
-                }
-                ChooseHeroView view = root.AddComponent<ChooseHeroView>();
                 Engine.Frame();
                 Assert.Equal("Mira Vance", Label(root, "Panel/Panel_2/namePanel/Text"));
 
-                view.clickHeroRender(2);
+                Press(root, "Panel/Panel_2");
                 Assert.True(root.transform.Find("alert").gameObject.activeSelf);
                 Assert.Equal("Mira Vance", Label(root, "alert/Panel/namePanel/Text"));
-                view.okBtn();
+                Press(root, "alert/Panel/BtnPanel/Button_1");
                 Assert.True(Session.Until(() => root == null), "screen closed on success");
                 Assert.True(HeroService.GetInstance.hasHero);
                 Assert.Equal(new object[] { 2, "Mira Vance", 1 }, new object[] { Client.hero_info.hero_id, Client.hero_info.hero_name, Client.hero_info.hero_level });
@@ -378,6 +359,145 @@ namespace Game.Tests
             finally
             {
                 saved.Restore();
+            }
+        }
+
+        // J4, J9: a wandering monster's click on the map opens the hero attack: the hero has 80 of the 100 energy the
+        // raider asks, so the attack waits; the energy button opens the energy quick buy, whose item (none owned: bought
+        // for 50 cash) fills the energy and closes it, back to the attack; attack opens the troop screen for the monster
+        // fight and the march leaves. The map monster stays shown while the hero marches (the attack has not begun).
+        [Fact]
+        public void HeroAttackOnMapMonsterBuysEnergyAndMarches()
+        {
+            Session.Start();
+            Saved saved = new Saved();
+            try
+            {
+                BattleService.Instance.reqMapInfo(new List<ZoneVO>());
+                Assert.True(Session.Until(() => BattleService.Instance.getBattleMapInfo(Pos(1, 123, 142)) != null), "map info");
+                // The monster on the map (a world object): name, life bar and sprite.
+                GameObject monster = new GameObject("BattleObjectMonster");
+                saved.made.Add(monster);
+                monster.AddComponent<SpriteRenderer>();
+                Child<Text>(monster, "Canvas/Panel/nameTxt");
+                Child<GlobalCanvasDelegate>(monster, "Canvas");
+                Child<MonsterLifeBar>(monster, "lifeBar");
+                SpriteRenderer sprite = Child<SpriteRenderer>(monster, "sprite");
+                sprite.gameObject.AddComponent<RuntimeAni>();
+                BattleObjectMonster mapMonster = monster.AddComponent<BattleObjectMonster>();
+                mapMonster.data = BattleService.Instance.getBattleMapInfo(Pos(1, 123, 142)).monsterNode;
+                Assert.True(Session.Until(() => sprite.enabled), "monster shown");
+
+                mapMonster.onTouchClick(null);
+                GameObject attack = UnityEngine.Object.FindObjectOfType<HeroTroopView>().gameObject;
+                saved.made.Add(attack);
+                string energy = "Panel/mask/content/energy/energyTxt", atkBtn = "Panel/mask/content/btns/Panel/atkBtn1";
+                Assert.True(Session.Until(() => Label(attack, energy) == "80/100"), "energy shown");
+                Assert.Equal(LM.getText("com@attack:", "Raider"), Label(attack, "Panel/nameTxt"));
+                Assert.Equal("100", Label(attack, atkBtn + "/energyTxt"));
+                Assert.False(attack.transform.Find(atkBtn).GetComponent<Button>().interactable);
+
+                int cash = Server.base_info.cash;
+                Press(attack, "Panel/mask/content/energy/Button_AddEnergy");
+                GameObject quickBuy = UnityEngine.Object.FindObjectOfType<AddHeroEnergyOrExpView>().gameObject;
+                saved.made.Add(quickBuy);
+                Transform list = quickBuy.transform.Find("mask/list");
+                Assert.True(Session.Until(() => list.childCount == 1 && list.GetChild(0).Find("valueTxt") != null), "energy items");
+                Assert.Equal(new[] { LM.getText("com@addEng"), "Energy Ration", "50" },
+                    new[] { Label(quickBuy, "ViewTopUI/nameTxt"), Label(list.GetChild(0).gameObject, "nameTxt"), Label(list.GetChild(0).gameObject, "valueTxt") });
+                Assert.False(attack.activeSelf);
+                Press(list.GetChild(0).gameObject, "Button");
+                Assert.True(Session.Until(() => quickBuy == null && attack.activeSelf), "energy full, back to the attack");
+                Assert.Equal(new[] { 100, 100, cash - 50 }, new[] { Client.hero_info.energy, Server.hero_info.energy, Server.base_info.cash });
+
+                Press(attack, atkBtn);
+                BattleTroopView troops = UnityEngine.Object.FindObjectOfType<BattleTroopView>();
+                Engine.Frame();
+                Assert.Equal(SendTroopReasoinEnum.MF, Troops.reason);
+                Press(troops.gameObject, "btns/Button_AutoChoose");
+                int nOut = Server.army_info.out_army.Count;
+                Press(troops.gameObject, "btns/Button");
+                if (GameObject.Find("Alert") != null)
+                {
+                    // The monster may hurt the troops: confirmed.
+                    Press(GameObject.Find("Alert"), "OKBtn");
+                }
+                Assert.True(Session.Until(() => Client.army_info.out_army.Count == nOut + 1), "march answered");
+                ArmyInfo march = Server.army_info.out_army[nOut];
+                Assert.Equal(new object[] { ArmyActionEnum.HOME_MONSTER_ATK, 1, "1_123_142" }, new object[] { march.type, march.hero_id, PositionUtil.positionToKey(march.target_position) });
+                Assert.True(Session.Until(() => attack == null), "attack screen closed");
+                Assert.Empty(BattleService.Instance.atkList);
+                Assert.True(sprite.enabled, "monster shown while the hero marches");
+            }
+            finally
+            {
+                saved.Restore();
+            }
+        }
+
+        // J8, J9: the seeded hero (level 10, 11,500 experience) in the hero table: the level-up popup shows level 10 and
+        // the skill points it gave, research opens the skill tree; the experience quick buy shows 400/2,000 and its
+        // item (bought for 60 cash) adds 100.
+        [Fact]
+        public void HeroLevelUpAndExperienceScreensFollowTheHeroTable()
+        {
+            Session.Start();
+            Saved saved = new Saved();
+            try
+            {
+                GameObject levelUp = HeroLevelUpView.create().gameObject;
+                saved.made.Add(levelUp);
+                Engine.Frame();
+                Assert.Equal(new[] { LM.getText("com@buildLv", "10"), "+1", "+1" },
+                    new[] { Label(levelUp, "Panel/lvTxt"), Label(levelUp, "Panel/skillTxt1"), Label(levelUp, "Panel/skillTxt2") });
+                Assert.True(Session.Until(() => levelUp.GetComponent<CanvasGroup>().alpha == 1), "popup shown");
+                Press(levelUp, "Panel/Button");
+                saved.made.Add(GameObject.Find("HeroSkillTreeView(Clone)"));
+                Assert.NotNull(saved.made.Last());
+                Assert.True(Session.Until(() => levelUp == null), "popup closed");
+
+                int cash = Server.base_info.cash;
+                AddHeroEnergyOrExpView view = AddHeroEnergyOrExpView.create();
+                view.type = HeroEnergyOrExpType.EXP;
+                GameObject root = view.gameObject;
+                saved.made.Add(root);
+                Func<int, string> bar = exp => exp.ToString("N0") + "/" + 2000.ToString("N0");
+                Transform list = root.transform.Find("mask/list");
+                Assert.True(Session.Until(() => list.childCount == 1 && list.GetChild(0).Find("nameTxt") != null && Label(root, "top/expPanel/TProgressBar/Text") == bar(400)), "experience shown");
+                Assert.Equal(new object[] { "10", false, "Field Manual" },
+                    new object[] { Label(root, "top/expPanel/lvTxt"), root.transform.Find("top/energyPanel").gameObject.activeSelf, Label(list.GetChild(0).gameObject, "nameTxt") });
+                Press(list.GetChild(0).gameObject, "Button");
+                Assert.True(Session.Until(() => Label(root, "top/expPanel/TProgressBar/Text") == bar(500)), "experience added");
+                Assert.Equal(new[] { 11600, cash - 60 }, new[] { Server.hero_info.hero_exp, Server.base_info.cash });
+            }
+            finally
+            {
+                saved.Restore();
+            }
+        }
+
+        // J6: the heroes imprisoned in a city (Lyse's, not allied): the owner's name is asked for, then a row per hero
+        // with its owner (and the owner's alliance tag).
+        [Fact]
+        public void ImprisonedHeroesOfACityListTheirOwners()
+        {
+            Session.Start();
+            BattleSlavedHerosView view = BattleSlavedHerosView.create();
+            view.uid = 10011;
+            view.heroList = new List<int> { 10002, 10003 };
+            GameObject root = view.gameObject;
+            try
+            {
+                Transform list = root.transform.Find("Panel/mask/list");
+                Assert.True(Session.Until(() => list.childCount == 2 && Label(root, "Panel/descTxt") != string.Empty
+                    && Label(list.GetChild(1).gameObject, "ownTxt").StartsWith("(")), "owner and heroes");
+                Assert.Equal(LM.getText("com@defeatToSaveHero2", "Lyse"), Label(root, "Panel/descTxt"));
+                Assert.Equal(new[] { "Kest", "(IWF)Mira", "Aldo", "(IWF)Dorn" }, new[] { 0, 1 }.SelectMany(i =>
+                    new[] { Label(list.GetChild(i).gameObject, "nameTxt"), Label(list.GetChild(i).gameObject, "ownTxt") }));
+            }
+            finally
+            {
+                UnityEngine.Object.Destroy(root);
             }
         }
 
