@@ -9,7 +9,8 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>Issue 13 (area K): quests (K5/K6), events and their alliance ranking (K1-K4), the premium
-    /// level-up alert (K7), against the stand-in server's quests, events and premium state.</summary>
+    /// level-up alert (K7), against the stand-in server's quests, events and premium state; issue 20: the quest screen
+    /// and the kingdom event panel open from their prefabs.</summary>
     public class QuestTests
     {
         public QuestTests()

@@ -10,10 +10,11 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>Issue 12 (area J): troop dispatch, missile launch, the starting hero, march labels, march times;
-    /// and the auto-choose rules of the troop screen. Issue 20: the screens open from their prefabs (the hero attack
-    /// on a map monster, the hero's level-up and energy/experience quick buy). Seed: city at K1 (120, 140), command center 10 (4 troops of
-    /// 10,000 men, 5 corps), data center 1 (+100 men, +2.5 % speed), 500 riflemen, 300 tanks (speed 80),
-    /// 120 gunships (speed 120), hero 1 (cap 500), 20 missiles; city 10011 (not allied) at (132, 131), 15 tiles away.</summary>
+    /// and the auto-choose rules of the troop screen. Issue 20: these screens open from their prefabs; the hero attack
+    /// on a map monster, imprisoned heroes, the hero's level-up and energy/experience quick buy. Seed: city at K1
+    /// (120, 140), command center 10 (4 troops of 10,000 men, 5 corps), data center 1 (+100 men, +2.5 % speed),
+    /// 500 riflemen, 300 tanks (speed 80), 120 gunships (speed 120), hero 1 (cap 500, energy 80 of 100), 20 missiles;
+    /// city 10011 (not allied) at (132, 131), 15 tiles away; a raider at (123, 142).</summary>
     public class WorldTests
     {
         static CUserData Client { get { return LoginService.Instance.loginInfo.home_user_data; } }
