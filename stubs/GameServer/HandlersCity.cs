@@ -62,11 +62,11 @@ namespace GameServer
             u.building_info.reseach_info.id_list.Add(CityTec(2, 20));
             u.building_info.inside_monster_info = new InsideMosterData();
             InsideMonster hurtMonster = new InsideMonster();
-            hurtMonster.pos = 15;
+            hurtMonster.pos = 16;
             hurtMonster.type = 1;
-            hurtMonster.monster_id = 2;
-            hurtMonster.nleft_hp = 3000;
-            hurtMonster.left_hp = 3000;
+            hurtMonster.monster_id = 3;
+            hurtMonster.nleft_hp = 12000;
+            hurtMonster.left_hp = 12000;
             u.building_info.inside_monster_info.inside_monster_list.Add(hurtMonster);
 
             u.defence_info = new DBDefenceInfo();
@@ -1126,6 +1126,11 @@ namespace GameServer
                 silver.id = 5;
                 silver.param = bossVO.awardSilver;
                 rsp.kill_award.Add(silver);
+                AwardInfo oil = new AwardInfo();
+                oil.type = AwardType.AWARD_SOURCE_RECOVER;
+                oil.id = 4;
+                oil.param = bossVO.awardOil;
+                rsp.kill_award.Add(oil);
                 CityMonsterBossVO next = CityMonsterBossProxy.instance.getMonsterBossByID(boss.layer + 1);
                 if (next != null)
                 {

@@ -41,6 +41,8 @@ namespace Game.Tests
             {
                 DBBaseInfo b = pTo.base_info, f = pFrom.base_info;
                 b.source1 = f.source1; b.source2 = f.source2; b.source3 = f.source3; b.source4 = f.source4; b.source5 = f.source5; b.cash = f.cash;
+                b.level = f.level;
+                pTo.monster_boss_info = pFrom.monster_boss_info;
                 pTo.army_info = pFrom.army_info;
                 pTo.building_info = pFrom.building_info;
                 pTo.defence_info = pFrom.defence_info;
@@ -59,16 +61,79 @@ namespace Game.Tests
             return pRoot.transform.Find(strPath).GetComponent<Text>().text;
         }
 
-        /// <summary>A progress panel with the children ProgressPanel looks up, and its speed-up label.</summary>
-        static T MakePanel<T>() where T : ProgressPanel
+        static void Press(GameObject pRoot, string strPath)
         {
-            GameObject pObject = new GameObject(typeof(T).Name);
-            ViewBuildUtil.AddSlider(pObject.transform, "Slider", 0, 1, 0);
-            ViewBuildUtil.AddText(pObject.transform, "Slider/Text_Notice", string.Empty).gameObject.AddComponent<SwitchNoticeBarScript>();
-            ViewBuildUtil.AddText(pObject.transform, "Slider/Text_Time", string.Empty);
-            T pPanel = pObject.AddComponent<T>();
-            pPanel.pButtonText = ViewBuildUtil.AddText(pObject.transform, "AccBtn/Text", string.Empty);
-            return pPanel;
+            pRoot.transform.Find(strPath).GetComponent<Button>().onClick.Invoke();
+        }
+
+        static bool Shown(GameObject pRoot, string strPath)
+        {
+            return pRoot.transform.Find(strPath).gameObject.activeSelf;
+        }
+
+        /// <summary>The row of a list (made from its row template) whose Text_Name reads strName.</summary>
+        static GameObject Row<T>(GameObject pRoot, string strList, string strName) where T : ARender
+        {
+            T pRow = pRoot.transform.Find(strList).GetComponentsInChildren<T>().FirstOrDefault(r => Txt(r.gameObject, "Text_Name") == strName);
+            return pRow == null ? null : pRow.gameObject;
+        }
+
+        /// <summary>Sets the slider of a unit dialog a row opened and presses its button.</summary>
+        static void Choose(string strView, string strButton, int nCount)
+        {
+            GameObject pView = GameObject.Find(strView);
+            pView.transform.Find("MainPanel/Slider").GetComponent<Slider>().value = nCount;
+            Press(pView, strButton);
+        }
+
+        /// <summary>
+        /// The scene's SoundManager, made here as GameStart is to make it (issue 22) while the start
+        /// makes none; null when there is one.
+        /// </summary>
+        static GameObject SceneSound()
+        {
+            return SoundManager.instance != null ? null : new GameObject("SoundManager", typeof(SoundManager));
+        }
+
+        /// <summary>
+        /// The parts a city monster or the boss (scene components that nothing makes) find under
+        /// them: the name over it, its sprite and its life bar.
+        /// </summary>
+        static GameObject SceneFigure(Transform pParent, string strName)
+        {
+            GameObject pFigure = pParent == null ? new GameObject(strName) : ViewBuildUtil.GetOrAddChild(pParent, strName);
+            ViewBuildUtil.AddText(pFigure.transform, "Canvas/Panel/nameTxt", string.Empty);
+            pFigure.transform.Find("Canvas").gameObject.AddComponent<GlobalCanvasDelegate>();
+            GameObject pSprite = ViewBuildUtil.GetOrAddChild(pFigure.transform, "sprite");
+            pSprite.AddComponent<SpriteRenderer>();
+            pSprite.AddComponent<RuntimeAni>();
+            GameObject pLife = ViewBuildUtil.GetOrAddChild(pFigure.transform, "lifeBar");
+            pLife.AddComponent<Slider>();
+            pLife.AddComponent<MonsterLifeBar>();
+            return pFigure;
+        }
+
+        /// <summary>The damage numbers a fight shows, as their digit sprites read.</summary>
+        static List<string> Numbers(string strFight)
+        {
+            GameObject pFight = GameObject.Find(strFight);
+            return pFight == null ? new List<string>() : pFight.GetComponentsInChildren<BloodWords>().Select(w =>
+            {
+                Transform pWords = w.transform.Find("Panel/words");
+                return string.Concat(Enumerable.Range(0, pWords.childCount).Select(pWords.GetChild).Where(c => c.gameObject.activeSelf)
+                    .Select(c => c.GetComponent<Image>().sprite.name.Replace("city/words/", string.Empty).Replace("minus", "-")));
+            }).OrderBy(n => n).ToList();
+        }
+
+        /// <summary>
+        /// Presses a dialog's attack button: it fills the troop session and opens the troop screen,
+        /// ui/battle/BattleTroopView, issue 20's prefab: until that lands, its Instantiate throws.
+        /// </summary>
+        static void Attack(GameObject pDialog, string strButton)
+        {
+            Exception e = Record.Exception(() => Press(pDialog, strButton));
+            Assert.True(e == null || Resources.Load<GameObject>("ui/battle/BattleTroopView") == null, "troop screen: " + e);
+            UnityEngine.Object.Destroy(GameObject.Find("BattleTroopView(Clone)"));
         }
 
         static QuickBuyItemView QuickBuy()
@@ -95,49 +160,77 @@ namespace Game.Tests
             return LoginService.Instance.loginInfo.union_data.help_list.Exists(p => p.type == nType && p.uin == LoginService.Instance.userID);
         }
 
-        static DBPrisonInfo Prisoner(int nUser, int nHero, int nRelease)
+        static DBPrisonInfo Prisoner(int nUser, int nHero, int nRelease, int nType = 0)
         {
-            return new DBPrisonInfo { user = nUser, hero_id = nHero, release_time = nRelease, status_last_time = 3600 };
+            return new DBPrisonInfo { user = nUser, hero_id = nHero, release_time = nRelease, status_last_time = 3600, type = nType, hero_name = "Bran", user_name = "Lyse", hero_level = 5 };
         }
 
-        // I8: a release and a kill through the service, then pushes that add, replace and add again.
+        // I8/I9: a prisoner's screen shows the hero and its owner; release (confirmed) and kill (a
+        // killable prisoner, the player at level 15) go through its buttons; then pushes that add,
+        // replace and add again.
         [Fact]
         public void PrisonerReleasedAndKilledAndPushMergedIntoLoginData()
         {
             Session.Start();
             Saved pSaved = new Saved();
+            GameObject pSound = SceneSound();
             string[] pEvents = { HackBaseService.RELEASE_HERO, HackBaseService.KILL_HERO, HackBaseService.PRISON_CHANGE };
             List<string> pHeard = new List<string>();
             Action<TEvent> onEvent = e => pHeard.Add(e.name);
             HackBaseService pService = HackBaseService.GetInstance;
             Array.ForEach(pEvents, n => pService.AddEventListener(n, onEvent));
             Func<string, int> count = n => pHeard.Count(h => h == n);
+            Func<GameObject> alert = () => GameObject.Find("Alert");
             try
             {
                 Assert.Equal(new[] { 10010, 10011 }, Client.prision.hero_list_.Select(p => p.user));
-                pService.reqReleaseHero(10010);
-                Assert.True(Session.Until(() => count(HackBaseService.RELEASE_HERO) == 1), "released");
+                HackBaseSecondView pView = HackBaseSecondView.create();
+                pView.initView(Client.prision.hero_list_[0], null);
+                Assert.True(Session.Until(() => !Shown(pView.gameObject, "Panel/ViewLoadingView")), "hero info");
+                Assert.Equal("Osk  " + LM.getText("com@LvTxt") + "5", Txt(pView.gameObject, "Panel/Panel_3/Panel_1/nameLevelTxt"));
+                Assert.Equal(LM.getText("com@owner:", "Tarn"), Txt(pView.gameObject, "Panel/Panel_3/Panel_1/playerTxt"));
+                Assert.False(pView.transform.Find("Panel/Panel_2/btnPanel/Button_5").GetComponent<Button>().interactable);
+                Press(pView.gameObject, "Panel/Panel_2/btnPanel/releaseBtn");
+                Press(alert(), "OKBtn");
+                Assert.True(Session.Until(() => count(HackBaseService.RELEASE_HERO) == 1 && pView == null), "released");
                 Assert.Equal(new[] { 10011 }, Client.prision.hero_list_.Select(p => p.user));
-                pService.reqKillHero(10011);
-                Assert.True(Session.Until(() => count(HackBaseService.KILL_HERO) == 1), "killed");
+
+                // Held for execution and past its time: the kill button is on; it needs level 15.
+                int nNow = LoginService.Instance.serverTime;
+                Session.Server.Push(GameServer.GameHandlers.CityPrisonChangeNotice(Session.Server.State, new List<DBPrisonInfo> { Prisoner(10011, 22, nNow - 60, 1) }));
+                Assert.True(Session.Until(() => count(HackBaseService.PRISON_CHANGE) == 2), "killable");
+                pView = HackBaseSecondView.create();
+                pView.initView(Client.prision.hero_list_[0], null);
+                Assert.True(Session.Until(() => !Shown(pView.gameObject, "Panel/ViewLoadingView")), "hero info");
+                Assert.True(pView.transform.Find("Panel/Panel_2/btnPanel/Button_5").GetComponent<Button>().interactable);
+                Press(pView.gameObject, "Panel/Panel_2/btnPanel/Button_5");
+                Assert.Equal(LM.getText("com@killNeedLevel"), Txt(alert(), "Text"));
+                Press(alert(), "OKBtn");
+                Engine.Frame();
+                Client.base_info.level = 15;
+                Press(pView.gameObject, "Panel/Panel_2/btnPanel/Button_5");
+                Press(alert(), "OKBtn");
+                Assert.True(Session.Until(() => count(HackBaseService.KILL_HERO) == 1 && pView == null), "killed");
+                Assert.Equal(LM.getText("com@KillSuccess"), Txt(alert(), "Text"));
                 Assert.Empty(Client.prision.hero_list_);
                 // The killer keeps the prison's bonus.
                 Assert.Equal(Server.prision.buff_end_time, Client.prision.buff_end_time);
                 Assert.Equal(10, Client.prision.up_percent);
 
-                int nNow = LoginService.Instance.serverTime;
                 Session.Server.Push(GameServer.GameHandlers.CityPrisonChangeNotice(Session.Server.State,
                     new List<DBPrisonInfo> { Prisoner(10010, 21, nNow + 100), Prisoner(10011, 22, nNow + 200) }));
-                Assert.True(Session.Until(() => count(HackBaseService.PRISON_CHANGE) == 3), "first push");
+                Assert.True(Session.Until(() => count(HackBaseService.PRISON_CHANGE) == 4), "first push");
                 Session.Server.Push(GameServer.GameHandlers.CityPrisonChangeNotice(Session.Server.State,
                     new List<DBPrisonInfo> { Prisoner(10010, 21, nNow + 900), Prisoner(10012, 23, nNow + 300) }));
-                Assert.True(Session.Until(() => count(HackBaseService.PRISON_CHANGE) == 4), "second push");
+                Assert.True(Session.Until(() => count(HackBaseService.PRISON_CHANGE) == 5), "second push");
                 Assert.Equal(new[] { "10010:" + (nNow + 900), "10011:" + (nNow + 200), "10012:" + (nNow + 300) },
                     Client.prision.hero_list_.Select(p => p.user + ":" + p.release_time).OrderBy(s => s));
             }
             finally
             {
                 Array.ForEach(pEvents, n => pService.RemoveEventListener(n, onEvent));
+                UnityEngine.Object.Destroy(GameObject.Find("HackBaseSecondView(Clone)"));
+                UnityEngine.Object.Destroy(pSound);
                 pSaved.Restore();
             }
         }
@@ -176,157 +269,57 @@ namespace Game.Tests
             }
         }
 
-        // I1/I3: damaged units repaired over time (the panel's speed-up first asks the alliance, then buys
-        // with cash) and at once; the repair cost and cap.
+        // I1/I3: the repair center lists the damaged units; a row's dialog picks 9 rifles, whose cost
+        // shows; their repair runs, its speed-up first asks the alliance, then buys with cash; one more
+        // rifle is repaired at once.
         [Fact]
         public void RepairCenterRepairsUnitsAndSpeedsUpByHelpThenCash()
         {
             Session.Start();
             Saved pSaved = new Saved();
-            BattleUnitRepairSession pSession = BattleUnitRepairSession.GetInstance;
-            RepairCenterProgressPanel pPanel = MakePanel<RepairCenterProgressPanel>();
+            RepairCenterView pView = RepairCenterView.Create();
+            GameObject pRoot = pView.gameObject;
+            string strList = "LayOut/Mask/List", strOps = "LayOut/OperationalPanel/", strPanel = "LayOut/Panel/ProgressPanel";
+            Func<int> rifles = () => LoginService.Instance.getArmyDescByType(1).soldier_num;
             try
             {
-                MilitaryTroopService pTroops = MilitaryTroopService.GetInstance;
-                pSession.CreateSession(BuildingService.instance.getBuildingListByType(29)[0], false);
-                RepairUnitVO pRifles = pSession.pRepairUnitList.Find(p => p.nUnitID == 1);
-                pSession.SetSelectCount(pRifles, 99);
-                Assert.Equal(40, pSession.nTotalSelectCount);
-                pSession.SetSelectCount(pRifles, 9);
+                pView.InitView();
+                Assert.True(Session.Until(() => Row<RepairCenterRender>(pRoot, strList, "Rifleman") != null), "rows");
+                GameObject pRifles = Row<RepairCenterRender>(pRoot, strList, "Rifleman");
+                Assert.Equal("40", Txt(pRifles, "InfoPanel/Text_All"));
+                pRifles.GetComponent<Button>().onClick.Invoke();
+                Choose("BattleUnitRepairSelectView(Clone)", "MainPanel/okBtn", 9);
+                Assert.True(Session.Until(() => Txt(pRoot, "LayOut/Panel/CostPanel/Panel/Text_CostValue") == "9"), "chosen");
+                Assert.Equal(new[] { "31", "9" }, new[] { Txt(pRifles, "InfoPanel/Text_All"), Txt(pRifles, "InfoPanel/Text_Now") });
                 // Half the build cost and time; at once, cash for the time plus one per started 100 missing.
-                Assert.Equal(new ulong[] { 4500, 2250, 0, 0, 0 }, new[] { 1, 2, 3, 4, 5 }.Select(pSession.GetTotalResourceCostByResID));
-                Assert.Equal(270, pSession.nTotalTrainingTimeWithRate);
-                Assert.Equal(5, pSession.nTotalInstantPrice);
-                ulong nHave = Client.base_info.source2;
-                Client.base_info.source2 = 2000;
-                Assert.Equal(8, pSession.nTotalInstantPrice);
-                Client.base_info.source2 = nHave;
-                ulong nStone = Client.base_info.source1 - pSession.GetTotalResourceCostByResID(1), nWood = Client.base_info.source2 - pSession.GetTotalResourceCostByResID(2);
-                int nWaiting = pTroops.GetALLRepairableUnitCount(), nRifles = LoginService.Instance.getArmyDescByType(1).soldier_num;
-                pTroops.RepairUnit(false);
-                Assert.True(Session.Until(() => pTroops.GetRepairingProgressInfo() != null), "repair started");
-                Assert.Equal(new[] { nStone, nWood }, new[] { Client.base_info.source1, Client.base_info.source2 });
-                Assert.Equal(nWaiting - 9, pTroops.GetALLRepairableUnitCount());
-
-                pPanel.SetProgressInfo(pTroops.GetRepairingProgressInfo());
-                Assert.Equal(LM.getText("com@needHelp"), pPanel.pButtonText.text);
-                pPanel.AccBtnClick();
-                Assert.True(Session.Until(() => HasOwnHelp(5) && pPanel.pButtonText.text == LM.getText("com@acc"), 5), "help asked");
+                Assert.Equal(new[] { "4.50K", "2.25K", "0" }, new[] { 1, 2, 3 }.Select(i => Txt(pRoot, "LayOut/Panel/CostPanel/ResourcePanel/Button_Res" + i + "/Text")));
+                Assert.Equal(DateUtil.getTimeStr(270), Txt(pRoot, strOps + "Button_Repair/Panel/Text"));
+                Assert.Equal("5", Txt(pRoot, strOps + "Button_Instant/Panel/Text"));
+                ulong nStone = Client.base_info.source1;
+                int nRifles = rifles();
+                Press(pRoot, strOps + "Button_Repair");
+                Assert.True(Session.Until(() => Shown(pRoot, strPanel) && Shown(pRoot, "MaskBG")), "repair started");
+                Assert.Equal(nStone - 4500, Client.base_info.source1);
+                Assert.Equal(LM.getText("com@needHelp"), Txt(pRoot, strPanel + "/Button_Acc/Text"));
+                Press(pRoot, strPanel + "/Button_Acc");
+                Assert.True(Session.Until(() => HasOwnHelp(5) && Txt(pRoot, strPanel + "/Button_Acc/Text") == LM.getText("com@acc"), 5), "help asked");
                 Assert.Null(QuickBuy());
-                pPanel.AccBtnClick();
+                Press(pRoot, strPanel + "/Button_Acc");
                 // 270 s, away from a minute boundary: the two clocks may differ by a second.
                 Assert.Equal(5, QuickBuy().finishPrice);
                 int nCash = Client.base_info.cash;
                 FinishWithCash();
-                Assert.True(Session.Until(() => pTroops.GetRepairingProgressInfo() == null && QuickBuy() == null && !pPanel.gameObject.activeSelf), "repaired");
+                Assert.True(Session.Until(() => QuickBuy() == null && !Shown(pRoot, strPanel) && rifles() == nRifles + 9), "repaired");
                 Assert.Equal(nCash - 5, Client.base_info.cash);
-                Assert.Equal(nRifles + 9, LoginService.Instance.getArmyDescByType(1).soldier_num);
-                Assert.Empty(Client.building_info.hospital_info.repear_army);
 
-                // At once: the unit is back now, for the cash of its 30 s.
-                pSession.SetSelectCount(pSession.pRepairUnitList.Find(p => p.nUnitID == 1), 1);
-                pTroops.RepairUnit(true);
-                Assert.True(Session.Until(() => LoginService.Instance.getArmyDescByType(1).soldier_num == nRifles + 10), "repaired at once");
+                // At once: one more rifle for the cash of its 30 s.
+                Row<RepairCenterRender>(pRoot, strList, "Rifleman").GetComponent<Button>().onClick.Invoke();
+                Choose("BattleUnitRepairSelectView(Clone)", "MainPanel/okBtn", 1);
+                Press(pRoot, strOps + "Button_Instant");
+                Assert.True(Session.Until(() => rifles() == nRifles + 10), "repaired at once");
                 Assert.Equal(nCash - 6, Client.base_info.cash);
-            }
-            finally
-            {
-                UnityEngine.Object.Destroy(pPanel.gameObject);
-                pSession.Dispose();
-                pSaved.Restore();
-            }
-        }
-
-        // I2/I3: defence units built and sped up with an owned item; destroyed ones
-        // repaired (cancel, then again), the speed-up asking the alliance first, then paid in cash.
-        [Fact]
-        public void DefenceSystemBuildsAndRepairsUnitsWithSpeedUps()
-        {
-            Session.Start();
-            Saved pSaved = new Saved();
-            DefenceSystemService pDefence = DefenceSystemService.GetInstance;
-            BattleUnitRepairSession pRepair = BattleUnitRepairSession.GetInstance;
-            DefenceSystemProgressPanel pPanel = MakePanel<DefenceSystemProgressPanel>();
-            try
-            {
-                BuildingVO pBuilding = BuildingService.instance.getBuildingListByType(10)[0];
-                int nMines = pDefence.GetUnitCountByID(4), nSpeedUps = PackService.GetInstance.GetItemNum(202);
-                pDefence.BuildUnit(4, 2, false);
-                Assert.True(Session.Until(() => pDefence.GetProgressInfo() != null), "build started");
-                Assert.Equal(nMines, pDefence.GetUnitCountByID(4));
-                pPanel.SetProgressInfo(pDefence.GetProgressInfo());
-                // A build cannot ask for help: the button speeds up at once.
-                Assert.Equal(LM.getText("com@acc"), pPanel.pButtonText.text);
-                pPanel.AccBtnClick();
-                UseFromQuickBuy("Speed-up 5 min");
-                Assert.True(Session.Until(() => pDefence.GetProgressInfo() == null && QuickBuy() == null), "built");
-                Assert.Equal(nMines + 2, pDefence.GetUnitCountByID(4));
-                Assert.Equal(nSpeedUps - 1, PackService.GetInstance.GetItemNum(202));
-
-                // A repair cancelled from the panel gives the units and half the cost (1,250 stone) back.
-                int nDestroyed = pDefence.GetALLRepairableUnitCount();
-                ulong nStone = Client.base_info.source1;
-                pRepair.CreateSession(pBuilding, true);
-                pRepair.SetSelectCount(pRepair.pRepairUnitList.Find(p => p.nUnitID == 4), 5);
-                pDefence.RepairUnit(false);
-                Assert.True(Session.Until(() => pDefence.GetProgressInfo() != null), "repair started");
-                Assert.Equal(nDestroyed - 5, pDefence.GetALLRepairableUnitCount());
-                Assert.Equal(nStone - 1250, Client.base_info.source1);
-                pPanel.SetProgressInfo(pDefence.GetProgressInfo());
-                pPanel.CancleBtnClick();
-                Assert.True(Session.Until(() => pDefence.GetProgressInfo() == null && pDefence.GetALLRepairableUnitCount() == nDestroyed && !pPanel.gameObject.activeSelf), "cancelled");
-                Assert.Equal(nStone - 625, Client.base_info.source1);
-
-                pDefence.RepairUnit(false);
-                Assert.True(Session.Until(() => pDefence.GetProgressInfo() != null), "repair started again");
-                pPanel.SetProgressInfo(pDefence.GetProgressInfo());
-                Assert.Equal(LM.getText("com@needHelp"), pPanel.pButtonText.text);
-                pPanel.AccBtnClick();
-                Assert.True(Session.Until(() => HasOwnHelp(6), 5), "help asked");
-                Assert.Null(QuickBuy());
-                pPanel.AccBtnClick();
-                int nCash = Client.base_info.cash;
-                Assert.Equal(3, QuickBuy().finishPrice);
-                FinishWithCash();
-                Assert.True(Session.Until(() => pDefence.GetProgressInfo() == null && !pPanel.gameObject.activeSelf), "repaired");
-                Assert.Equal(nMines + 7, pDefence.GetUnitCountByID(4));
-                Assert.Equal(nCash - 3, Client.base_info.cash);
-            }
-            finally
-            {
-                UnityEngine.Object.Destroy(pPanel.gameObject);
-                pRepair.Dispose();
-                pSaved.Restore();
-            }
-        }
-
-        // I4: the protected amount of each resource, titled with that resource.
-        [Fact]
-        public void StorehouseShowsProtectionPerResource()
-        {
-            Session.Start();
-            Saved pSaved = new Saved();
-            GameObject pRoot = new GameObject("StorehouseView");
-            try
-            {
-                string strList = "StorehouseInterface/ContentListMask/ContentList/RenderList/List/";
-                string[] pRows = { "OneRender", "TwoRender", "ThreeRender", "FourRender", "FiveRender" };
-                foreach (string strPath in pRows.SelectMany(r => new[] { strList + r + "/title", strList + r + "/NumTxt" })
-                    .Concat(new[] { "StorehouseInterface/ContentListMask/ContentList/DetailTxt", "ViewTopUI/nameTxt" }))
-                {
-                    ViewBuildUtil.AddText(pRoot.transform, strPath, string.Empty);
-                }
-                ViewBuildUtil.GetOrAddChild(pRoot.transform, "BuildingHeadView").AddComponent<BuildingHeadView>();
-                pRoot.AddComponent<StorehouseView>().data = BuildingService.instance.getBuildingVOByPos(2);
-                Assert.True(Session.Until(() => Txt(pRoot, "ViewTopUI/nameTxt") == "Storehouse Lv.2", 3), "shown");
-                // Rows: food, wood, stone, ore, silver (resource ids 4, 2, 1, 3, 5); silver shows only at level 21.
-                int[] pResources = { 4, 2, 1, 3, 5 }, pAmounts = { 20000, 20000, 10000, 10000, 2000 };
-                for (int i = 0; i < pRows.Length; i++)
-                {
-                    Assert.Equal(UserResourceUtil.GetResourceName(pResources[i]), Txt(pRoot, strList + pRows[i] + "/title"));
-                    Assert.Equal(pAmounts[i].ToString("N0"), Txt(pRoot, strList + pRows[i] + "/NumTxt"));
-                }
-                Assert.False(pRoot.transform.Find(strList + "FiveRender").gameObject.activeSelf);
+                Press(pRoot, "Button_Back");
+                Assert.True(Session.Until(() => pRoot == null), "closed");
             }
             finally
             {
@@ -335,25 +328,124 @@ namespace Game.Tests
             }
         }
 
+        // I2/I3: the defence system lists its units; a row's dialog builds 2 mines, sped up from the timer
+        // with an owned item; on the repair tab a row's dialog picks 5 destroyed mines, repaired,
+        // cancelled (half the cost back), repaired again, the speed-up asking the alliance first, then
+        // paid in cash.
+        [Fact]
+        public void DefenceSystemBuildsAndRepairsUnitsWithSpeedUps()
+        {
+            Session.Start();
+            Saved pSaved = new Saved();
+            GameObject pRoot = DefenceSystemView.Create().gameObject;
+            string strBuild = "LayOut/Build_Panel/Panel/Mask/List", strRepair = "LayOut/Repair_Panel/Mask/List", strPanel = "LayOut/ProgressPanel";
+            string strOps = "LayOut/Repair_Panel/OperationalPanel/";
+            DefenceSystemService pDefence = DefenceSystemService.GetInstance;
+            try
+            {
+                pRoot.GetComponent<DefenceSystemView>().InitView();
+                Assert.True(Session.Until(() => Row<DefenceSystemBuildRender>(pRoot, strBuild, "Minefield") != null), "build rows");
+                GameObject pMines = Row<DefenceSystemBuildRender>(pRoot, strBuild, "Minefield");
+                Assert.Equal("100", Txt(pMines, "InfoPanel/Text_All"));
+                int nSpeedUps = PackService.GetInstance.GetItemNum(202);
+                pMines.GetComponent<Button>().onClick.Invoke();
+                Choose("BattleUnitSelectView(Clone)", "MainPanel/Button_Training", 2);
+                Assert.True(Session.Until(() => Shown(pRoot, strPanel)), "build started");
+                // A build cannot ask for help: the button speeds up at once.
+                Assert.Equal(LM.getText("com@acc"), Txt(pRoot, strPanel + "/Button_Acc/Text"));
+                Press(pRoot, strPanel + "/Button_Acc");
+                UseFromQuickBuy("Speed-up 5 min");
+                Assert.True(Session.Until(() => QuickBuy() == null && !Shown(pRoot, strPanel) && Txt(pMines, "InfoPanel/Text_All") == "102"), "built");
+                Assert.Equal(nSpeedUps - 1, PackService.GetInstance.GetItemNum(202));
+
+                // A repair cancelled from the timer gives the units and half the cost (1,250 stone) back.
+                Press(pRoot, "LayOut/ItemTab/Button_Repair");
+                Assert.True(Session.Until(() => Row<DefenceSystemRepairRender>(pRoot, strRepair, "Minefield") != null), "repair rows");
+                GameObject pBroken = Row<DefenceSystemRepairRender>(pRoot, strRepair, "Minefield");
+                Assert.Equal("30", Txt(pBroken, "InfoPanel/Text_All"));
+                Assert.StartsWith("35/", Txt(pRoot, "LayOut/ItemTab/Button_Repair/Slider/Text"));
+                pBroken.GetComponent<Button>().onClick.Invoke();
+                Choose("BattleUnitRepairSelectView(Clone)", "MainPanel/okBtn", 5);
+                Assert.True(Session.Until(() => Txt(pRoot, "LayOut/Repair_Panel/CostPanel/Text_CostValue") == "5"), "chosen");
+                Assert.Equal("1.25K", Txt(pRoot, "LayOut/Repair_Panel/CostPanel/ResourcePanel/Button_Res1/Text"));
+                ulong nStone = Client.base_info.source1;
+                Press(pRoot, strOps + "Button_Repair");
+                Assert.True(Session.Until(() => Shown(pRoot, strPanel) && Txt(pRoot, "LayOut/ItemTab/Button_Repair/Slider/Text").StartsWith("30/")), "repair started");
+                Assert.Equal(nStone - 1250, Client.base_info.source1);
+                Press(pRoot, strPanel + "/Button_Cancle");
+                Assert.True(Session.Until(() => !Shown(pRoot, strPanel) && Txt(pRoot, "LayOut/ItemTab/Button_Repair/Slider/Text").StartsWith("35/")), "cancelled");
+                Assert.Equal(nStone - 625, Client.base_info.source1);
+
+                Press(pRoot, strOps + "Button_Repair");
+                Assert.True(Session.Until(() => Shown(pRoot, strPanel)), "repair started again");
+                Assert.Equal(LM.getText("com@needHelp"), Txt(pRoot, strPanel + "/Button_Acc/Text"));
+                Press(pRoot, strPanel + "/Button_Acc");
+                Assert.True(Session.Until(() => HasOwnHelp(6), 5), "help asked");
+                Assert.Null(QuickBuy());
+                Press(pRoot, strPanel + "/Button_Acc");
+                int nCash = Client.base_info.cash;
+                Assert.Equal(3, QuickBuy().finishPrice);
+                FinishWithCash();
+                Assert.True(Session.Until(() => pDefence.GetProgressInfo() == null && !Shown(pRoot, strPanel)), "repaired");
+                Assert.Equal(107, pDefence.GetUnitCountByID(4));
+                Assert.Equal(nCash - 3, Client.base_info.cash);
+            }
+            finally
+            {
+                UnityEngine.Object.Destroy(pRoot);
+                pSaved.Restore();
+            }
+        }
+
+        // I4: the protected amount of each resource, titled with that resource; more information opens.
+        [Fact]
+        public void StorehouseShowsProtectionPerResource()
+        {
+            Session.Start();
+            StorehouseView pView = StorehouseView.create();
+            GameObject pRoot = pView.gameObject;
+            try
+            {
+                pView.data = BuildingService.instance.getBuildingVOByPos(2);
+                Assert.True(Session.Until(() => Txt(pRoot, "ViewTopUI/nameTxt") == "Storehouse Lv.2", 3), "shown");
+                string strList = "StorehouseInterface/ContentListMask/ContentList/RenderList/List/";
+                string[] pRows = { "OneRender", "TwoRender", "ThreeRender", "FourRender", "FiveRender" };
+                // Rows: food, wood, stone, ore, silver (resource ids 4, 2, 1, 3, 5); silver shows only at level 21.
+                int[] pResources = { 4, 2, 1, 3, 5 }, pAmounts = { 20000, 20000, 10000, 10000, 2000 };
+                for (int i = 0; i < pRows.Length; i++)
+                {
+                    Assert.Equal(UserResourceUtil.GetResourceName(pResources[i]), Txt(pRoot, strList + pRows[i] + "/title"));
+                    Assert.Equal(pAmounts[i].ToString("N0"), Txt(pRoot, strList + pRows[i] + "/NumTxt"));
+                }
+                Assert.False(Shown(pRoot, strList + "FiveRender"));
+                Press(pRoot, "StorehouseInterface/MoreInformationBtn");
+                Assert.NotNull(GameObject.Find("CommonInfoView(Clone)"));
+                UnityEngine.Object.Destroy(GameObject.Find("CommonInfoView(Clone)"));
+                Press(pRoot, "ViewTopUI/backBtn");
+                Assert.True(Session.Until(() => pRoot == null), "closed");
+            }
+            finally
+            {
+                UnityEngine.Object.Destroy(pRoot);
+            }
+        }
+
         // I5 and item use: the quarry's hourly growth (with the speed bonus), capacity and overall figures;
-        // its "get" button opens the quick buy, whose stone crate adds to the player's stone.
+        // its "get" button opens the quick buy, whose stone crate adds to the player's stone; the level
+        // table lists every quarry level.
         [Fact]
         public void QuarryShowsFiguresAndItsCrateAddsStone()
         {
             Session.Start();
             Saved pSaved = new Saved();
-            GameObject pRoot = new GameObject("QuarryView");
+            QuarryView pView = QuarryView.create();
+            MoreInformationView pTable = MoreInformationView.create();
             try
             {
+                BuildingVO pQuarry = BuildingService.instance.getBuildingVOByPos(6);
+                pView.data = pQuarry;
+                GameObject pRoot = pView.gameObject;
                 string strList = "QuarryInterface/ContentListMask/ContentList/RenderList/List/";
-                foreach (string strPath in new[] { "HourlyRender", "CapacityRender", "OverallRender" }.SelectMany(r => new[] { strList + r + "/title", strList + r + "/NumTxt" })
-                    .Concat(new[] { "QuarryInterface/ContentListMask/ContentList/Panel/DetailTxt", "QuarryInterface/Btn/GetBtn/Text", "ViewTopUI/nameTxt" }))
-                {
-                    ViewBuildUtil.AddText(pRoot.transform, strPath, string.Empty);
-                }
-                ViewBuildUtil.GetOrAddChild(pRoot.transform, "BuildingHeadView").AddComponent<BuildingHeadView>();
-                QuarryView pView = pRoot.AddComponent<QuarryView>();
-                pView.data = BuildingService.instance.getBuildingVOByPos(6);
                 Assert.True(Session.Until(() => Txt(pRoot, strList + "HourlyRender/NumTxt") != string.Empty, 3), "shown");
                 // Level 2 grows 100 an hour; the speed bonus 12000 / 10000 makes it 120.
                 Assert.Equal("120", Txt(pRoot, strList + "HourlyRender/NumTxt"));
@@ -362,21 +454,175 @@ namespace Game.Tests
 
                 ulong nStone = UserResourceUtil.GetResourceValue(1);
                 int nCrates = PackService.GetInstance.GetItemNum(101);
-                pView.getResourceBtn();
+                Press(pRoot, "QuarryInterface/Btn/GetBtn");
                 Assert.Equal(1, QuickBuy().pQuickBuyData.nResourceID);
                 UseFromQuickBuy("Stone Crate");
                 Assert.True(Session.Until(() => UserResourceUtil.GetResourceValue(1) == nStone + 1000), "stone added");
                 Assert.Equal(nCrates - 1, PackService.GetInstance.GetItemNum(101));
+
+                pTable.data = pQuarry;
+                string strTable = "MoreInformation/mask/list";
+                Assert.True(Session.Until(() => pTable.transform.Find(strTable).GetComponentsInChildren<InformationRender>().Length == 3), "levels");
+                Assert.Equal("Quarry Lv.2", Txt(pTable.gameObject, "MoreInformation/Head/Text"));
+                Engine.Frame();
+                Transform pLevel3 = pTable.transform.Find(strTable).GetComponentsInChildren<InformationRender>()[2].transform;
+                Assert.Equal(new[] { "3", "150", "15000" }, new[] { "Lv/LvTxt", "PerHour/PerHourTxt", "Capacity/CapacityTxt" }.Select(t => Txt(pLevel3.gameObject, t)));
+                Press(pTable.gameObject, "MoreInformation/closeBtn");
+                Assert.True(Session.Until(() => pTable == null), "table closed");
             }
             finally
             {
-                UnityEngine.Object.Destroy(pRoot);
+                UnityEngine.Object.Destroy(pView.gameObject);
+                UnityEngine.Object.Destroy(GameObject.Find("MoreInformationView(Clone)"));
                 pSaved.Restore();
             }
         }
 
-        // Speed-up rule: only a repair of a player in an alliance asks for help; otherwise the quick buy
-        // opens for the timer at once, priced by the time left.
+        // I6/I7: the information center's figures and its level table; the data center's level table
+        // over it, whose close brings the information center back.
+        [Fact]
+        public void InfoAndDataCentersShowTheirFiguresAndLevels()
+        {
+            Session.Start();
+            InfoCenterView pInfo = InfoCenterView.create();
+            GameObject pRoot = pInfo.gameObject;
+            try
+            {
+                pInfo.data = BuildingService.instance.getBuildingListByType(7)[0];
+                Assert.True(Session.Until(() => Txt(pRoot, "Panel/Panel/Panel_1/Text_2") != string.Empty, 3), "shown");
+                Assert.Equal(new[] { LM.getPercentText("10"), LM.getPercentText("5") }, new[] { 1, 2 }.Select(i => Txt(pRoot, "Panel/Panel/Panel_" + i + "/Text_2")));
+                Press(pRoot, "Panel/infoBtn");
+                GameObject pTable = GameObject.Find("InfoCenterInfoView(Clone)");
+                Func<GameObject, string, Transform[]> rows = (pView, strList) => pView.transform.Find(strList).GetComponentsInChildren<ARender>().Select(r => r.transform).ToArray();
+                string strList = "MoreInformation/mask/totalList/prisonDetailList";
+                Assert.True(Session.Until(() => rows(pTable, strList).Length == 3 && Txt(rows(pTable, strList)[2].gameObject, "Lv/LvTxt") != string.Empty), "levels");
+                Assert.Equal(new[] { "3", LM.getPercentText("15"), LM.getPercentText("30") },
+                    new[] { "Lv/LvTxt", "Benefits_1/BenefitsTxt", "Benefits_2/BenefitsTxt" }.Select(t => Txt(rows(pTable, strList)[2].gameObject, t)));
+                Press(pTable, "MoreInformation/closeBtn");
+                Assert.True(Session.Until(() => pTable == null), "closed");
+
+                DataCenterInfoView pData = DataCenterInfoView.create();
+                pData.initView(BuildingService.instance.getBuildingListByType(8)[0], pRoot);
+                Assert.False(pRoot.activeSelf);
+                Assert.True(Session.Until(() => rows(pData.gameObject, "MoreInformation/Mask/list").Length == 3), "data center levels");
+                Engine.Frame();
+                Assert.Equal(new[] { "1", "100", "2%" }, new[] { "LvPanel/Text", "CdPanel/Text", "MsPanel/Text" }.Select(t => Txt(rows(pData.gameObject, "MoreInformation/Mask/list")[0].gameObject, t)));
+                Press(pData.gameObject, "MoreInformation/closeBtn");
+                Assert.True(Session.Until(() => pData == null && pRoot.activeSelf), "back to the information center");
+            }
+            finally
+            {
+                UnityEngine.Object.Destroy(pRoot);
+                UnityEngine.Object.Destroy(GameObject.Find("DataCenterInfoView(Clone)"));
+            }
+        }
+
+        // I11-I13 and issue 26 part 6: the seeded hurt monster stands on a place of its own and shows its
+        // life; its dialog shows it and its attack fills the troop session; sent as the troop screen
+        // sends it, the reply plays the fight with both sides' damage numbers, then the monster shows
+        // again with its new life.
+        [Fact]
+        public void CityMonsterDialogAndFightShowDamageNumbers()
+        {
+            Session.Start();
+            Saved pSaved = new Saved();
+            GameObject pSound = SceneSound();
+            InsideMonster pHurt = Client.building_info.inside_monster_info.inside_monster_list[0];
+            GameObject pPlace = new GameObject("place" + pHurt.pos);
+            CityMonsterView pDialog = CityMonsterView.create();
+            pDialog.pos = pHurt.pos;
+            try
+            {
+                BuildingArea pArea = pPlace.AddComponent<BuildingArea>();
+                pArea.placeID = pHurt.pos;
+                pArea.isOutside = true;
+                GameObject pMonster = SceneFigure(pPlace.transform, "CityMonster");
+                pMonster.AddComponent<CityMonster>().tile = ViewBuildUtil.GetOrAddChild(pPlace.transform, "tile").AddComponent<SpriteRenderer>();
+                Slider pLife = pMonster.transform.Find("lifeBar").GetComponent<Slider>();
+                Assert.True(Session.Until(() => pLife.value == 0.6f), "hurt monster shown");
+                Assert.True(pMonster.activeSelf && Shown(pMonster, "sprite"));
+
+                string strInfo = "Panel/mask/content/Panel/infoPanel/";
+                Assert.Equal(LM.getText("com@attack:", "Warlord"), Txt(pDialog.gameObject, "Panel/nameTxt"));
+                Assert.Equal(new[] { "Valen", "Warlord", LM.getText("com@hp:", "60%") },
+                    new[] { "nameTxt1", "nameTxt2", "TProgressBar/lifeTxt" }.Select(t => Txt(pDialog.gameObject, strInfo + t)));
+                Assert.False(Shown(pDialog.gameObject, "Panel/mask/content/Panel/bossAwardPanel"));
+                Attack(pDialog.gameObject, "Panel/mask/content/btns/atkBtn1");
+                Assert.Equal(SendTroopReasoinEnum.CITY_MF, BattleTroopSession.instance.reason);
+                Assert.Equal(pHurt.pos, BattleTroopSession.instance.cityMonsterPos);
+
+                // 10 riflemen strike 300; the monster's 800 against their defence of 100 kills 7 of them.
+                int nRifles = LoginService.Instance.getArmyDescByType(1).soldier_num;
+                CityMonsterService.instance.reqAtkMonster(new List<ArmyDesc> { new ArmyDesc { soldier_type = 1, soldier_num = 10 } }, 0,
+                    HeroService.GetInstance.heroInfo.hero_id, BattleTroopSession.instance.cityMonsterPos);
+                Assert.True(Session.Until(() => Numbers("CityMonsterFight(Clone)").Count == 2, 5), "damage numbers");
+                Assert.Equal(new[] { "-300", "-7" }, Numbers("CityMonsterFight(Clone)"));
+                Assert.Equal(nRifles - 7, LoginService.Instance.getArmyDescByType(1).soldier_num);
+                Assert.False(Shown(pMonster, "sprite"));
+                Assert.True(Session.Until(() => GameObject.Find("CityMonsterFight(Clone)") == null && Shown(pMonster, "sprite"), 4), "fight over");
+                Assert.Equal(11700 / 20000f, pLife.value);
+            }
+            finally
+            {
+                UnityEngine.Object.Destroy(pPlace);
+                UnityEngine.Object.Destroy(GameObject.Find("CityMonsterView(Clone)"));
+                UnityEngine.Object.Destroy(pSound);
+                pSaved.Restore();
+            }
+        }
+
+        // I11-I13, issue 26 part 3 and issue 24 part 6: a click on the boss of layer 1 opens its dialog
+        // (layer 1's awards, none before it) and the click effect; a kill plays the fight with its damage
+        // number and the death, gives the layer's silver and oil to the player's resources, as the
+        // server has them, and brings the next layer.
+        [Fact]
+        public void CityBossDialogAndKillGiveTheLayersAwards()
+        {
+            Session.Start();
+            Saved pSaved = new Saved();
+            GameObject pSound = SceneSound();
+            GameObject pBoss = SceneFigure(null, "CityMonsterBoss");
+            try
+            {
+                pBoss.AddComponent<SpriteRenderer>();
+                ViewBuildUtil.GetOrAddChild(pBoss.transform, "tile");
+                CityMonsterBoss pScene = pBoss.AddComponent<CityMonsterBoss>();
+                Assert.True(Session.Until(() => Shown(pBoss, "sprite") && pBoss.transform.Find("lifeBar").GetComponent<Slider>().value == 1), "boss shown");
+                pScene.onClick();
+                Assert.NotNull(pBoss.GetComponentInChildren<BgClickEffect>());
+                GameObject pDialog = GameObject.Find("CityMonsterView(Clone)");
+                string strAward = "Panel/mask/content/Panel/bossAwardPanel/";
+                Assert.True(Session.Until(() => Txt(pDialog, "Panel/nameTxt") != string.Empty), "dialog");
+                Assert.False(Shown(pDialog, strAward + "award1"));
+                Assert.Equal(new[] { LM.getText("com@sliverOut", 1000), LM.getText("com@fuelOut", 500) },
+                    new[] { "a0", "a1" }.Select(a => Txt(pDialog, strAward + "award2/renders/" + a + "/Text")));
+                Assert.False(Shown(pDialog, strAward + "award2/renders/a2"));
+                Assert.False(Shown(pDialog, "Panel/mask/content/btns/atkBtn1"));
+                Attack(pDialog, "Panel/mask/content/btns/bossBtn");
+                Assert.Equal(SendTroopReasoinEnum.CITY_MF_BOSS, BattleTroopSession.instance.reason);
+
+                // 125 tanks strike 10,000, the boss's whole life.
+                ulong nSilver = Client.base_info.source5, nOil = Client.base_info.source4, nServerSilver = Server.base_info.source5;
+                CityMonsterService.instance.reqAtkMonsterBoss(new List<ArmyDesc> { new ArmyDesc { soldier_type = 2, soldier_num = 125 } }, 0, HeroService.GetInstance.heroInfo.hero_id);
+                Assert.True(Session.Until(() => Numbers("CityMonsterBossFight(Clone)").Count == 1, 4), "damage number");
+                Assert.Equal(new[] { "-10000" }, Numbers("CityMonsterBossFight(Clone)"));
+                Assert.Equal(new[] { nSilver + 1000, nOil + 500 }, new[] { Client.base_info.source5, Client.base_info.source4 });
+                Assert.Equal(nServerSilver + 1000, Server.base_info.source5);
+                Assert.Equal(2, CityMonsterService.instance.monsterBossData.layer);
+                Assert.True(Session.Until(() => !GameObject.Find("CityMonsterBossFight(Clone)/monster/ani").GetComponent<RuntimeAni>().loop, 2), "dies");
+                Assert.True(Session.Until(() => GameObject.Find("CityMonsterBossFight(Clone)") == null, 3), "fight over");
+            }
+            finally
+            {
+                UnityEngine.Object.Destroy(pBoss);
+                UnityEngine.Object.Destroy(GameObject.Find("CityMonsterView(Clone)"));
+                UnityEngine.Object.Destroy(pSound);
+                pSaved.Restore();
+            }
+        }
+
+        // Speed-up rule: only a repair of a player in an alliance asks for help; otherwise the timer's
+        // button opens the quick buy at once, priced by the time left.
         [Theory]
         [InlineData(false, ProgressType.RepairProgrss, false)]
         [InlineData(false, ProgressType.BuildProgress, true)]
@@ -385,22 +631,24 @@ namespace Game.Tests
         {
             Session.Start();
             Saved pSaved = new Saved();
-            ProgressPanel pPanel = bDefence ? (ProgressPanel)MakePanel<DefenceSystemProgressPanel>() : MakePanel<RepairCenterProgressPanel>();
+            GameObject pRoot = bDefence ? DefenceSystemView.Create().gameObject : RepairCenterView.Create().gameObject;
             try
             {
+                if (bDefence) pRoot.GetComponent<DefenceSystemView>().InitView(); else pRoot.GetComponent<RepairCenterView>().InitView();
                 if (!bInAlliance)
                 {
                     LoginService.Instance.loginInfo.union_data = null;
                 }
+                ProgressPanel pPanel = pRoot.GetComponentInChildren<ProgressPanel>();
                 ProgressInfo pProgress = new ProgressInfo { progress_inst = 999, type = eType, begin = (uint)LoginService.Instance.serverTime, totaltime = 600 };
                 pPanel.SetProgressInfo(pProgress);
-                pPanel.AccBtnClick();
+                Press(pPanel.gameObject, "Button_Acc");
                 Assert.Same(pProgress, QuickBuy().pQuickBuyData.pProgressInfo);
                 Assert.Equal(10, QuickBuy().finishPrice);
             }
             finally
             {
-                UnityEngine.Object.Destroy(pPanel.gameObject);
+                UnityEngine.Object.Destroy(pRoot);
                 pSaved.Restore();
             }
         }

@@ -230,9 +230,11 @@ namespace Game.Tests
             }
         }
 
-        // K7: after a premium level-up (level 3 from the server's premium info) the alert shows that level's perks.
+        // K7: the command center's level-up alert (level 3: its gifts, the building and feature it
+        // unlocks, the higher troop limit) closes from its button; after a premium level-up (level 3
+        // from the server's premium info) the alert shows that level's perks.
         [Fact]
-        public void PremiumLevelUpAlertShowsPerksOfNewLevel()
+        public void StrongholdAndPremiumLevelUpAlertsShowWhatTheLevelBrings()
         {
             DBVipInfo server = Session.Server.State.User.vip_info;
             DBVipInfo saved = new DBVipInfo { vip_level = server.vip_level, points = server.points, begin_time = server.begin_time, total_time = server.total_time };
@@ -240,11 +242,19 @@ namespace Game.Tests
             bool got = false;
             Action<TEvent> onInfo = e => got = true;
             vip.AddEventListener(VIPService.RSP_VIP_INFO_SUCCESS, onInfo);
-            GameObject root = new GameObject("StrongHoldAlertView");
-            GameObject row = new GameObject("Row");
-            row.SetActive(false);
+            GameObject root = StrongHoldAlertView.create().gameObject;
+            Func<string, string> text = path => root.transform.Find("Panel/" + path).GetComponent<Text>().text;
             try
             {
+                root.GetComponent<StrongHoldAlertView>().initView(201, null);
+                Assert.True(Session.Until(() => text("Text") != string.Empty), "stronghold alert");
+                Assert.Equal(LM.getText("com@StrongholdAlertTitle", 3), text("Text"));
+                Assert.Equal(LM.getText("com@ResourceName1") + " + 3,000", text("mask/list/Panel_1/Panel/render_1/Text"));
+                Assert.Equal(new[] { BuildConfProxy.instance.getBuildAdvancedVOByID(10).name + "\n", "Defence system unlocked" }, new[] { text("mask/list/Panel_2/Text"), text("mask/list/Panel_3/Text") });
+                Assert.True(root.transform.Find("Panel/mask/list/Text").gameObject.activeSelf);
+                root.transform.Find("Panel/closeBtn").GetComponent<Button>().onClick.Invoke();
+                Assert.True(Session.Until(() => root == null), "closed");
+
                 server.vip_level = 3;
                 server.points = 2100;
                 server.begin_time = Session.Server.State.Now;
@@ -253,22 +263,15 @@ namespace Game.Tests
                 Assert.True(Session.Until(() => got), "premium info");
                 Assert.Equal(3, vip.getEnableVIPLevel());
 
-                root.AddComponent<PreView>();
-                foreach (string path in new[] { "Panel/Text", "Panel/mask/list/Text", "Panel/mask/list/Panel_2/title/Text", "Panel/mask/list/Panel_2/Text",
-                    "Panel/mask/list/Panel_3/title/Text", "Panel/mask/list/Panel_3/Text", "Panel/mask/list/Panel_1/Text" })
-                {
-                    Child<Text>(root, path);
-                }
-                SimpleVList perks = Child<SimpleVList>(root, "Panel/mask/list/vipPanel");
-                perks.renderPrefab = row;
-                StrongHoldAlertView alert = root.AddComponent<StrongHoldAlertView>();
-                alert.initView(VIPProxy.instance.getVIPVOByLevel(Client.vip_info.vip_level), null);
-
+                root = StrongHoldAlertView.create().gameObject;
+                root.GetComponent<StrongHoldAlertView>().initView(VIPProxy.instance.getVIPVOByLevel(Client.vip_info.vip_level), null);
+                SimpleVList perks = root.transform.Find("Panel/mask/list/vipPanel").GetComponent<SimpleVList>();
                 Assert.True(Session.Until(() => perks.dataProvider != null), "perks shown");
                 Assert.Equal(new object[] { "Free speed-up 15 min", "Resource production +10%", "Premium missions", "Premium mission rewards" }, perks.dataProvider);
+                Assert.Equal(4, perks.getRenderNum());
                 Assert.False(root.transform.Find("Panel/mask/list/Panel_1").gameObject.activeSelf);
                 Assert.False(root.transform.Find("Panel/mask/list/Text").gameObject.activeSelf);
-                Assert.Equal(LM.getText("com@VIPLevelUp", "3"), root.transform.Find("Panel/Text").GetComponent<Text>().text);
+                Assert.Equal(LM.getText("com@VIPLevelUp", "3"), text("Text"));
             }
             finally
             {
@@ -281,7 +284,6 @@ namespace Game.Tests
                 Session.Until(() => got, 5);
                 vip.RemoveEventListener(VIPService.RSP_VIP_INFO_SUCCESS, onInfo);
                 UnityEngine.Object.Destroy(root);
-                UnityEngine.Object.Destroy(row);
             }
         }
     }

@@ -350,13 +350,13 @@ namespace Game.Tests
             {
                 pSaved.Run(31);
                 Assert.True(Stays(31));
-                pSaved.Make("CityMonsterView(Clone)");
+                CityMonsterView.create().pos = 14;
                 Assert.True(On(32));
                 Assert.True(Stays(32));
                 pSaved.Make("BattleTroopView(Clone)");
                 Assert.True(On(33));
                 Assert.True(Session.Until(() => GameObject.Find("CityMonsterView(Clone)") == null, 1), "monster screen cleared");
-                pSaved.Make("CityMonsterView(Clone)");
+                CityMonsterView.create().pos = 14;
                 Assert.True(Session.Until(() => GameObject.Find("CityMonsterView(Clone)") == null, 3), "cleared again later");
                 Assert.True(Stays(33));
                 BattleTroopSession.instance.addTroop(1, 10);
