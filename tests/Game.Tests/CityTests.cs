@@ -165,9 +165,9 @@ namespace Game.Tests
             return new DBPrisonInfo { user = nUser, hero_id = nHero, release_time = nRelease, status_last_time = 3600, type = nType, hero_name = "Bran", user_name = "Lyse", hero_level = 5 };
         }
 
-        // I8/I9: a prisoner's screen shows the hero and its owner; release (confirmed) and kill (a
-        // killable prisoner, the player at level 15) go through its buttons; then pushes that add,
-        // replace and add again.
+        // I8/I9: a prisoner's screen shows the hero and its owner, opens its skills, equipment and a mail
+        // to its owner; release (confirmed) and kill (a killable prisoner, the player at level 15) go
+        // through its buttons; then pushes that add, replace and add again.
         [Fact]
         public void PrisonerReleasedAndKilledAndPushMergedIntoLoginData()
         {
@@ -190,6 +190,15 @@ namespace Game.Tests
                 Assert.Equal("Osk  " + LM.getText("com@LvTxt") + "5", Txt(pView.gameObject, "Panel/Panel_3/Panel_1/nameLevelTxt"));
                 Assert.Equal(LM.getText("com@owner:", "Tarn"), Txt(pView.gameObject, "Panel/Panel_3/Panel_1/playerTxt"));
                 Assert.False(pView.transform.Find("Panel/Panel_2/btnPanel/Button_5").GetComponent<Button>().interactable);
+                // Skills, equipment and a mail to the owner open over the screen; going back shows it again.
+                foreach (string[] pOver in new[] { new[] { "skillBtn", "HeroSkillTreeViewForOther(Clone)" }, new[] { "equipmentBtn", "HeroPropertyView(Clone)" }, new[] { "sendToOwnerBtn", "SendMailView" } })
+                {
+                    Press(pView.gameObject, "Panel/Panel_3/" + pOver[0]);
+                    Assert.False(pView.gameObject.activeSelf);
+                    GameObject.Find(pOver[1]).GetComponent<PreView>().isBack = true;
+                    UnityEngine.Object.Destroy(GameObject.Find(pOver[1]));
+                    Assert.True(Session.Until(() => pView.gameObject.activeSelf), pOver[0]);
+                }
                 Press(pView.gameObject, "Panel/Panel_2/btnPanel/releaseBtn");
                 Press(alert(), "OKBtn");
                 Assert.True(Session.Until(() => count(HackBaseService.RELEASE_HERO) == 1 && pView == null), "released");
@@ -518,7 +527,7 @@ namespace Game.Tests
         }
 
         // I11-I13 and issue 26 part 6: the seeded hurt monster stands on a place of its own and shows its
-        // life; its dialog shows it and its attack fills the troop session; sent as the troop screen
+        // life; its dialog shows it and closes, its attack fills the troop session; sent as the troop screen
         // sends it, the reply plays the fight with both sides' damage numbers, then the monster shows
         // again with its new life.
         [Fact]
@@ -547,6 +556,10 @@ namespace Game.Tests
                 Assert.Equal(new[] { "Valen", "Warlord", LM.getText("com@hp:", "60%") },
                     new[] { "nameTxt1", "nameTxt2", "TProgressBar/lifeTxt" }.Select(t => Txt(pDialog.gameObject, strInfo + t)));
                 Assert.False(Shown(pDialog.gameObject, "Panel/mask/content/Panel/bossAwardPanel"));
+                Press(pDialog.gameObject, "Panel/closeBtn");
+                Assert.True(Session.Until(() => pDialog == null), "closed");
+                pDialog = CityMonsterView.create();
+                pDialog.pos = pHurt.pos;
                 Attack(pDialog.gameObject, "Panel/mask/content/btns/atkBtn1");
                 Assert.Equal(SendTroopReasoinEnum.CITY_MF, BattleTroopSession.instance.reason);
                 Assert.Equal(pHurt.pos, BattleTroopSession.instance.cityMonsterPos);
@@ -572,7 +585,7 @@ namespace Game.Tests
         }
 
         // I11-I13, issue 26 part 3 and issue 24 part 6: a click on the boss of layer 1 opens its dialog
-        // (layer 1's awards, none before it) and the click effect; a kill plays the fight with its damage
+        // (layer 1's awards, none before it; its ranking) and the click effect; a kill plays the fight with its damage
         // number and the death, gives the layer's silver and oil to the player's resources, as the
         // server has them, and brings the next layer.
         [Fact]
@@ -598,7 +611,13 @@ namespace Game.Tests
                     new[] { "a0", "a1" }.Select(a => Txt(pDialog, strAward + "award2/renders/" + a + "/Text")));
                 Assert.False(Shown(pDialog, strAward + "award2/renders/a2"));
                 Assert.False(Shown(pDialog, "Panel/mask/content/btns/atkBtn1"));
-                Attack(pDialog, "Panel/mask/content/btns/bossBtn");
+                Press(pDialog, strAward + "rankBtn");
+                GameObject pRanking = GameObject.Find("RankingDetalView");
+                Assert.Equal(RankingListConfProxy.GetInstance.GetRankingListVOByID(1).strName, Txt(pRanking, "Text_Title"));
+                Assert.True(Session.Until(() => pDialog == null), "dialog gone for the ranking");
+                UnityEngine.Object.Destroy(pRanking);
+                pScene.onClick();
+                Attack(GameObject.Find("CityMonsterView(Clone)"), "Panel/mask/content/btns/bossBtn");
                 Assert.Equal(SendTroopReasoinEnum.CITY_MF_BOSS, BattleTroopSession.instance.reason);
 
                 // 125 tanks strike 10,000, the boss's whole life.
