@@ -33,7 +33,7 @@ public class BattleReportView : MonoBehaviour
         string strAttacker = pAttack == null ? string.Empty : pAttack.name;
         string strDefender = pDefence == null ? string.Empty : pDefence.name;
         ViewBuildUtil.AddText(transform, "mask/Panel/title/Text", null).text = strAttacker + " VS " + strDefender + "  " +
-            LM.getText(m_pFightData.win_flag == 1 ? "com@attackSuccess_1" : "com@attackSuccess_2");
+            LM.getText(m_pFightData.win_flag == 1 ? "BattleReportView@Win" : "BattleReportView@Lose");
 
         string strSource = string.Empty;
         int[] arrRob = new int[] { m_pFightData.rob_source1, m_pFightData.rob_source2, m_pFightData.rob_source3, m_pFightData.rob_source4, m_pFightData.rob_source5 };
@@ -55,7 +55,7 @@ public class BattleReportView : MonoBehaviour
         if (pResult == null)
             return LM.getText(strLabelKey);
         return LM.getText(strLabelKey) + " " + pResult.name + "\n" +
-            LM.getText("com@armyNum:") + pResult.total_army.ToString("N0") + "\n" +
+            LM.getText("com@armyNum:", pResult.total_army.ToString("N0")) + "\n" +
             LM.getText("com@troopLoseWithP", pResult.total_die.ToString("N0"));
     }
 

@@ -1,5 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Text.RegularExpressions;
 using ArabicSupport;
 using UnityEngine;
 using UnityEngine.UI;
@@ -40,6 +44,50 @@ namespace Game.Tests
             finally
             {
                 LM.CURRENT_LANG = nLang;
+            }
+        }
+
+        // B1: every key src passes to LM as a literal has English text (getText("key"), the
+        // setText(text, "key") forms), and InitLang gives the system language Chinese the
+        // translation target zh.
+        [Fact]
+        public void CodeKeysHaveEnglishTextAndChineseTranslatesToZh()
+        {
+            Session.Start();
+            int nLang = LM.CURRENT_LANG;
+            SystemLanguage eSystem = Application.systemLanguage;
+            string strTarget = PlayerPrefs.GetString("Translate_Target_Code");
+            bool bHadLang = PlayerPrefs.HasKey("LANG");
+            int nSavedLang = PlayerPrefs.GetInt("LANG");
+            GameObject pObject = new GameObject("InitLang");
+            try
+            {
+                LM.CURRENT_LANG = 1;
+                // A literal followed by "+" is a key built with a number: left out here.
+                const string KEY = "\"([^\"]+)\"(?!\\s*\\+)";
+                Regex[] arrCalls = { new Regex("LM\\.getText\\s*\\(\\s*" + KEY), new Regex("\\)\\s*\\.setText\\s*\\(\\s*" + KEY),
+                    new Regex("LM\\.setText\\s*\\((?:[^(),]|\\([^()]*\\))*,\\s*" + KEY) };
+                List<string> pKeys = Directory.GetFiles(SrcDir(), "*.cs", SearchOption.AllDirectories).SelectMany(strFile => arrCalls.SelectMany(
+                    pCall => pCall.Matches(File.ReadAllText(strFile)).Cast<Match>().Select(pMatch => pMatch.Groups[1].Value))).Distinct().ToList();
+                Assert.True(pKeys.Count > 150, pKeys.Count + " keys");
+                Assert.DoesNotContain(pKeys, strKey => LM.getText(strKey) == strKey);
+
+                PlayerPrefs.DeleteKey("Translate_Target_Code");
+                PlayerPrefs.DeleteKey("LANG");
+                Application.systemLanguage = SystemLanguage.Chinese;
+                pObject.AddComponent<InitLang>();
+                Assert.Equal(2, LM.CURRENT_LANG);
+                Assert.Equal("zh", LocalizationConfProxy.GetInstance.GetCurrentTranslateCode());
+                Assert.Equal(2, LocalizationConfProxy.GetInstance.GetCurrentLocalizationVO().nID);
+            }
+            finally
+            {
+                UnityEngine.Object.Destroy(pObject);
+                Application.systemLanguage = eSystem;
+                PlayerPrefs.SetString("Translate_Target_Code", strTarget);
+                if (bHadLang) PlayerPrefs.SetInt("LANG", nSavedLang); else PlayerPrefs.DeleteKey("LANG");
+                LM.CURRENT_LANG = nLang;
+                Engine.Frame();
             }
         }
 
@@ -359,6 +407,12 @@ namespace Game.Tests
                 UnityEngine.Object.Destroy(pTile);
                 Engine.Frame();
             }
+        }
+
+        // src/ of the checkout, found from this file's path as the compiler saw it.
+        static string SrcDir([CallerFilePath] string strThisFile = "")
+        {
+            return Path.Combine(Path.GetDirectoryName(strThisFile), "..", "..", "src");
         }
 
         static GameObject Child(GameObject pParent, string strName)
