@@ -55,11 +55,7 @@ public class BattleReportView : MonoBehaviour
         if (pResult == null)
             return LM.getText(strLabelKey);
         return LM.getText(strLabelKey) + " " + pResult.name + "\n" +
-            LM.getText("com@armyNum:") + pResult.total_army.ToString("N0") + "\n" +
+            LM.getText("com@armyNum:", pResult.total_army.ToString("N0")) + "\n" +
             LM.getText("com@troopLoseWithP", pResult.total_die.ToString("N0"));
     }
-
-    /// <summary>
-    /// The Text at path under this view, made (with its parents) when missing.
-    /// </summary>
 }

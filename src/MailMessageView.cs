@@ -171,7 +171,7 @@ public class MailMessageView : MonoBehaviour
 
 	public void OnBackBtnClick()
 	{
-		Destroy(gameObject);
+		ViewBuildUtil.CloseView(gameObject);
 	}
 
 	public void OnNextBtnClick()
@@ -222,7 +222,7 @@ public class MailMessageView : MonoBehaviour
 		// again.
 		TInstanceWithEventDispatcher<MailService>.GetInstance.AddEventListener("ON_DELETE_MAIL_SUCCESS", OnDeleteMailSuccess);
 		TInstanceWithEventDispatcher<MailService>.GetInstance.DeleteMail(m_pMailVO);
-		Destroy(gameObject);
+		ViewBuildUtil.CloseView(gameObject);
 	}
 	
 	private void OnDeleteMailSuccess(TEvent pEvent)

@@ -157,7 +157,7 @@ public class MailSystemMessageView : MonoBehaviour
 
 	public void OnBackBtnClick()
 	{
-		Destroy(gameObject);
+		ViewBuildUtil.CloseView(gameObject);
 	}
 
 	public void OnNextBtnClick()
@@ -204,7 +204,7 @@ public class MailSystemMessageView : MonoBehaviour
 	{
 		TInstanceWithEventDispatcher<MailService>.GetInstance.AddEventListener("ON_DELETE_MAIL_SUCCESS", OnDeleteMailSuccess);
 		TInstanceWithEventDispatcher<MailService>.GetInstance.DeleteMail(m_pMailVO);
-		Destroy(gameObject);
+		ViewBuildUtil.CloseView(gameObject);
 	}
 
 	private void OnDeleteMailSuccess(TEvent pEvent)

@@ -11,12 +11,14 @@ using UnityEngine.Events;
 public class ViewBuildUtil
 {
     /// <summary>
-    /// A new popup root "name(Clone)" carrying T, a PreView (screen to return to) and
-    /// DestroyWhenBackKey (joins the KeyManager's view list, closes on the back key).
+    /// A new popup root "name(Clone)" carrying T, the Canvas of a UI screen's root (the tutorial
+    /// tells UI from world objects by it), a PreView (screen to return to) and DestroyWhenBackKey
+    /// (joins the KeyManager's view list, closes on the back key).
     /// </summary>
     public static T CreateView<T>(string strName) where T : Component
     {
         GameObject pObject = new GameObject(strName + "(Clone)");
+        pObject.AddComponent<Canvas>();
         pObject.AddComponent<PreView>();
         pObject.AddComponent<DestroyWhenBackKey>();
         return pObject.AddComponent<T>();

@@ -119,10 +119,10 @@ namespace GameServer
             fight.user_name = me;
             fight.monster_id = 1;
             fight.hero_xp = 120;
-            fight.monster_ncur_hp = 7000;
-            fight.monster_nloss_hp = 3000;
-            fight.monster_cur_hp = 7000;
-            fight.monster_loss_hp = 3000;
+            fight.monster_ncur_hp = 700;
+            fight.monster_nloss_hp = 300;
+            fight.monster_cur_hp = 700;
+            fight.monster_loss_hp = 300;
             ArmyResult army = new ArmyResult();
             army.type = 1;
             army.armyleft = 480;

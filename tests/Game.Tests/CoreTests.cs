@@ -8,8 +8,8 @@ using XmlParser;
 
 namespace Game.Tests
 {
-    /// <summary>Area B: localisation, Arabic text, resource amounts, splitting, the back key, and the
-    /// dispatchers, delayed calls, XML paths, Arabic shaping and tweens they rest on.</summary>
+    /// <summary>Area B: localisation, Arabic text, resource amounts, splitting, the back key, the loading
+    /// overlay, and the dispatchers, delayed calls, XML paths, Arabic shaping and tweens they rest on.</summary>
     public class CoreTests
     {
         // B1: placeholders 0..4, a missing key comes back as itself, Arabic is shaped with its
@@ -214,6 +214,33 @@ namespace Game.Tests
             }
             // The quit request stops nothing here: the session goes on.
             Session.Start();
+        }
+
+        // B10: the loading overlay opens once (a second show keeps it), shows its text and goes on hide.
+        [Fact]
+        public void LoadingOverlayShowsItsTextUntilHidden()
+        {
+            Session.Start();
+            StageLoading.show();
+            GameObject pOverlay = StageLoading.instance;
+            try
+            {
+                Assert.NotNull(pOverlay);
+                StageLoading.show();
+                Assert.Same(pOverlay, StageLoading.instance);
+                StageLoading.setTxt("Loading 50%");
+                Engine.Frame();
+                Assert.Equal("Loading 50%", pOverlay.transform.Find("Panel/Text").GetComponent<Text>().text);
+                Assert.Equal("Loading 50%", StageLoading.getTxt());
+                StageLoading.hide();
+                Engine.Frame();
+                Assert.True(pOverlay == null && StageLoading.instance == null);
+            }
+            finally
+            {
+                UnityEngine.Object.Destroy(pOverlay);
+                Engine.Frame();
+            }
         }
 
         // Both dispatchers: every listener of the name at once (even when one removes itself), and an

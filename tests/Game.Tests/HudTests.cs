@@ -1,15 +1,13 @@
 using System;
-using System.Reflection;
 using data;
 using UnityEngine;
-using UnityEngine.Events;
 using UnityEngine.UI;
 using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Issue 15 (area M): the top bar's figures (M3), the settings menu (M1) and the blacklist screen (M2).
-    /// All three are prefab screens: each test builds the few child objects the screen looks up.</summary>
+    /// <summary>Issue 15 (area M): the top bar's figures (M3), the settings menu (M1), the blacklist screen (M2) and the
+    /// translation settings (H2). The top bar is a scene component: its test builds the few child objects it looks up.</summary>
     public class HudTests
     {
         public HudTests()
@@ -21,18 +19,6 @@ namespace Game.Tests
         {
             GameObject child = ViewBuildUtil.GetOrAddChild(root.transform, path);
             return child.GetComponent<T>() ?? child.AddComponent<T>();
-        }
-
-        /// <summary>The type and method that asked for an absent prefab (the frame above the engine's Instantiate).</summary>
-        static string PrefabAskedBy(Exception e)
-        {
-            foreach (System.Diagnostics.StackFrame frame in new System.Diagnostics.StackTrace(e).GetFrames())
-            {
-                MethodBase method = frame.GetMethod();
-                if (method != null && method.DeclaringType != null && method.DeclaringType.Assembly == typeof(TopMenuView).Assembly)
-                    return method.DeclaringType.Name + "." + method.Name;
-            }
-            return null;
         }
 
         // M3: the bar shows the login data; a premium-info reply brings new resources, power and level (the fourth
@@ -115,46 +101,46 @@ namespace Game.Tests
             }
         }
 
-        // M1: the menu's buttons, wired to its handlers as the prefab wires them. Each code-built view opens over the
-        // menu (hidden) and its close button brings the menu back; the prefab views ask for their prefab; FAQ and
+        // M1, M2: the menu's buttons each open their view over the menu (hidden); closing it (its close button, or the
+        // back key for the blacklist and translate screens) brings the menu back; the blacklist shows its title; FAQ and
         // game info reach the support SDK and the browser; moving a building closes the menu and starts the move mode.
         [Fact]
         public void SettingsMenuButtonsOpenTheirViews()
         {
-            BasicSettingView menu = ViewBuildUtil.CreateView<BasicSettingView>("BasicSettingView");
-            foreach (string handler in new[] { "onGameInfo", "onAccountMange", "onMoveBuilding", "onRank", "onOption", "onBlackList",
-                "onFeedback", "onPushManage", "OnQuickHintManager", "OnTranslateSetting" })
-            {
-                ViewBuildUtil.AddButton(menu.transform, handler, handler, (UnityAction)Delegate.CreateDelegate(typeof(UnityAction), menu, handler));
-            }
-            Action<string> click = handler => menu.transform.Find(handler).GetComponent<Button>().onClick.Invoke();
+            BasicSettingView menu = BasicSettingView.create();
+            Action<string> click = button => menu.transform.Find("Button_" + button).GetComponent<Button>().onClick.Invoke();
             Engine.Frame();
             try
             {
-                foreach (string[] pair in new[] { new[] { "onAccountMange", "AccountView" }, new[] { "onOption", "OptionView" },
-                    new[] { "onPushManage", "PushManageView" }, new[] { "OnQuickHintManager", "QuickHintManageView" }, new[] { "onRank", "RankingListMainView" } })
+                foreach (string[] pair in new[] { new[] { "AccountMange", "AccountView" }, new[] { "Option", "OptionView" },
+                    new[] { "PushManage", "PushManageView" }, new[] { "QuickHintManager", "QuickHintManageView" }, new[] { "Rank", "RankingListMainView" },
+                    new[] { "BlackList", "BlackListView(Clone)" }, new[] { "TranslateSetting", "TranslateSettingView(Clone)" } })
                 {
                     click(pair[0]);
                     GameObject view = GameObject.Find(pair[1]);
                     Assert.True(view != null, pair[1]);
                     Assert.False(menu.gameObject.activeSelf, pair[1] + " hides the menu");
+                    Engine.Frame();
                     if (pair[1] == "AccountView")
                         Assert.Equal("player", view.transform.Find("Text_Account").GetComponent<Text>().text);
-                    view.transform.Find("CloseBtn").GetComponent<Button>().onClick.Invoke();
+                    if (pair[0] == "BlackList")
+                        Assert.True(Session.Until(() => view.transform.Find("ViewTopUI/nameTxt").GetComponent<Text>().text == "Blacklist", 2), "blacklist title");
+                    Transform close = view.transform.Find("CloseBtn");
+                    if (close != null)
+                        close.GetComponent<Button>().onClick.Invoke();
+                    else
+                        Engine.HoldKey(KeyCode.Escape);
                     Engine.Frame();
-                    Assert.True(GameObject.Find(pair[1]) == null && menu.gameObject.activeSelf, pair[1] + " closed back to the menu");
+                    Assert.True(view == null && menu.gameObject.activeSelf, pair[1] + " closed back to the menu");
                 }
 
-                Assert.Equal("BlackListView.create", PrefabAskedBy(Assert.Throws<ArgumentException>(() => click("onBlackList"))));
-                Assert.Equal("TranslateSettingView.Create", PrefabAskedBy(Assert.Throws<ArgumentException>(() => click("OnTranslateSetting"))));
-
                 int calls = Helpshift.HelpshiftSdk.Calls.Count;
-                click("onFeedback");
+                click("Feedback");
                 Assert.Equal(new[] { "showFAQs" }, Helpshift.HelpshiftSdk.Calls.GetRange(calls, Helpshift.HelpshiftSdk.Calls.Count - calls));
-                click("onGameInfo");
+                click("GameInfo");
                 Assert.Equal(GameConfig.support_url, Engine.LastOpenedURL);
 
-                click("onMoveBuilding");
+                click("MoveBuilding");
                 Assert.True(BuildingSession.instance.isMovingBuilding);
                 Assert.True(Session.Until(() => menu == null, 2), "menu closed");
                 GameObject move = GameObject.Find("MoveBuildControler");
@@ -170,23 +156,31 @@ namespace Game.Tests
             }
         }
 
-        // M2: the blacklist screen sets its title from the language file; its list (BlackListRender) draws nothing and
-        // the code reads no blocked players, so there is nothing to list or remove.
+        // H2: the translation settings show the target language and the switch; moving the switch turns translation
+        // on or off; the language button opens the language choice over it.
         [Fact]
-        public void BlacklistScreenShowsItsTitle()
+        public void TranslateSettingsShowTargetAndSwitchTranslation()
         {
-            GameObject root = new GameObject("BlackListView(Clone)");
-            root.AddComponent<PreView>();
-            Text title = Child<Text>(root, "ViewTopUI/nameTxt");
-            root.AddComponent<BlackListView>();
+            bool enabled = LocalizationConfProxy.GetInstance.IsTranslateEnable;
+            TranslateSettingView view = TranslateSettingView.Create();
+            view.InitView();
+            Slider slider = view.transform.Find("Panel/Render/Slider").GetComponent<Slider>();
             try
             {
-                Assert.True(Session.Until(() => title.text.Length > 0, 2), "title set");
-                Assert.Equal("Blacklist", title.text);
+                Engine.Frame();
+                Assert.Equal(LocalizationConfProxy.GetInstance.GetCurrentLocalizationVO().strDesc, view.transform.Find("Panel/Panel_1/Text_Target").GetComponent<Text>().text);
+                Assert.Equal(enabled ? 1f : 0f, slider.value);
+                slider.value = enabled ? 0f : 1f;
+                Assert.Equal(!enabled, LocalizationConfProxy.GetInstance.IsTranslateEnable);
+                view.transform.Find("Panel/Panel_1/Button_ChooseLanguage").GetComponent<Button>().onClick.Invoke();
+                Assert.NotNull(GameObject.Find("ChooseTranslateView"));
+                Assert.False(view.gameObject.activeSelf);
             }
             finally
             {
-                UnityEngine.Object.Destroy(root);
+                LocalizationConfProxy.GetInstance.IsTranslateEnable = enabled;
+                UnityEngine.Object.Destroy(GameObject.Find("ChooseTranslateView"));
+                UnityEngine.Object.Destroy(view.gameObject);
                 Engine.Frame();
             }
         }

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using data;
 using UnityEngine;
 using UnityEngine.UI;
@@ -10,8 +8,9 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Issue 9 (area G): the mailbox fetched on login, list and paging, read/save/delete,
-    /// the mail router (G1), the report loader and its routing (G5), report titles (G8).</summary>
+    /// <summary>Area G: the mailbox fetched on login, list and paging, read/save/delete, the mail router (G1)
+    /// and the viewers it opens (G2, G3), the report loader and its routing (G5), the reports (G6, G7), report
+    /// titles (G8).</summary>
     public class MailTests
     {
         /// <summary>One of the stand-in server's seeded mails, from the mailbox loaded after login.</summary>
@@ -26,11 +25,11 @@ namespace Game.Tests
                 case "alliance": match = m => m.nUID_From == 0 && m.nMessageID == 3; break;
                 case "battle": match = m => m.nType == 3 && m.pParamList.Contains("com@res11"); break;
                 case "missile": match = m => m.nMessageID == 43; break;
-                // The newest report without parameters: the scout report (detail type 4).
+                // The reports without parameters: the scout report (detail type 4), the newest, and the monster report.
                 default: match = m => m.nType == 3 && m.nMessageID == 2 && m.pParamList.Count == 0; break;
             }
             Assert.True(Session.Until(() => MailSession.GetInstance.pMailList.Exists(match)), kind + " mail loaded");
-            return MailSession.GetInstance.pMailList.Find(match);
+            return kind == "monster" ? MailSession.GetInstance.pMailList.FindLast(match) : MailSession.GetInstance.pMailList.Find(match);
         }
 
         /// <summary>Loads the first page again (new MailVO objects from the server's records).</summary>
@@ -41,16 +40,33 @@ namespace Game.Tests
             Assert.True(Session.Until(() => MailSession.GetInstance.GetMailVOByIndex(1) != first), "reloaded");
         }
 
-        /// <summary>The type and method that asked for a prefab (the frame above the engine's Instantiate).</summary>
-        static string PrefabAskedBy(Exception e)
+        static T Ui<T>(GameObject view, string path) where T : Component
         {
-            foreach (System.Diagnostics.StackFrame frame in new System.Diagnostics.StackTrace(e).GetFrames())
-            {
-                MethodBase method = frame.GetMethod();
-                if (method != null && method.DeclaringType != null && method.DeclaringType.Assembly == typeof(MailVO).Assembly)
-                    return method.DeclaringType.Name + "." + method.Name;
-            }
-            return null;
+            return view.transform.Find(path).GetComponent<T>();
+        }
+
+        static string TextOf(GameObject view, string path)
+        {
+            return Ui<Text>(view, path).text;
+        }
+
+        /// <summary>Opens the mail as its mailbox row does (CreateMailViewHandle), over the screen box; the
+        /// opened screen, once up.</summary>
+        static GameObject Open(MailVO mail, GameObject box, string view)
+        {
+            new CreateMailViewHandle().excute(new CreateMailViewData { pMailVO = mail, pPreView = box });
+            GameObject go = null;
+            Assert.True(Session.Until(() => (go = GameObject.Find(view + "(Clone)")) != null), view + " open");
+            return go;
+        }
+
+        /// <summary>Presses the button at path and waits until the screen has gone and the next one (if named) is up.</summary>
+        static GameObject Press(GameObject view, string path, string next = null)
+        {
+            Ui<Button>(view, path).onClick.Invoke();
+            GameObject go = null;
+            Assert.True(Session.Until(() => view == null && (next == null || (go = GameObject.Find(next + "(Clone)")) != null)), path + " -> " + next);
+            return go;
         }
 
         [Fact]
@@ -59,7 +75,7 @@ namespace Game.Tests
             Mail("player");
             MailSession session = MailSession.GetInstance;
             List<int> all = session.pMailList.Select(m => m.nInstID).ToList();
-            Assert.True(all.Count >= 7 && all.Count == session.nEndIndex, "whole mailbox on the first page");
+            Assert.True(all.Count >= 6 && all.Count == session.nEndIndex, "whole mailbox on the first page");
             for (int i = 0; i < all.Count; i++)
             {
                 Assert.Equal(i + 1, session.pMailList[i].nIndex);
@@ -129,73 +145,133 @@ namespace Game.Tests
             Assert.DoesNotContain(MailSession.GetInstance.pMailList, m => m.strMessage == text);
         }
 
-        /// <summary>G1: the viewers are prefab screens (absent here), so the prefab load throws; the
-        /// stack of that throw shows which viewer's create() the router chose.</summary>
-        [Theory]
-        [InlineData("welcome", "MailSystemMessageView.Create")]
-        [InlineData("alliance", "MailSystemMessageView.Create")]
-        [InlineData("battle", "ReportLoadingView.create")]
-        public void RouterOpensTheViewerOfEachKindOfMail(string kind, string viewer)
+        /// <summary>G1-G3: the player-mail viewer shows the mail and its map mark; next hands over to the system-mail
+        /// viewer of the next mail (the mailbox stays hidden), whose next shows the welcome mail with its template
+        /// filled; back in either viewer shows the mailbox again. Save and delete in both reach the server, and
+        /// delete goes back to the mailbox: the player viewer on a mail the player sends itself, the system viewer
+        /// on the welcome mail (which no other test reads).</summary>
+        [Fact]
+        public void MailViewersPageSaveDeleteAndGoBackToTheMailbox()
         {
-            CreateMailViewData data = new CreateMailViewData();
-            data.pMailVO = Mail(kind);
-            ArgumentException e = Assert.Throws<ArgumentException>(() => new CreateMailViewHandle().excute(data));
-            Assert.Equal(viewer, PrefabAskedBy(e));
-        }
-
-        /// <summary>The report loader as CreateMailViewHandle opens it; its prefab is absent, so the
-        /// test builds the one child it reads.</summary>
-        static GameObject Loader(MailVO mail)
-        {
-            GameObject root = new GameObject("ReportLoadingView");
-            root.AddComponent<PreView>();
-            GameObject top = new GameObject("ViewTopUI");
-            top.transform.SetParent(root.transform, false);
-            GameObject name = new GameObject("nameTxt");
-            name.transform.SetParent(top.transform, false);
-            name.AddComponent<Text>();
-            CreateMailViewData data = new CreateMailViewData();
-            data.pMailVO = mail;
-            root.AddComponent<ReportLoadingView>().initView(data, null);
-            return root;
-        }
-
-        /// <summary>G5: the loader fetches the detail and opens the view of its type. Battle and
-        /// missile views are prefab screens: their create() throws inside the reply, and the logged
-        /// stack names it.</summary>
-        [Theory]
-        [InlineData("battle", "BattleResultView.create()")]
-        [InlineData("missile", "MissileReportView.create()")]
-        [InlineData("scout", "CommonReportView")]
-        public void ReportLoaderOpensTheViewOfTheReportType(string kind, string view)
-        {
-            MailVO mail = Mail(kind);
-            TextWriter console = Console.Error;
-            StringWriter log = new StringWriter();
-            Console.SetError(TextWriter.Synchronized(log));
-            GameObject loader = Loader(mail);
+            Mail("player");
+            string text = "note " + Guid.NewGuid().ToString("N");
+            MailService.GetInstance.SendMail(LoginService.Instance.userID, "Note", text);
+            MailVO own = null;
+            Assert.True(Session.Until(() => (own = MailSession.GetInstance.pMailList.Find(m => m.strMessage == text)) != null), "own mail arrives");
+            MailVO mail = Mail("player"), welcome = Mail("welcome");
+            GameObject box = new GameObject("MailTests.Box");
             try
             {
-                Engine.Frame();
-                Assert.Equal(mail.strTitle, loader.transform.Find("ViewTopUI/nameTxt").GetComponent<Text>().text);
-                if (view == "CommonReportView")
+                GameObject view = Open(mail, box, "MailMessageView");
+                Assert.False(box.activeSelf);
+                Assert.True(Session.Until(() => TextOf(view, "Panel/Panel_Top/Text_Title") == "Rally"), "drawn");
+                Assert.Equal("Meet me at the rally point.", TextOf(view, "Panel/Mask/List/Panel_Message/Text_Message"));
+                Assert.Equal("Mira", TextOf(view, "Panel/Mask/List/Panel_Message/Text_Name"));
+                Assert.Equal(mail.nIndex + "/" + MailSession.GetInstance.nLoadCount, TextOf(view, "Panel_Top/Text"));
+                Transform marks = view.transform.Find("Panel/Mask/List/Panel_Position");
+                Assert.True(Session.Until(() => marks.childCount == 1 && TextOf(marks.GetChild(0).gameObject, "Text_Name") == "Rally point"), "map mark");
+                Press(view, "Panel_Top/Button_Back");
+                Assert.True(box.activeSelf, "back shows the mailbox");
+
+                view = Open(mail, box, "MailMessageView");
+                GameObject system = Press(view, "Panel_Top/Button_Next", "MailSystemMessageView");
+                Assert.False(box.activeSelf, "a hand-over leaves the mailbox hidden");
+                Ui<Button>(system, "Panel_Top/Button_Next").onClick.Invoke();
+                Assert.True(Session.Until(() => TextOf(system, "Panel/Panel_Top/Text_Title") == welcome.strTitle), "welcome drawn");
+                Assert.Equal(welcome.pMessageVO.strInfo.Replace(LM.GetParam(0), "Commander"), TextOf(system, "Panel/Panel_Message/Text_Message"));
+                Press(system, "Panel_Top/Button_Back");
+                Assert.True(box.activeSelf, "back shows the mailbox");
+
+                foreach (Tuple<MailVO, string> pair in new[] { Tuple.Create(own, "MailMessageView"), Tuple.Create(welcome, "MailSystemMessageView") })
                 {
-                    Assert.True(Session.Until(() => GameObject.Find(view) != null && loader == null), "report shown, loader closed");
-                    Assert.Equal(mail.strTitle, GameObject.Find(view + "/Text_Title").GetComponent<Text>().text);
+                    view = Open(pair.Item1, box, pair.Item2);
+                    Ui<Button>(view, "Panel/Panel_Top/Button_Save").onClick.Invoke();
+                    Assert.True(Session.Until(() => pair.Item1.bIsSaved), pair.Item2 + " saved");
+                    Press(view, "Panel/Panel_Top/Button_Delete");
+                    Assert.True(box.activeSelf, pair.Item2 + ": delete shows the mailbox");
+                    Assert.True(Session.Until(() => !MailSession.GetInstance.pMailList.Exists(m => m.nInstID == pair.Item1.nInstID)), pair.Item2 + " deleted");
                 }
-                else
-                {
-                    Assert.True(Session.Until(() => log.ToString().Contains("The Object you want to instantiate is null")), "prefab asked for");
-                    Assert.Contains(view, log.ToString());
-                }
+                Reload();
+                Assert.DoesNotContain(MailSession.GetInstance.pMailList, m => m.strMessage == text || m.nMessageID == 1);
             }
             finally
             {
-                Console.SetError(console);
-                UnityEngine.Object.Destroy(loader);
-                UnityEngine.Object.Destroy(GameObject.Find("CommonReportView"));
+                UnityEngine.Object.Destroy(GameObject.Find("MailMessageView(Clone)"));
+                UnityEngine.Object.Destroy(GameObject.Find("MailSystemMessageView(Clone)"));
+                UnityEngine.Object.Destroy(box);
                 Engine.Frame();
             }
+        }
+
+        /// <summary>Opens the report mail over box through the loader, which shows the mail's title until the report is
+        /// up; the report.</summary>
+        static GameObject Report(string kind, GameObject box, string view)
+        {
+            MailVO mail = Mail(kind);
+            GameObject loader = Open(mail, box, "ReportLoadingView"), report = null;
+            Assert.True(Session.Until(() => TextOf(loader, "ViewTopUI/nameTxt") == mail.strTitle), "loader title");
+            Assert.True(Session.Until(() => loader == null && (report = GameObject.Find(view + "(Clone)")) != null), kind + " report shown, loader closed");
+            Assert.False(box.activeSelf);
+            return report;
+        }
+
+        /// <summary>G5-G7, G6's troop count: the battle report shows both sides' troops, the monster report the
+        /// monster's HP lost and left and the reward, and its troop detail opens; the missile report shows the
+        /// defender, and its detail the defence and shield rows. Back shows the mailbox again.</summary>
+        [Fact]
+        public void ReportsOpenThroughTheLoaderWithTheirDetail()
+        {
+            GameObject box = new GameObject("MailTests.Box");
+            try
+            {
+                GameObject report = Report("battle", box, "BattleResultView");
+                Assert.True(Session.Until(() => TextOf(report, "titlePanel/Text_2") == Mail("battle").strTitle), "battle drawn");
+                string panel = "BattleReportView/mask/Panel/";
+                Assert.Contains(LM.getText("com@armyNum:", "900"), TextOf(report, panel + "players/attacker/Text"));
+                Assert.Contains(LM.getText("com@armyNum:", "600"), TextOf(report, panel + "players/defender/Text"));
+                Press(report, "Panel_Top/Button_Back");
+                Assert.True(box.activeSelf, "back shows the mailbox");
+
+                report = Report("monster", box, "BattleResultView");
+                Assert.True(Session.Until(() => TextOf(report, panel + "monsterVSPanel/P2/TxtPanel/Text_1") == "-30.00%"), "monster drawn");
+                Assert.Equal("70.00%", TextOf(report, panel + "monsterVSPanel/P2/TxtPanel/Slider/Text"));
+                Transform rewards = report.transform.Find(panel + "PrizeMaterialPanel");
+                string item = TInstance<ItemConfProxy>.GetInstance.GetItemVOByID(101).strName;
+                Assert.True(Session.Until(() => rewards.childCount == 2 && TextOf(rewards.GetChild(1).gameObject, "nameTxt") == item), "reward row");
+                Ui<Button>(report, panel + "monsterBtnGroup/Button_Detail").onClick.Invoke();
+                GameObject detail = GameObject.Find("BattleResultDetailReportView");
+                Assert.Equal("20", TextOf(detail, "Render_0/Text_Lose"));
+                UnityEngine.Object.Destroy(detail);
+                Press(report, "Panel_Top/Button_Back");
+                Assert.True(box.activeSelf, "back shows the mailbox");
+
+                report = Report("missile", box, "MissileReportView");
+                Assert.True(Session.Until(() => TextOf(report, "mask/list/players/defenceer/player/starter/nameTxt") == "Dorn"), "missile drawn");
+                Ui<Button>(report, "mask/list/title/Button_Detail").onClick.Invoke();
+                detail = GameObject.Find("MissileReportDetailView(Clone)");
+                Transform defence = detail.transform.Find("Panel/mask/list/p2/PlayerTroopRender");
+                Assert.True(Session.Until(() => defence.Find("armyList").childCount == 1 && TextOf(defence.Find("armyList").GetChild(0).gameObject, "nameTxt") == LM.getText("com@cityDefence")), "defence row");
+                Assert.Equal("Dorn", TextOf(defence.gameObject, "nameTxt"));
+                Assert.Equal("60", TextOf(defence.gameObject, "shieldList/FightResultArmyRender/liveTxt"));
+                Press(detail, "Panel/Button_Close");
+                Press(report, "Panel_Top/Button_Back");
+                Assert.True(box.activeSelf, "back shows the mailbox");
+            }
+            finally
+            {
+                foreach (string name in new[] { "BattleResultView(Clone)", "MissileReportView(Clone)", "MissileReportDetailView(Clone)", "BattleResultDetailReportView" })
+                    UnityEngine.Object.Destroy(GameObject.Find(name));
+                UnityEngine.Object.Destroy(box);
+                Engine.Frame();
+            }
+        }
+
+        /// <summary>The report loader as CreateMailViewHandle opens it.</summary>
+        static GameObject Loader(MailVO mail)
+        {
+            ReportLoadingView loader = ReportLoadingView.create();
+            loader.initView(new CreateMailViewData { pMailVO = mail }, null);
+            return loader.gameObject;
         }
 
         [Fact]
@@ -214,7 +290,7 @@ namespace Game.Tests
             }
 
             // A mail without a detail: the fetch fails, the alert says so and the loader goes.
-            GameObject failing = Loader(Mail("welcome"));
+            GameObject failing = Loader(Mail("alliance"));
             string message = LM.getText("com@GetMailSimpleInfoFail");
             Func<Alert> alert = () => UnityEngine.Object.FindObjectsOfType<Alert>().FirstOrDefault(a => a.transform.Find("Text").GetComponent<Text>().text == message);
             try

@@ -9,8 +9,8 @@ namespace Game.Tests
 {
     /// <summary>
     /// Tutorials (area L): the driver TutoManager runs the steps of conf/conf_tuto_c.xml and saves each
-    /// finished one on the server; the start's checkers begin the side tutorials. The screens the steps
-    /// look for are prefabs, so a test makes the objects (named as the clones) a step looks up.
+    /// finished one on the server; the start's checkers begin the side tutorials. For the screens of other
+    /// areas a step looks up, a test makes the objects (named as the clones).
     /// </summary>
     public class TutoTests
     {
@@ -29,9 +29,9 @@ namespace Game.Tests
             {
                 Session.Start();
                 // The start's 701 checker runs once after login (the seeded command center is level 10):
-                // let it finish first, so it does not start later in another test's way.
+                // let it finish first, its save reaching the server, so it does not start later in another test's way.
                 BuildSuperWeaponTutoChecker pChecker = GameObject.Find("Main").GetComponent<BuildSuperWeaponTutoChecker>();
-                Assert.True(Session.Until(() => !pChecker.enabled, 3), "701 of the login done");
+                Assert.True(Session.Until(() => !pChecker.enabled && Server.base_info.step_list.Contains(701), 3), "701 of the login done");
                 m_pServer = Serializer.DeepClone(Server);
                 m_pClient = Serializer.DeepClone(Client);
             }
@@ -131,6 +131,65 @@ namespace Game.Tests
             }
             Assert.Equal(0, TutoManager.currentTutoID);
             Assert.Null(GameObject.Find("ClickMask"));
+        }
+
+        // L1: a new player's main tutorial (saved step 0), started as the start starts it, shows each step's text in
+        // its info panel; a click on the panel ends the step (saved on the server) and the next one runs.
+        [Fact]
+        public void NewPlayersTutorialShowsEachStepsTextAndGoesOnPastStep2()
+        {
+            Saved pSaved = new Saved();
+            GameObject pMain = GameObject.Find("Main");
+            try
+            {
+                Client.base_info.step = Server.base_info.step = 0;
+                Client.base_info.step_list.Clear();
+                Server.base_info.step_list.Clear();
+                Assert.False(TutoConfigProxy.instance.isCompleteTuto);
+                pMain.AddComponent<TutoManager>();
+                foreach (int nStep in new[] { 2, 3, 4, 18 })
+                {
+                    Assert.True(On(nStep), "step " + nStep);
+                    string strText = TutoConfigProxy.instance.getTutoVOByID(nStep).desc;
+                    TutoInfoView pInfo = null;
+                    Assert.True(Session.Until(() => (pInfo = System.Array.Find(UnityEngine.Object.FindObjectsOfType<TutoInfoView>(),
+                        v => v.transform.Find("Panel/Text").GetComponent<Text>().text == strText)) != null, 3), "text of " + nStep);
+                    pInfo.transform.Find("Panel").GetComponent<Button>().onClick.Invoke();
+                }
+                Assert.True(On(19));
+                Assert.True(Saves(2, 3, 4, 18));
+            }
+            finally
+            {
+                UnityEngine.Object.Destroy(pMain.GetComponent<TutoManager>());
+                pSaved.Restore();
+            }
+        }
+
+        // L1, L7: a step pointing at a code-built view's button (BuildingDetailView's build button for 21) frames it at
+        // once as a UI target, the view's root carrying a UI screen's Canvas, with no camera travel; the arrow and
+        // frame show around it.
+        [Fact]
+        public void StepFramesCodeBuiltViewsButtonAsUi()
+        {
+            Saved pSaved = new Saved();
+            GameObject pCamera = pSaved.Make("Main Camera");
+            pCamera.tag = "MainCamera";
+            pCamera.AddComponent<Camera>();
+            GameObject pView = BuildingDetailView.create().gameObject;
+            try
+            {
+                Client.building_info.building_list.RemoveAll(p => p.type == 29);
+                pSaved.Run(21);
+                GameObject pButton = pView.transform.Find("topPanel/buildBtn2").gameObject;
+                Assert.True(Session.Until(() => GameObject.Find("ClickMask").GetComponent<FollowRect>().target == pButton, 1), "button framed");
+                Assert.True(Session.Until(() => GameObject.Find("TutoArrowView(Clone)/frame") != null, 1), "arrow and frame shown");
+            }
+            finally
+            {
+                UnityEngine.Object.Destroy(pView);
+                pSaved.Restore();
+            }
         }
 
         // L3: the start's checkers begin their side tutorial once the player's data calls for it and not before:
@@ -235,8 +294,8 @@ namespace Game.Tests
             }
         }
 
-        // L5: quest guide: 14 waits for the quest screen, 15 for quest 2's reward to be taken (the server's
-        // notice), 16 for the quest screen to close, 17 for a build indicator.
+        // L5, L2: quest guide: 14 waits for the quest screen, 15 for quest 2's reward to be taken (the server's
+        // notice), 16 for the quest screen to close, 17 for a build indicator (placed above its building).
         [Fact]
         public void QuestGuideFollowsQuestScreenAndTakenReward()
         {
@@ -259,8 +318,12 @@ namespace Game.Tests
                 UnityEngine.Object.Destroy(pView);
                 Assert.True(On(17));
                 Assert.True(Stays(17));
-                pSaved.Make("BuildIndicator(Clone)");
+                GameObject pBuilding = pSaved.Make("TutoTests.Building");
+                pBuilding.AddComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("TutoTests/building");
+                BuildIndicator pIndicator = BuildIndicator.create();
+                pIndicator.target = pBuilding;
                 Assert.True(On(401));
+                Assert.True(pIndicator.transform.position.y > pBuilding.transform.position.y, "indicator above the building");
                 Assert.True(Saves(14, 15, 16, 17));
             }
             finally
