@@ -58,8 +58,4 @@ public class BattleReportView : MonoBehaviour
             LM.getText("com@armyNum:", pResult.total_army.ToString("N0")) + "\n" +
             LM.getText("com@troopLoseWithP", pResult.total_die.ToString("N0"));
     }
-
-    /// <summary>
-    /// The Text at path under this view, made (with its parents) when missing.
-    /// </summary>
 }
