@@ -124,8 +124,8 @@ public class AllianceGiftView : MonoBehaviour
         m_pNumText.text = ulNowPoint.ToString("N0") + "/" + ulNextLevelPoint.ToString("N0");
 
         //设置进度条
-        m_pSlider.value = ulNowPoint;
         m_pSlider.maxValue = ulNextLevelPoint;
+        m_pSlider.value = ulNowPoint;
     }
     
     public void OnCleanALLBtnClick()
