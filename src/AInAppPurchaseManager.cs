@@ -42,9 +42,12 @@ public class AInAppPurchaseManager : TInstanceWithEventDispatcher<AInAppPurchase
                 {
                     if (g_pInstance == null)
                     {
-                        // GetInstance always builds a GoogleInAPPPurchaseManager; the lock with
-                        // the second null check keeps two threads from each creating one.
-                        g_pInstance = new GoogleInAPPPurchaseManager();
+                        // The StoreKit manager on iPhone, Google's elsewhere; the lock with the
+                        // second null check keeps two threads from each creating one.
+                        if (UnityEngine.Application.platform == UnityEngine.RuntimePlatform.IPhonePlayer)
+                            g_pInstance = new AppleInAPPPurchaseManager();
+                        else
+                            g_pInstance = new GoogleInAPPPurchaseManager();
                     }
                 }
                 finally

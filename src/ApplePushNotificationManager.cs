@@ -77,7 +77,9 @@ public class ApplePushNotificationManager : APushNotificationManager
         if(m_bIsInit)
         {
             base.Login();
-            // Subscribed only after a successful login; the handler is removed again in OnDispose.
+            // Subscribed only after a successful login, once however many logins; the handler is
+            // removed again in OnDispose.
+            ISN_Singleton<IOSNotificationController>.instance.OnNotificationScheduleResult -= OnNotificationScheduleResult;
             ISN_Singleton<IOSNotificationController>.instance.OnNotificationScheduleResult += OnNotificationScheduleResult;
         }
     }

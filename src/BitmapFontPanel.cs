@@ -24,9 +24,9 @@ public class BitmapFontPanel : MonoBehaviour
         // the end of the frame.
         RemoveALLChild();
 
-        Sprite pSprite = null;
         foreach (char c in m_strText)
         {
+            Sprite pSprite = null;
             switch (c)
             {
                 case '0':

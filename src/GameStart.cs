@@ -14,13 +14,24 @@ public class GameStart : MonoBehaviour
     void Start()
     {
         DontDestroyOnLoad(gameObject);
-        // The scene's back-key manager: scenes are not written, so the start makes it.
-        GameObject keyManager = new GameObject("KeyManager");
-        keyManager.tag = "KeyManager";
-        keyManager.AddComponent<KeyManager>();
-        DontDestroyOnLoad(keyManager);
+        // Scenes are not written, so the start makes the scene objects that code reaches: the
+        // back-key manager (found by its tag), and those called through their static instance
+        // without a null check: the sound player, the input blocker and the UI camera (with the
+        // Camera it hands out).
+        makeSceneObject<KeyManager>("KeyManager").tag = "KeyManager";
+        makeSceneObject<SoundManager>("SoundManager");
+        makeSceneObject<BlockCanvas>("BlockCanvas");
+        makeSceneObject<UICamera>("UICamera").gameObject.AddComponent<Camera>();
         gameObject.AddComponent<InitLang>();
         gameObject.AddComponent<InitConfig>().init(onConfigComplete, onConfigProgress);
+    }
+
+    /// <summary>A plain scene object with its component, kept across scene loads.</summary>
+    static T makeSceneObject<T>(string name) where T : Component
+    {
+        GameObject sceneObject = new GameObject(name);
+        DontDestroyOnLoad(sceneObject);
+        return sceneObject.AddComponent<T>();
     }
 
     void onConfigProgress(float progress)

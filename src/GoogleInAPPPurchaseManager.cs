@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 /// <summary>
 /// Google Play billing (Android Native plugin), the store AInAppPurchaseManager.GetInstance
-/// builds. Initialize registers the configured store products and connects to the store; the
+/// builds on every platform but iPhone. Initialize registers the configured store products and connects to the store; the
 /// connection result completes the init. A purchase is made with the server's order serial as
 /// payload; a paid purchase sends its receipt (the purchase JSON) to the server
 /// (ReqGetBuyResult) and is consumed once the server confirms it; an unpaid or cancelled one

@@ -75,7 +75,8 @@ public class HeartBeatManager : MonoBehaviour
 	{
 		if (SocketWrapper.hasInstance)
 		{
-			SocketWrapper.Instance.Close();
+			// The disconnect command closes both sockets and starts the reconnect.
+			new HandleDisconnectCommand().excute();
 		}
 	}
 

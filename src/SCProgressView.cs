@@ -5,9 +5,10 @@ using data;
 
 /// <summary>
 /// HUD list of the player's running timers (the scene object "SCProgressView"): one
-/// SCGenericRender row per timer under "mask/list", each with a speed-up button "accBtn" that
-/// asks the alliance for help or opens the quick buy as the timer's kind allows. The list follows
-/// ProgressService; forceHide keeps it hidden (full-screen map).
+/// SCGenericRender row per timer under "mask/list" (a quest timer's own subclass for those), each
+/// with a speed-up button "accBtn" that asks the alliance for help or opens the quick buy as the
+/// timer's kind allows. The list follows ProgressService; forceHide keeps it hidden (full-screen
+/// map).
 /// </summary>
 public class SCProgressView : MonoBehaviour
 {
@@ -62,9 +63,27 @@ public class SCProgressView : MonoBehaviour
             }
             GameObject rowObject = new GameObject("SCGenericRender(Clone)");
             rowObject.transform.SetParent(list, false);
-            SCGenericRender render = rowObject.AddComponent<SCGenericRender>();
+            SCGenericRender render = (SCGenericRender)rowObject.AddComponent(getRenderType(progress.type));
             render.data = progress;
             ViewBuildUtil.AddButton(rowObject.transform, "accBtn", LM.getText("com@acc"), null);
+        }
+    }
+
+    /// <summary>
+    /// The row class of a timer kind: the quest timers have their own rows (TodayWorkingView.cs).
+    /// </summary>
+    private static System.Type getRenderType(ProgressType type)
+    {
+        switch (type)
+        {
+            case ProgressType.DayMissionProgress:
+                return typeof(SCGenericDayQuestRender);
+            case ProgressType.UnionMissionProgress:
+                return typeof(SCGenericUnionQuestRender);
+            case ProgressType.VipMissionProgress:
+                return typeof(SCGenericVipQuestRender);
+            default:
+                return typeof(SCGenericRender);
         }
     }
 

@@ -1,13 +1,16 @@
 // Stand-in game server: shop handlers — purchase orders and purchase results (in-app billing).
 // An order (ReqCreatTradeSeq) gets an order serial and stays pending in the player's pay info;
-// a result request (ReqGetBuyResult) is accepted only with a store receipt whose developer payload
-// is that order serial (the Google Play purchase JSON the billing plugin hands over). The cash of
+// a result request (ReqGetBuyResult) is accepted only with a store receipt for it: on Google Play
+// the purchase JSON the billing plugin hands over, whose developer payload is that order serial; on
+// the App Store (pay type 1) the base64 receipt the StoreKit plugin hands over, naming the order's
+// product by its App Store id (Resources/conf/conf_purchaseid_c.xml beside the server). The cash of
 // the product comes from the offer catalogue the HTTP folder serves
 // (www/purchase/conf_rechargegoods_s.xml): the player's cash is raised (pushed first as a cash
 // notice), the product is recorded as bought, the spending points grow by the cash, and the
 // player's alliance receives a gift (RspNoticeAddUnionGift).
 using System;
 using System.IO;
+using System.Text;
 using System.Xml;
 using data;
 
@@ -59,7 +62,7 @@ namespace GameServer
             PayInfo order = ShopPendingOrder(req.pay_type);
             int cash = order == null ? -1 : ShopProductCash(order.product_id);
             if (order == null || string.IsNullOrEmpty(order.orderserial) || cash < 0
-                || string.IsNullOrEmpty(req.session) || req.session.IndexOf("\"" + order.orderserial + "\"", StringComparison.Ordinal) == -1)
+                || string.IsNullOrEmpty(req.session) || !ShopReceiptMatches(req.pay_type, req.session, order))
             {
                 Server.Log("buy result refused: no pending order or receipt does not match");
                 reply.result = 1;
@@ -118,26 +121,56 @@ namespace GameServer
             }
         }
 
+        /// <summary>Whether a receipt is the store's for the order: an App Store one (pay type 1) names the
+        /// order's product by its App Store id, a Google Play one carries the order serial.</summary>
+        private bool ShopReceiptMatches(int payType, string receipt, PayInfo order)
+        {
+            if (payType != 1)
+            {
+                return receipt.IndexOf("\"" + order.orderserial + "\"", StringComparison.Ordinal) != -1;
+            }
+            string purchaseId = ShopCatalogueValue(order.product_id, "richargegoods_richargeid");
+            XmlDocument doc = new XmlDocument();
+            doc.Load(Path.Combine(AppContext.BaseDirectory, "Resources", "conf", "conf_purchaseid_c.xml"));
+            XmlNode storeId = doc.SelectSingleNode("/Conf_PurchaseID_Tab/Conf_PurchaseID[purchaseid_id='" + purchaseId + "']/purchaseid_ios");
+            try
+            {
+                receipt = Encoding.UTF8.GetString(Convert.FromBase64String(receipt));
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            return storeId != null && receipt.IndexOf("\"product_id\":\"" + storeId.InnerText + "\"", StringComparison.Ordinal) != -1;
+        }
+
         /// <summary>Cash of a product in the served offer catalogue; -1 for an unknown product.</summary>
         private int ShopProductCash(int productId)
+        {
+            string cash = ShopCatalogueValue(productId, "richargegoods_getcashclient");
+            return cash == null ? -1 : int.Parse(cash);
+        }
+
+        /// <summary>A field of a product's row in the served offer catalogue; null for an unknown product.</summary>
+        private string ShopCatalogueValue(int productId, string field)
         {
             string path = Path.Combine(Server.WwwRoot, "purchase", "conf_rechargegoods_s.xml");
             if (!File.Exists(path))
             {
-                return -1;
+                return null;
             }
             XmlDocument doc = new XmlDocument();
             doc.Load(path);
             foreach (XmlNode row in doc.SelectNodes("/Conf_RichargeGoods_Tab/Conf_RichargeGoods"))
             {
                 XmlNode id = row.SelectSingleNode("richargegoods_id");
-                XmlNode cash = row.SelectSingleNode("richargegoods_getcashclient");
-                if (id != null && cash != null && int.Parse(id.InnerText) == productId)
+                XmlNode value = row.SelectSingleNode(field);
+                if (id != null && value != null && int.Parse(id.InnerText) == productId)
                 {
-                    return int.Parse(cash.InnerText);
+                    return value.InnerText;
                 }
             }
-            return -1;
+            return null;
         }
     }
 }

@@ -404,5 +404,40 @@ namespace Game.Tests
                 pSaved.Restore();
             }
         }
+
+        // I15: a placeholder building (scene object under its building area) shows the building's short name; its
+        // click blocks input through the start's BlockCanvas, flashes its sprites and opens the building's detail.
+        [Fact]
+        public void PlaceholderClickFlashesAndOpensDetail()
+        {
+            Session.Start();
+            GameObject pArea = new GameObject("CityTests.place11");
+            pArea.AddComponent<BuildingArea>().placeID = 11;
+            GameObject pFake = ViewBuildUtil.GetOrAddChild(pArea.transform, "FakeBuilding");
+            ViewBuildUtil.AddText(pFake.transform, "Canvas/Panel/namePanel/nameTxt", string.Empty);
+            ViewBuildUtil.GetOrAddChild(pFake.transform, "Canvas/Panel/unlock").AddComponent<Image>();
+            pFake.transform.Find("Canvas").gameObject.AddComponent<GlobalCanvasDelegate>();
+            SpriteRenderer pSprite = ViewBuildUtil.GetOrAddChild(pFake.transform, "building/sprite").AddComponent<SpriteRenderer>();
+            FakeBuilding pBuilding = pFake.AddComponent<FakeBuilding>();
+            pBuilding.buildingID = 11;
+            try
+            {
+                Engine.Frame();
+                Assert.Equal(BuildConfProxy.instance.getBuildAdvancedVOByID(11).shortName, Txt(pFake, "Canvas/Panel/namePanel/nameTxt"));
+                pBuilding.onClick();
+                Assert.True(BlockCanvas.instance.transform.Find("Block").gameObject.activeSelf, "input blocked");
+                Assert.NotNull(pSprite.GetComponent<FlashEffect>());
+                Assert.True(Session.Until(() => GameObject.Find("BuildingDetailView(Clone)") != null, 3), "detail");
+                Assert.Equal("Market Lv.1", Txt(GameObject.Find("BuildingDetailView(Clone)"), "topPanel/nameTxt"));
+                Assert.True(Session.Until(() => pSprite.color == Color.gray && !BlockCanvas.instance.transform.Find("Block").gameObject.activeSelf, 3), "flashed");
+            }
+            finally
+            {
+                UnityEngine.Object.Destroy(pArea);
+                UnityEngine.Object.Destroy(GameObject.Find("BuildingDetailView(Clone)"));
+                BuildingSession.instance.selectedBuildingArea = null;
+                Engine.Frame();
+            }
+        }
     }
 }

@@ -117,6 +117,31 @@ namespace Game.Tests
             }
         }
 
+        // B8: a bitmap number (the shop's cash amounts) shows one glyph per digit or comma, and none for a character
+        // without a glyph.
+        [Fact]
+        public void BitmapNumberShowsAGlyphPerKnownCharacterOnly()
+        {
+            GameObject pPanel = new GameObject("BitmapFontPanel");
+            try
+            {
+                BitmapFontPanel pFont = pPanel.AddComponent<BitmapFontPanel>();
+                pFont.FontImages = new Sprite[11];
+                for (int i = 0; i < 11; i++)
+                {
+                    pFont.FontImages[i] = Resources.Load<Sprite>("CoreTests/glyph" + i);
+                }
+                pFont.text = "1,7x";
+                Image[] pImages = pPanel.GetComponentsInChildren<Image>();
+                Assert.Equal(new[] { pFont.FontImages[1], pFont.FontImages[10], pFont.FontImages[7] }, Array.ConvertAll(pImages, p => p.sprite));
+            }
+            finally
+            {
+                UnityEngine.Object.Destroy(pPanel);
+                Engine.Frame();
+            }
+        }
+
         // B4: names from the language file, amounts from the logged-in player.
         [Fact]
         public void ResourceNamesAndShortAmountsOfThePlayer()

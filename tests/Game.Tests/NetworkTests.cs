@@ -40,10 +40,13 @@ namespace Game.Tests
             Assert.InRange(LoginService.Instance.serverTime, Session.Server.State.Now - 2, Session.Server.State.Now + 2);
         }
 
+        // C1: the 90 s silence starts the reconnect as a drop does (both sockets closed, the reconnect scene), which
+        // logs in again and goes back.
         [Fact]
-        public void HeartbeatSetsServerTimeAndSilenceClosesSocket()
+        public void HeartbeatSetsServerTimeAndSilenceReconnects()
         {
             Session.Start();
+            string scene = Application.loadedLevelName;
             float lastHeart = -1f;
             Action<TEvent> onHeart = delegate { lastHeart = Time.time; };
             LoginService.Instance.addEventListener("ON_HEART", onHeart);
@@ -57,16 +60,19 @@ namespace Game.Tests
                 Assert.InRange(LoginService.Instance.serverTime, now - 2, now + 2);
 
                 Session.Server.Mute = true;
-                Assert.True(Session.Until(() => !SocketWrapper.Instance.isConnected, 20), "socket closed after silence");
-                Assert.True(Time.time - lastHeart > 90f, "closed only after 90 s without a reply");
+                bool reconnecting = Session.Until(() => Application.loadedLevelName == "ReconnectingScene", 20);
+                Session.Server.Mute = false;
+                Assert.True(reconnecting, "reconnect scene after silence");
+                Assert.True(Time.time - lastHeart > 90f, "only after 90 s without a reply");
+                Assert.False(SocketWrapper.Instance.isConnected || SocketWrapperChat.Instance.isConnected, "both sockets closed");
             }
             finally
             {
                 Time.timeScale = 1f;
-                Session.Server.Mute = false;
                 LoginService.Instance.removeEventListener("ON_HEART", onHeart);
             }
-            Relogin();
+            Assert.True(Session.Until(() => Application.loadedLevelName == scene && SocketWrapper.Instance.isConnected
+                && SocketWrapperChat.Instance.isConnected), "logged in again, back in the scene");
         }
 
         [Theory]

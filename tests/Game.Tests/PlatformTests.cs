@@ -96,9 +96,17 @@ namespace Game.Tests
                 iosProducts.Initialize();
                 Assert.Equal("ios.cash_pack_1", iosProducts.GetPurchaseIDVOByID(1).strPurchaseID);
 
+                // A second login (the token's was the first): a notification's schedule result is still reported once.
+                push.Login();
+                string log = Path.Combine(Application.persistentDataPath, "Debug.txt");
+                Func<int> reports = () => Array.FindAll(File.ReadAllLines(log), l => l.Contains("On Notification Schedule Result")).Length;
+                int before = reports();
                 int id = push.SetLocalNotification("Base", "Shield ends soon", 300, false);
                 ISN_LocalNotification scheduled = IOSNotificationController.ScheduledNotifications.Find(n => n.id == id);
                 Assert.Equal(new object[] { "Shield ends soon", 300, false }, new object[] { scheduled.message, scheduled.delaySeconds, scheduled.sound });
+                Assert.True(Session.Until(() => reports() > before, 5), "schedule result");
+                Engine.Run(0.1f);
+                Assert.Equal(before + 1, reports());
 
                 push.Login();
                 Assert.Empty(IOSNotificationController.ScheduledNotifications);

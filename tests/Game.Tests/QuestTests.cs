@@ -77,6 +77,13 @@ namespace Game.Tests
             Assert.Equal(available - 1, doing.availableNum);
             Assert.Equal(quest.data.inst_id.ToString(), doing.progressInfo.param);
             Assert.Equal((uint)quest.data.use_time, doing.progressInfo.totaltime);
+            // K6: the HUD's timer list shows it in the kind's own row, named for the kind.
+            GameObject hud = new GameObject("SCProgressView");
+            hud.AddComponent<SCProgressView>();
+            string kindName = LM.getText(kind == MissionKind.DAY_MISSION ? "com@dayMission" : "com@vipMission");
+            bool shown = Session.Until(() => Array.Exists(hud.GetComponentsInChildren<Text>(), t => t.name == "nameTxt" && t.text == kindName), 3);
+            UnityEngine.Object.Destroy(hud);
+            Assert.True(shown, "quest timer row");
             QuestVO running = QuestService.instance.getQuestVOByInstID(quest.data.inst_id);
             Assert.True(running.isDoing && !running.hasFinished);
             Assert.True(doing.questVOList.Find(q => q.data.inst_id == quest.data.inst_id).isDoing);

@@ -28,6 +28,31 @@ namespace Game.Tests
             get { return Path.Combine(Session.Server.WwwRoot, "purchase", "conf_rechargegoods_s.xml"); }
         }
 
+        /// <summary>What a paid purchase changes on both sides (cash, pay data, the alliance's gifts), put back after a test.</summary>
+        sealed class Saved
+        {
+            readonly GameServer.PlayerState m_pState = Session.Server.State;
+            readonly int m_nCash = ClientBase.cash;
+            readonly DBPay m_pServerPay = Serializer.DeepClone(Session.Server.State.User.pay);
+            readonly DBPay m_pClientPay = Serializer.DeepClone(LoginService.Instance.loginInfo.home_user_data.pay);
+            readonly int m_nGifts = Session.Server.State.Union.union_gift_list.Count;
+            readonly List<DBUnionGift> m_pClientGifts = LoginService.Instance.loginInfo.union_data.union_gift_list;
+            readonly int m_nClientGifts = LoginService.Instance.loginInfo.union_data.union_gift_list.Count;
+
+            public void Restore()
+            {
+                m_pState.User.base_info.cash = m_nCash;
+                ClientBase.cash = m_nCash;
+                m_pState.User.pay = m_pServerPay;
+                LoginService.Instance.loginInfo.home_user_data.pay = m_pClientPay;
+                // The purchase brought the alliance a gift: take it off both sides and rebuild the gift counts as the start does.
+                m_pState.Union.union_gift_list.RemoveRange(m_nGifts, m_pState.Union.union_gift_list.Count - m_nGifts);
+                m_pClientGifts.RemoveRange(m_nClientGifts, m_pClientGifts.Count - m_nClientGifts);
+                AllianceGiftService.GetInstance.Dispose();
+                AllianceGiftService.GetInstance.Initialize();
+            }
+        }
+
         // E1: the start initialises the Google manager after login. Unpaid, a purchase creates the server's order, asks the
         // store with the order serial as payload and ends in ON_PURCHASE_FAIL; a second purchase meanwhile is refused with
         // its alert. When the test pays the store, the receipt reaches the server, cash rises (ON_CASH_UPDATE), the
@@ -42,11 +67,7 @@ namespace Game.Tests
 
             GameServer.PlayerState state = Session.Server.State;
             int cash = ClientBase.cash;
-            DBPay serverPay = Serializer.DeepClone(state.User.pay);
-            DBPay clientPay = Serializer.DeepClone(LoginService.Instance.loginInfo.home_user_data.pay);
-            int gifts = state.Union.union_gift_list.Count;
-            List<DBUnionGift> clientGifts = LoginService.Instance.loginInfo.union_data.union_gift_list;
-            int clientGiftCount = clientGifts.Count;
+            Saved saved = new Saved();
             List<string> events = new List<string>();
             InAPPPurchaseEvent success = null;
             Action<TEvent> record = e => { events.Add(e.name); success = e as InAPPPurchaseEvent ?? success; };
@@ -87,15 +108,45 @@ namespace Game.Tests
                 manager.RemoveEventListener(AInAppPurchaseManager.ON_PURCHASE_SUCCESS, record);
                 LoginService.Instance.removeEventListener(LoginService.ON_CASH_UPDATE, record);
                 Session.Until(() => !manager.bIsPurchasing, 5);
-                state.User.base_info.cash = cash;
-                ClientBase.cash = cash;
-                state.User.pay = serverPay;
-                LoginService.Instance.loginInfo.home_user_data.pay = clientPay;
-                // The purchase brought the alliance a gift: take it off both sides and rebuild the gift counts as the start does.
-                state.Union.union_gift_list.RemoveRange(gifts, state.Union.union_gift_list.Count - gifts);
-                clientGifts.RemoveRange(clientGiftCount, clientGifts.Count - clientGiftCount);
-                AllianceGiftService.GetInstance.Dispose();
-                AllianceGiftService.GetInstance.Initialize();
+                saved.Restore();
+            }
+        }
+
+        // E2: on iOS the start's purchase manager is the StoreKit one; when the test pays the store, its receipt for
+        // the product passes the server's check and the cash rises.
+        [Fact]
+        public void IOSPurchaseGoesThroughStoreKitAndSucceedsWhenTheStorePays()
+        {
+            AInAppPurchaseManager.GetInstance.Dispose();
+            PurchaseIDConfProxy.GetInstance.Dispose();
+            Application.platform = RuntimePlatform.IPhonePlayer;
+            int cash = ClientBase.cash;
+            Saved saved = new Saved();
+            bool paid = false;
+            Action<TEvent> onPaid = e => paid = true;
+            try
+            {
+                PurchaseIDConfProxy.GetInstance.Initialize();
+                AInAppPurchaseManager manager = AInAppPurchaseManager.GetInstance;
+                Assert.IsType<AppleInAPPPurchaseManager>(manager);
+                manager.Initialize();
+                Assert.True(Session.Until(() => manager.IsInit), "StoreKit ready");
+                manager.AddEventListener(AInAppPurchaseManager.ON_PURCHASE_SUCCESS, onPaid);
+                IOSInAppPurchaseManager.TestPayNext("ios.cash_pack_1");
+                manager.Purchase(ProductConfProxy.GetInstance.GetProductVOByID(101));
+                Assert.True(Session.Until(() => paid), "paid result");
+                Assert.Equal(new[] { cash + 100, cash + 100 }, new[] { ClientBase.cash, Session.Server.State.User.base_info.cash });
+                manager.RemoveEventListener(AInAppPurchaseManager.ON_PURCHASE_SUCCESS, onPaid);
+            }
+            finally
+            {
+                AInAppPurchaseManager.GetInstance.Dispose();
+                PurchaseIDConfProxy.GetInstance.Dispose();
+                Application.platform = RuntimePlatform.Android;
+                PurchaseIDConfProxy.GetInstance.Initialize();
+                AInAppPurchaseManager.GetInstance.Initialize();
+                Session.Until(() => AInAppPurchaseManager.GetInstance.IsInit);
+                saved.Restore();
             }
         }
 

@@ -29,15 +29,6 @@ namespace Game.Tests
             readonly string m_strScene = Application.loadedLevelName;
             public readonly List<GameObject> made = new List<GameObject>();
 
-            public Saved()
-            {
-                // The scene's UI camera and sound player.
-                made.Add(new GameObject("UICamera"));
-                made[0].AddComponent<Camera>();
-                made[0].AddComponent<UICamera>();
-                made[0].AddComponent<SoundManager>();
-            }
-
             public void Restore()
             {
                 foreach (GameObject pObject in made.Concat(new[] { GameObject.Find("Alert"), GameObject.Find("ChooseBattleArmyView(Clone)") }))
