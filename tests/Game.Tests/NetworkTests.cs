@@ -43,7 +43,7 @@ namespace Game.Tests
         // C1: the 90 s silence starts the reconnect as a drop does (both sockets closed, the reconnect scene), which
         // logs in again and goes back.
         [Fact]
-        public void HeartbeatSetsServerTimeAndSilenceReconnects()
+        public void HeartbeatSetsServerTimeAndSilenceClosesSocket()
         {
             Session.Start();
             string scene = Application.loadedLevelName;
