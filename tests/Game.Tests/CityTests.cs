@@ -87,15 +87,6 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// The scene's SoundManager, made here as GameStart is to make it (issue 22) while the start
-        /// makes none; null when there is one.
-        /// </summary>
-        static GameObject SceneSound()
-        {
-            return SoundManager.instance != null ? null : new GameObject("SoundManager", typeof(SoundManager));
-        }
-
-        /// <summary>
         /// The parts a city monster or the boss (scene components that nothing makes) find under
         /// them: the name over it, its sprite and its life bar.
         /// </summary>
@@ -173,7 +164,6 @@ namespace Game.Tests
         {
             Session.Start();
             Saved pSaved = new Saved();
-            GameObject pSound = SceneSound();
             string[] pEvents = { HackBaseService.RELEASE_HERO, HackBaseService.KILL_HERO, HackBaseService.PRISON_CHANGE };
             List<string> pHeard = new List<string>();
             Action<TEvent> onEvent = e => pHeard.Add(e.name);
@@ -239,7 +229,6 @@ namespace Game.Tests
             {
                 Array.ForEach(pEvents, n => pService.RemoveEventListener(n, onEvent));
                 UnityEngine.Object.Destroy(GameObject.Find("HackBaseSecondView(Clone)"));
-                UnityEngine.Object.Destroy(pSound);
                 pSaved.Restore();
             }
         }
@@ -535,7 +524,6 @@ namespace Game.Tests
         {
             Session.Start();
             Saved pSaved = new Saved();
-            GameObject pSound = SceneSound();
             InsideMonster pHurt = Client.building_info.inside_monster_info.inside_monster_list[0];
             GameObject pPlace = new GameObject("place" + pHurt.pos);
             CityMonsterView pDialog = CityMonsterView.create();
@@ -579,7 +567,6 @@ namespace Game.Tests
             {
                 UnityEngine.Object.Destroy(pPlace);
                 UnityEngine.Object.Destroy(GameObject.Find("CityMonsterView(Clone)"));
-                UnityEngine.Object.Destroy(pSound);
                 pSaved.Restore();
             }
         }
@@ -593,7 +580,6 @@ namespace Game.Tests
         {
             Session.Start();
             Saved pSaved = new Saved();
-            GameObject pSound = SceneSound();
             GameObject pBoss = SceneFigure(null, "CityMonsterBoss");
             try
             {
@@ -635,7 +621,6 @@ namespace Game.Tests
             {
                 UnityEngine.Object.Destroy(pBoss);
                 UnityEngine.Object.Destroy(GameObject.Find("CityMonsterView(Clone)"));
-                UnityEngine.Object.Destroy(pSound);
                 pSaved.Restore();
             }
         }
@@ -669,6 +654,41 @@ namespace Game.Tests
             {
                 UnityEngine.Object.Destroy(pRoot);
                 pSaved.Restore();
+            }
+        }
+
+        // I15: a placeholder building (scene object under its building area) shows the building's short name; its
+        // click blocks input through the start's BlockCanvas, flashes its sprites and opens the building's detail.
+        [Fact]
+        public void PlaceholderClickFlashesAndOpensDetail()
+        {
+            Session.Start();
+            GameObject pArea = new GameObject("CityTests.place11");
+            pArea.AddComponent<BuildingArea>().placeID = 11;
+            GameObject pFake = ViewBuildUtil.GetOrAddChild(pArea.transform, "FakeBuilding");
+            ViewBuildUtil.AddText(pFake.transform, "Canvas/Panel/namePanel/nameTxt", string.Empty);
+            ViewBuildUtil.GetOrAddChild(pFake.transform, "Canvas/Panel/unlock").AddComponent<Image>();
+            pFake.transform.Find("Canvas").gameObject.AddComponent<GlobalCanvasDelegate>();
+            SpriteRenderer pSprite = ViewBuildUtil.GetOrAddChild(pFake.transform, "building/sprite").AddComponent<SpriteRenderer>();
+            FakeBuilding pBuilding = pFake.AddComponent<FakeBuilding>();
+            pBuilding.buildingID = 11;
+            try
+            {
+                Engine.Frame();
+                Assert.Equal(BuildConfProxy.instance.getBuildAdvancedVOByID(11).shortName, Txt(pFake, "Canvas/Panel/namePanel/nameTxt"));
+                pBuilding.onClick();
+                Assert.True(BlockCanvas.instance.transform.Find("Block").gameObject.activeSelf, "input blocked");
+                Assert.NotNull(pSprite.GetComponent<FlashEffect>());
+                Assert.True(Session.Until(() => GameObject.Find("BuildingDetailView(Clone)") != null, 3), "detail");
+                Assert.Equal("Market Lv.1", Txt(GameObject.Find("BuildingDetailView(Clone)"), "topPanel/nameTxt"));
+                Assert.True(Session.Until(() => pSprite.color == Color.gray && !BlockCanvas.instance.transform.Find("Block").gameObject.activeSelf, 3), "flashed");
+            }
+            finally
+            {
+                UnityEngine.Object.Destroy(pArea);
+                UnityEngine.Object.Destroy(GameObject.Find("BuildingDetailView(Clone)"));
+                BuildingSession.instance.selectedBuildingArea = null;
+                Engine.Frame();
             }
         }
     }

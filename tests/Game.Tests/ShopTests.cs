@@ -174,6 +174,44 @@ namespace Game.Tests
             }
         }
 
+        // E2: on iOS the start's purchase manager is the StoreKit one; when the test pays the store, its receipt for
+        // the product passes the server's check and the cash rises.
+        [Fact]
+        public void IOSPurchaseGoesThroughStoreKitAndSucceedsWhenTheStorePays()
+        {
+            AInAppPurchaseManager.GetInstance.Dispose();
+            PurchaseIDConfProxy.GetInstance.Dispose();
+            Application.platform = RuntimePlatform.IPhonePlayer;
+            int cash = ClientBase.cash;
+            Action restore = SavedForPurchase();
+            bool paid = false;
+            Action<TEvent> onPaid = e => paid = true;
+            try
+            {
+                PurchaseIDConfProxy.GetInstance.Initialize();
+                AInAppPurchaseManager manager = AInAppPurchaseManager.GetInstance;
+                Assert.IsType<AppleInAPPPurchaseManager>(manager);
+                manager.Initialize();
+                Assert.True(Session.Until(() => manager.IsInit), "StoreKit ready");
+                manager.AddEventListener(AInAppPurchaseManager.ON_PURCHASE_SUCCESS, onPaid);
+                IOSInAppPurchaseManager.TestPayNext("ios.cash_pack_1");
+                manager.Purchase(ProductConfProxy.GetInstance.GetProductVOByID(101));
+                Assert.True(Session.Until(() => paid), "paid result");
+                Assert.Equal(new[] { cash + 100, cash + 100 }, new[] { ClientBase.cash, Session.Server.State.User.base_info.cash });
+                manager.RemoveEventListener(AInAppPurchaseManager.ON_PURCHASE_SUCCESS, onPaid);
+            }
+            finally
+            {
+                AInAppPurchaseManager.GetInstance.Dispose();
+                PurchaseIDConfProxy.GetInstance.Dispose();
+                Application.platform = RuntimePlatform.Android;
+                PurchaseIDConfProxy.GetInstance.Initialize();
+                AInAppPurchaseManager.GetInstance.Initialize();
+                Session.Until(() => AInAppPurchaseManager.GetInstance.IsInit);
+                restore();
+            }
+        }
+
         // E3: the catalogue comes from GameConfig.PURCHASE_CONF_URL (the server's HTTP folder) through LoadManager; with the
         // file gone the retries run out and ON_FAIL is reported; with it back, ON_COMPLETE and only the offers on sale
         // (105 has ended), best rank first, then less cash.
