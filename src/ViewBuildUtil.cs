@@ -62,6 +62,8 @@ public class ViewBuildUtil
         Button pButton = pObject.GetComponent<Button>();
         if (pButton == null)
         {
+            // A UI button's graphic: the tutorial's mask tells UI from world targets by it.
+            pObject.AddComponent<Image>();
             pButton = pObject.AddComponent<Button>();
         }
         if (pOnClick != null)

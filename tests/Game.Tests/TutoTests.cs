@@ -173,10 +173,10 @@ namespace Game.Tests
         public void StepFramesCodeBuiltViewsButtonAsUi()
         {
             Saved pSaved = new Saved();
-            GameObject pCamera = pSaved.Make("Main Camera");
-            pCamera.tag = "MainCamera";
-            pCamera.AddComponent<Camera>();
             GameObject pView = BuildingDetailView.create().gameObject;
+            System.IO.TextWriter pConsole = System.Console.Error;
+            System.IO.StringWriter pLog = new System.IO.StringWriter();
+            System.Console.SetError(pLog);
             try
             {
                 Client.building_info.building_list.RemoveAll(p => p.type == 29);
@@ -184,9 +184,13 @@ namespace Game.Tests
                 GameObject pButton = pView.transform.Find("topPanel/buildBtn2").gameObject;
                 Assert.True(Session.Until(() => GameObject.Find("ClickMask").GetComponent<FollowRect>().target == pButton, 1), "button framed");
                 Assert.True(Session.Until(() => GameObject.Find("TutoArrowView(Clone)/frame") != null, 1), "arrow and frame shown");
+                // The mask and the arrow follow it through the UI camera (no world camera in the scene).
+                Engine.Frame();
+                Assert.DoesNotContain("Exception", pLog.ToString());
             }
             finally
             {
+                System.Console.SetError(pConsole);
                 UnityEngine.Object.Destroy(pView);
                 pSaved.Restore();
             }
