@@ -34,6 +34,8 @@ namespace Game.Tests
                 m_pUnion.help_list.AddRange(m_pClientHelp);
                 UnityEngine.Object.Destroy(GameObject.Find("QuickBuyItemView(Clone)"));
                 UnityEngine.Object.Destroy(GameObject.Find("Alert"));
+                UnityEngine.Object.Destroy(GameObject.Find("BattleTroopView(Clone)"));
+                BattleTroopSession.instance.reason = SendTroopReasoinEnum.ATK;
                 Engine.Frame();
             }
 
@@ -117,14 +119,31 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// Presses a dialog's attack button: it fills the troop session and opens the troop screen,
-        /// ui/battle/BattleTroopView, issue 20's prefab: until that lands, its Instantiate throws.
+        /// The army at home on both sides, so the troops the troop screen chooses are known.
         /// </summary>
-        static void Attack(GameObject pDialog, string strButton)
+        static void ArmyAtHome(params int[] pTypeAndCount)
         {
-            Exception e = Record.Exception(() => Press(pDialog, strButton));
-            Assert.True(e == null || Resources.Load<GameObject>("ui/battle/BattleTroopView") == null, "troop screen: " + e);
-            UnityEngine.Object.Destroy(GameObject.Find("BattleTroopView(Clone)"));
+            foreach (CUserData pUser in new[] { Server, Client })
+            {
+                pUser.army_info.army.Clear();
+                for (int i = 0; i < pTypeAndCount.Length; i += 2)
+                {
+                    pUser.army_info.army.Add(new ArmyDesc { soldier_type = pTypeAndCount[i], soldier_num = pTypeAndCount[i + 1] });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Presses a dialog's attack button, which opens the troop screen, and has the screen choose
+        /// the troops itself; returns the troop screen.
+        /// </summary>
+        static GameObject ChooseTroops(GameObject pDialog, string strButton)
+        {
+            Press(pDialog, strButton);
+            GameObject pTroops = UnityEngine.Object.FindObjectOfType<BattleTroopView>().gameObject;
+            Engine.Frame();
+            Press(pTroops, "btns/Button_AutoChoose");
+            return pTroops;
         }
 
         static QuickBuyItemView QuickBuy()
@@ -516,8 +535,8 @@ namespace Game.Tests
         }
 
         // I11-I13 and issue 26 part 6: the seeded hurt monster stands on a place of its own and shows its
-        // life; its dialog shows it and closes, its attack fills the troop session; sent as the troop screen
-        // sends it, the reply plays the fight with both sides' damage numbers, then the monster shows
+        // life; its dialog shows it and closes; its attack opens the troop screen, whose own choice, sent
+        // after the hurt warning, plays the fight with both sides' damage numbers, then the monster shows
         // again with its new life.
         [Fact]
         public void CityMonsterDialogAndFightShowDamageNumbers()
@@ -548,20 +567,22 @@ namespace Game.Tests
                 Assert.True(Session.Until(() => pDialog == null), "closed");
                 pDialog = CityMonsterView.create();
                 pDialog.pos = pHurt.pos;
-                Attack(pDialog.gameObject, "Panel/mask/content/btns/atkBtn1");
+                ArmyAtHome(1, 10, 2, 5);
+                GameObject pTroops = ChooseTroops(pDialog.gameObject, "Panel/mask/content/btns/atkBtn1");
                 Assert.Equal(SendTroopReasoinEnum.CITY_MF, BattleTroopSession.instance.reason);
-                Assert.Equal(pHurt.pos, BattleTroopSession.instance.cityMonsterPos);
 
-                // 10 riflemen strike 300; the monster's 800 against their defence of 100 kills 7 of them.
-                int nRifles = LoginService.Instance.getArmyDescByType(1).soldier_num;
-                CityMonsterService.instance.reqAtkMonster(new List<ArmyDesc> { new ArmyDesc { soldier_type = 1, soldier_num = 10 } }, 0,
-                    HeroService.GetInstance.heroInfo.hero_id, BattleTroopSession.instance.cityMonsterPos);
-                Assert.True(Session.Until(() => Numbers("CityMonsterFight(Clone)").Count == 2, 5), "damage numbers");
-                Assert.Equal(new[] { "-300", "-7" }, Numbers("CityMonsterFight(Clone)"));
-                Assert.Equal(nRifles - 7, LoginService.Instance.getArmyDescByType(1).soldier_num);
+                // 10 riflemen and 5 tanks strike 700; the monster's 800 against their defence of 300
+                // (asked to confirm) kills 4 riflemen and 1 tank.
+                Press(pTroops, "btns/Button");
+                Assert.Equal(LM.getText("com@beHurtByMonster"), Txt(GameObject.Find("Alert"), "Text"));
+                Press(GameObject.Find("Alert"), "OKBtn");
+                Assert.True(Session.Until(() => Numbers("CityMonsterFight(Clone)").Count == 3, 5), "damage numbers");
+                Assert.True(pTroops == null, "troop screen closed");
+                Assert.Equal(new[] { "-1", "-4", "-700" }, Numbers("CityMonsterFight(Clone)"));
+                Assert.Equal(new[] { 6, 4 }, new[] { 1, 2 }.Select(t => LoginService.Instance.getArmyDescByType(t).soldier_num));
                 Assert.False(Shown(pMonster, "sprite"));
                 Assert.True(Session.Until(() => GameObject.Find("CityMonsterFight(Clone)") == null && Shown(pMonster, "sprite"), 4), "fight over");
-                Assert.Equal(11700 / 20000f, pLife.value);
+                Assert.Equal(11300 / 20000f, pLife.value);
             }
             finally
             {
@@ -572,7 +593,8 @@ namespace Game.Tests
         }
 
         // I11-I13, issue 26 part 3 and issue 24 part 6: a click on the boss of layer 1 opens its dialog
-        // (layer 1's awards, none before it; its ranking) and the click effect; a kill plays the fight with its damage
+        // (layer 1's awards, none before it; its ranking) and the click effect; its attack opens the troop
+        // screen, whose own choice kills it: the fight plays with its damage
         // number and the death, gives the layer's silver and oil to the player's resources, as the
         // server has them, and brings the next layer.
         [Fact]
@@ -603,12 +625,13 @@ namespace Game.Tests
                 Assert.True(Session.Until(() => pDialog == null), "dialog gone for the ranking");
                 UnityEngine.Object.Destroy(pRanking);
                 pScene.onClick();
-                Attack(GameObject.Find("CityMonsterView(Clone)"), "Panel/mask/content/btns/bossBtn");
+                ArmyAtHome(2, 125);
+                GameObject pTroops = ChooseTroops(GameObject.Find("CityMonsterView(Clone)"), "Panel/mask/content/btns/bossBtn");
                 Assert.Equal(SendTroopReasoinEnum.CITY_MF_BOSS, BattleTroopSession.instance.reason);
 
-                // 125 tanks strike 10,000, the boss's whole life.
+                // 125 tanks strike 10,000, the boss's whole life; its attack of 100 passes no defence.
                 ulong nSilver = Client.base_info.source5, nOil = Client.base_info.source4, nServerSilver = Server.base_info.source5;
-                CityMonsterService.instance.reqAtkMonsterBoss(new List<ArmyDesc> { new ArmyDesc { soldier_type = 2, soldier_num = 125 } }, 0, HeroService.GetInstance.heroInfo.hero_id);
+                Press(pTroops, "btns/Button");
                 Assert.True(Session.Until(() => Numbers("CityMonsterBossFight(Clone)").Count == 1, 4), "damage number");
                 Assert.Equal(new[] { "-10000" }, Numbers("CityMonsterBossFight(Clone)"));
                 Assert.Equal(new[] { nSilver + 1000, nOil + 500 }, new[] { Client.base_info.source5, Client.base_info.source4 });
