@@ -31,6 +31,9 @@ namespace Game.Tests
                 s_server = new GameServer.Server();
                 s_server.Start(0, 0, 0);
                 Host.Program.Start("127.0.0.1", s_server.GamePort, s_server.ChatPort, s_server.HttpPort);
+                // The start's side tutorial 701 runs once after the first login (the seeded command center is
+                // level 10): its save reaches the server before any test may drop the sockets.
+                Assert.True(Until(() => s_server.State.User.base_info.step_list.Contains(701), 30), "login and 701 saved");
             }
             Assert.True(Until(() => LoginService.hasInstance && LoginService.Instance.loginInfo != null, 30), "login");
         }
