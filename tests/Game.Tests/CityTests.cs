@@ -142,7 +142,7 @@ namespace Game.Tests
             Press(pDialog, strButton);
             GameObject pTroops = UnityEngine.Object.FindObjectOfType<BattleTroopView>().gameObject;
             Engine.Frame();
-            Press(pTroops, "btns/Button_AutoChoose");
+            Press(pTroops, "Panel/horBtns/autoBtn");
             return pTroops;
         }
 

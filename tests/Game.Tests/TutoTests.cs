@@ -9,8 +9,8 @@ namespace Game.Tests
 {
     /// <summary>
     /// Tutorials (area L): the driver TutoManager runs the steps of conf/conf_tuto_c.xml and saves each
-    /// finished one on the server; the start's checkers begin the side tutorials. For the screens of other
-    /// areas a step looks up, a test makes the objects (named as the clones).
+    /// finished one on the server; the start's checkers begin the side tutorials. The screens a step looks up
+    /// open as the game opens them; one whose class the code lacks is an object named as its clone.
     /// </summary>
     public class TutoTests
     {
@@ -19,11 +19,14 @@ namespace Game.Tests
         static CUserData Server { get { return Session.Server.State.User; } }
 
         /// <summary>The parts of the player's data the steps read or the tests change, on both sides, and the
-        /// objects a test makes; put back after the test (the saves in flight reach the server first).</summary>
+        /// objects a test makes; put back after the test (the saves in flight reach the server first). The log
+        /// (errors) is kept meanwhile, to tell that the steps' mask and arrow followed their targets unharmed.</summary>
         sealed class Saved
         {
             readonly CUserData m_pServer, m_pClient;
             readonly List<GameObject> m_pMade = new List<GameObject>();
+            readonly System.IO.TextWriter m_pConsole = System.Console.Error;
+            readonly System.IO.StringWriter m_pLog = new System.IO.StringWriter();
 
             public Saved()
             {
@@ -34,6 +37,19 @@ namespace Game.Tests
                 Assert.True(Session.Until(() => !pChecker.enabled && Server.base_info.step_list.Contains(701), 3), "701 of the login done");
                 m_pServer = Serializer.DeepClone(Server);
                 m_pClient = Serializer.DeepClone(Client);
+                System.Console.SetError(m_pLog);
+            }
+
+            public T Keep<T>(T pView) where T : Component
+            {
+                m_pMade.Add(pView.gameObject);
+                return pView;
+            }
+
+            public void NoException()
+            {
+                Engine.Frame();
+                Assert.DoesNotContain("Exception", m_pLog.ToString());
             }
 
             public GameObject Make(string strName, params string[] children)
@@ -56,6 +72,8 @@ namespace Game.Tests
 
             public void Restore()
             {
+                System.Console.SetError(m_pConsole);
+                m_pConsole.Write(m_pLog.ToString());
                 foreach (GameObject pObject in m_pMade)
                 {
                     UnityEngine.Object.Destroy(pObject);
@@ -78,6 +96,7 @@ namespace Game.Tests
                 pTo.building_info = pFrom.building_info;
                 pTo.progress_info = pFrom.progress_info;
                 pTo.mission_info = pFrom.mission_info;
+                pTo.pack_info = pFrom.pack_info;
             }
         }
 
@@ -90,6 +109,15 @@ namespace Game.Tests
         static bool Stays(int step)
         {
             return !Session.Until(() => TutoManager.currentTutoID != step, 0.3f);
+        }
+
+        /// <summary>The step's mask frames its target (at strPath, if given); returns it.</summary>
+        static GameObject Framed(string strPath = null)
+        {
+            GameObject pTarget = null;
+            Assert.True(Session.Until(() => (pTarget = GameObject.Find("ClickMask").GetComponent<FollowRect>().target) != null
+                && (strPath == null || pTarget == GameObject.Find(strPath)), 3), "framed " + strPath);
+            return pTarget;
         }
 
         static bool Saves(params int[] steps)
@@ -173,25 +201,18 @@ namespace Game.Tests
         public void StepFramesCodeBuiltViewsButtonAsUi()
         {
             Saved pSaved = new Saved();
-            GameObject pView = BuildingDetailView.create().gameObject;
-            System.IO.TextWriter pConsole = System.Console.Error;
-            System.IO.StringWriter pLog = new System.IO.StringWriter();
-            System.Console.SetError(pLog);
             try
             {
+                pSaved.Keep(BuildingDetailView.create());
                 Client.building_info.building_list.RemoveAll(p => p.type == 29);
                 pSaved.Run(21);
-                GameObject pButton = pView.transform.Find("topPanel/buildBtn2").gameObject;
-                Assert.True(Session.Until(() => GameObject.Find("ClickMask").GetComponent<FollowRect>().target == pButton, 1), "button framed");
+                Framed("BuildingDetailView(Clone)/topPanel/buildBtn2");
                 Assert.True(Session.Until(() => GameObject.Find("TutoArrowView(Clone)/frame") != null, 1), "arrow and frame shown");
                 // The mask and the arrow follow it through the UI camera (no world camera in the scene).
-                Engine.Frame();
-                Assert.DoesNotContain("Exception", pLog.ToString());
+                pSaved.NoException();
             }
             finally
             {
-                System.Console.SetError(pConsole);
-                UnityEngine.Object.Destroy(pView);
                 pSaved.Restore();
             }
         }
@@ -282,7 +303,7 @@ namespace Game.Tests
                 Client.building_info.building_list.RemoveAll(p => p.type == 29);
                 pSaved.Run(20);
                 Assert.True(points(pItems.Find("repair").gameObject), "repair center chosen");
-                pSaved.Make("BuildingDetailView(Clone)");
+                pSaved.Keep(BuildingDetailView.create());
                 Assert.True(On(21));
                 Assert.True(Stays(21));
                 BuildingService.instance.reqBuild(29, 11);
@@ -291,6 +312,7 @@ namespace Game.Tests
                 ProgressService.instance.reqSpeedUp(ProgressService.instance.getProgressList().Find(p => p.param == "11").progress_inst, 0, 0);
                 Assert.True(On(201), "construction done");
                 Assert.True(Saves(20, 21, 22));
+                pSaved.NoException();
             }
             finally
             {
@@ -357,7 +379,7 @@ namespace Game.Tests
                 GameObject pPlace = ViewBuildUtil.GetOrAddChild(pSaved.Make("City").transform, "place14");
                 pPlace.AddComponent<BuildingArea>().placeID = 14;
                 pPlace.transform.position = new Vector3(1.2f, 0.6f, 0);
-                pSaved.Make("BuildingDetailView(Clone)");
+                pSaved.Keep(BuildingDetailView.create());
                 Assert.True(On(23));
                 Assert.True(Saves(39, 40, 38));
                 Assert.True(Session.Until(() => Vector3.Distance(pCamera.transform.position, new Vector3(1.2f, 0.6f, -10)) < 0.01f, 3), "camera over place 14");
@@ -370,8 +392,9 @@ namespace Game.Tests
             }
         }
 
-        // L7: first troops: 24 waits for the factory, 25 for the unit screen, 26 for troops or a training, 27 for
-        // troops or the speed-up item screen, 28 for troops, 29 for the factory to close.
+        // L7: first troops: 24 waits for the factory, 25 for the unit screen, 26 (pointing at its training button)
+        // for troops or a training, 27 for troops or the speed-up item screen, 28 (pointing at the 5-minute
+        // speed-up's row) for troops, 29 for the factory to close.
         [Fact]
         public void TrainingStepsFollowFactoryScreensTrainingAndTroops()
         {
@@ -384,21 +407,29 @@ namespace Game.Tests
                 GameObject pFactory = pSaved.Make("MilitaryFactoriesView(Clone)");
                 Assert.True(On(25));
                 Assert.True(Stays(25));
-                pSaved.Make("BattleUnitSelectView(Clone)");
+                // The factory's rifleman row opens its unit screen.
+                BattleUnitBuildSession.GetInstance.pActiveBattleUnit = BattleUnitProxy.instance.getUnitVOByID(1);
+                BattleUnitSelectView.Create();
                 Assert.True(On(26));
                 Assert.True(Stays(26));
-                MilitaryTroopService.GetInstance.TrainUnit(1, 1, false);
+                Framed("BattleUnitSelectView(Clone)/MainPanel/Button_Training").GetComponent<Button>().onClick.Invoke();
                 Assert.True(On(27), "training started");
                 Assert.True(Stays(27));
-                pSaved.Make("QuickBuyItemView(Clone)", "LayOut/Panel/Mask/List");
+                // The training's speed-up (on the progress bar) opens the speed-up items.
+                ProgressInfo pTraining = ProgressService.instance.getProgressList().Find(p => p.type == ProgressType.TraningProgrss);
+                new QuickBuyCommand().excute(new QuickBuyData { pProgressInfo = pTraining });
+                pSaved.Keep(UnityEngine.Object.FindObjectOfType<QuickBuyItemView>());
                 Assert.True(On(28));
                 Assert.True(Stays(28));
-                MilitaryTroopService.GetInstance.TrainUnit(1, 1, true);
+                GameObject pUse = Framed();
+                Assert.Equal("Speed-up 5 min", pUse.transform.parent.Find("nameTxt").GetComponent<Text>().text);
+                pUse.GetComponent<Button>().onClick.Invoke();
                 Assert.True(On(29), "troops at home");
                 Assert.True(Stays(29));
                 UnityEngine.Object.Destroy(pFactory);
                 Assert.True(On(31));
                 Assert.True(Saves(24, 25, 26, 27, 28, 29));
+                pSaved.NoException();
             }
             finally
             {
@@ -406,9 +437,9 @@ namespace Game.Tests
             }
         }
 
-        // L8: the monster at place 14: 31 waits for the monster screen, 32 for the troop screen, 33 clears the
-        // monster screen (again a second later) and waits for chosen troops, 34 for the rewards, 35 and 36 for
-        // the rewards to close with place 14 cleared.
+        // L8: the monster at place 14: 31 waits for the monster screen, 32 (pointing at its attack) for the troop
+        // screen, 33 clears the monster screen (again a second later) and waits for troops chosen (its auto
+        // choice), 34 (pointing at go) for the rewards, 35 and 36 for the rewards to close with place 14 cleared.
         [Fact]
         public void MonsterStepsFollowAttackScreensTroopsAndClearedPlace()
         {
@@ -420,14 +451,18 @@ namespace Game.Tests
                 CityMonsterView.create().pos = 14;
                 Assert.True(On(32));
                 Assert.True(Stays(32));
-                pSaved.Make("BattleTroopView(Clone)");
+                Framed("CityMonsterView(Clone)/Panel/mask/content/btns/atkBtn1").GetComponent<Button>().onClick.Invoke();
                 Assert.True(On(33));
+                pSaved.Keep(UnityEngine.Object.FindObjectOfType<BattleTroopView>());
                 Assert.True(Session.Until(() => GameObject.Find("CityMonsterView(Clone)") == null, 1), "monster screen cleared");
                 CityMonsterView.create().pos = 14;
                 Assert.True(Session.Until(() => GameObject.Find("CityMonsterView(Clone)") == null, 3), "cleared again later");
                 Assert.True(Stays(33));
-                BattleTroopSession.instance.addTroop(1, 10);
+                Client.army_info.army.Clear();
+                Client.army_info.army.Add(new ArmyDesc { soldier_type = 1, soldier_num = 10 });
+                Framed("BattleTroopView(Clone)/Panel/horBtns/autoBtn").GetComponent<Button>().onClick.Invoke();
                 Assert.True(On(34), "troops chosen");
+                Framed("BattleTroopView(Clone)/btns/Button");
                 GameObject pAwards = pSaved.Make("ShowMonsterAwardListView(Clone)");
                 Assert.True(On(35));
                 Assert.True(Stays(35));
@@ -438,6 +473,7 @@ namespace Game.Tests
                 Session.Server.Push(pKill);
                 Assert.True(On(37), "place 14 cleared");
                 Assert.True(Saves(31, 32, 33, 34, 35, 36));
+                pSaved.NoException();
             }
             finally
             {

@@ -140,7 +140,7 @@ namespace Game.Tests
                 GameObject root = view.gameObject;
                 saved.made.Add(root);
                 Engine.Frame();
-                Press(root, "btns/Button_AutoChoose");
+                Press(root, "Panel/horBtns/autoBtn");
                 Engine.Frame();
                 Assert.Equal(new[] { "0:1x500+hero", "1:2x300", "2:3x120" }, Troops.list.Select(Troop));
                 Assert.Equal(new object[] { ArmyActionEnum.ATK, 10011 }, new object[] { Troops.armyActionType, view.targetUserID });
@@ -406,7 +406,7 @@ namespace Game.Tests
                 BattleTroopView troops = UnityEngine.Object.FindObjectOfType<BattleTroopView>();
                 Engine.Frame();
                 Assert.Equal(SendTroopReasoinEnum.MF, Troops.reason);
-                Press(troops.gameObject, "btns/Button_AutoChoose");
+                Press(troops.gameObject, "Panel/horBtns/autoBtn");
                 int nOut = Server.army_info.out_army.Count;
                 Press(troops.gameObject, "btns/Button");
                 if (GameObject.Find("Alert") != null)
