@@ -408,6 +408,7 @@ namespace Game.Tests
                 Assert.True(On(25));
                 Assert.True(Stays(25));
                 // The factory's rifleman row opens its unit screen.
+                BattleUnitBuildSession.GetInstance.CreateSession(BuildingService.instance.getBuildingListByType(28)[0], false);
                 BattleUnitBuildSession.GetInstance.pActiveBattleUnit = BattleUnitProxy.instance.getUnitVOByID(1);
                 BattleUnitSelectView.Create();
                 Assert.True(On(26));
