@@ -45,9 +45,13 @@ public class AInAppPurchaseManager : TInstanceWithEventDispatcher<AInAppPurchase
                         // The StoreKit manager on iPhone, Google's elsewhere; the lock with the
                         // second null check keeps two threads from each creating one.
                         if (UnityEngine.Application.platform == UnityEngine.RuntimePlatform.IPhonePlayer)
+                        {
                             g_pInstance = new AppleInAPPPurchaseManager();
+                        }
                         else
+                        {
                             g_pInstance = new GoogleInAPPPurchaseManager();
+                        }
                     }
                 }
                 finally

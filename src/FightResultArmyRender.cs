@@ -14,12 +14,7 @@ public class FightResultArmyRender : ARender
         ArmyResult pResult = this.data as ArmyResult;
         if (pResult != null)
         {
-            BattleUnitVO pUnit = BattleUnitProxy.instance.getUnitVOByID(pResult.type);
-            pRow = new string[] { pUnit != null ? pUnit.name : pResult.type.ToString(), pResult.armyleft.ToString("N0"), pResult.armylose.ToString("N0") };
-        }
-        if (pRow == null)
-        {
-            return;
+            pRow = new string[] { BattleUnitProxy.instance.getUnitVOByID(pResult.type).name, pResult.armyleft.ToString("N0"), pResult.armylose.ToString("N0") };
         }
         this.GetTText("nameTxt").text = pRow[0];
         this.GetTText("liveTxt").text = pRow.Length > 2 ? pRow[1] : string.Empty;

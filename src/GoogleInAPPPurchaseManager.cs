@@ -2,11 +2,11 @@ using System.Collections.Generic;
 
 /// <summary>
 /// Google Play billing (Android Native plugin), the store AInAppPurchaseManager.GetInstance
-/// builds on every platform but iPhone. Initialize registers the configured store products and connects to the store; the
-/// connection result completes the init. A purchase is made with the server's order serial as
-/// payload; a paid purchase sends its receipt (the purchase JSON) to the server
-/// (ReqGetBuyResult) and is consumed once the server confirms it; an unpaid or cancelled one
-/// ends the purchase with ON_PURCHASE_FAIL. Platform type 2 is sent with every order.
+/// builds on every platform but iPhone. Initialize registers the configured store products and
+/// connects to the store; the connection result completes the init. A purchase is made with the
+/// server's order serial as payload; a paid purchase sends its receipt (the purchase JSON) to the
+/// server (ReqGetBuyResult) and is consumed once the server confirms it; an unpaid or cancelled
+/// one ends the purchase with ON_PURCHASE_FAIL. Platform type 2 is sent with every order.
 /// </summary>
 public class GoogleInAPPPurchaseManager : AInAppPurchaseManager
 {

@@ -3,10 +3,10 @@ using UnityEngine.UI;
 using UnityEngine.Events;
 
 /// <summary>
-/// Builds the plain views of the city, world-map and tutorial screens in code (there are no
-/// prefabs): a root named like an instantiated prefab ("BattleCityView(Clone)") with a PreView and
-/// the back-key handling of a popup, and the few Text and Button children each view shows, found
-/// by path as the prefab children would be.
+/// Builds in code the plain views the code opens that are missing with their prefabs (city,
+/// world-map, hero and tutorial popups): a root named like an instantiated prefab
+/// ("BattleCityView(Clone)") with a PreView and the back-key handling of a popup, and the few Text
+/// and Button children each view shows, found by path as the prefab children would be.
 /// </summary>
 public class ViewBuildUtil
 {

@@ -8,11 +8,11 @@
 // - The first line is the root, named by it; each later line is an object, a child of the nearest line above it
 //   with less indent. A name with '/' is a path: the objects along it that don't exist yet are made.
 // - After ':' the components by class name, comma-separated, each with the fields or properties the editor set in
-//   parentheses, name=value, comma-separated. GameObject(active=false, tag=..., layer=...) sets the object's own.
+//   parentheses, name=value, comma-separated. GameObject(active=false) sets the object's own.
 // - A value is read by the member's type: a GameObject, Transform or component is the object at a path from the
 //   root ("." is the root), or @path, another prefab file (a list's row template); another asset (Sprite,
 //   AudioClip, ...) is loaded by its path; an array or list takes values split by '|'; a Color is "r g b a" (0..1);
-//   numbers, bools, enums and strings as written ("..." keeps commas).
+//   numbers, bools, enums and strings as written.
 // - A UnityEvent (a Button's onClick) takes editor-set calls, Class.Method or Class.Method(argument), on the first
 //   component of that class in the prefab; several are split by '|'.
 // - A line starting with '#' is a comment; blank lines are skipped.
@@ -78,11 +78,9 @@ namespace UnityEngine
                     {
                         int eq = arg.IndexOf('=');
                         if (eq < 0) throw Error(file, n, "no '=' in " + arg);
-                        string member = arg.Substring(0, eq).Trim(), value = Unquote(arg.Substring(eq + 1).Trim());
+                        string member = arg.Substring(0, eq).Trim(), value = arg.Substring(eq + 1).Trim();
                         if (c != null) assignments.Add(new Assignment { component = c, member = member, value = value, line = n });
                         else if (member == "active") go.m_activeSelf = bool.Parse(value);
-                        else if (member == "tag") go.tag = value;
-                        else if (member == "layer") go.layer = int.Parse(value, CultureInfo.InvariantCulture);
                         else throw Error(file, n, "GameObject has no " + member);
                     }
                 }
@@ -118,19 +116,17 @@ namespace UnityEngine
             return parent.gameObject;
         }
 
-        /// <summary>Splits at the separator outside parentheses and quotes; empty parts are dropped.</summary>
+        /// <summary>Splits at the separator outside parentheses; empty parts are dropped.</summary>
         static List<string> Split(string s, char sep)
         {
             List<string> res = new List<string>();
             int depth = 0, from = 0;
-            bool quoted = false;
             for (int i = 0; i <= s.Length; i++)
             {
                 char ch = i < s.Length ? s[i] : sep;
-                if (ch == '"') quoted = !quoted;
-                else if (!quoted && ch == '(') depth++;
-                else if (!quoted && ch == ')') depth--;
-                else if (!quoted && depth == 0 && ch == sep)
+                if (ch == '(') depth++;
+                else if (ch == ')') depth--;
+                else if (depth == 0 && ch == sep)
                 {
                     string part = s.Substring(from, i - from).Trim();
                     if (part.Length > 0) res.Add(part);
@@ -138,11 +134,6 @@ namespace UnityEngine
                 }
             }
             return res;
-        }
-
-        static string Unquote(string s)
-        {
-            return s.Length >= 2 && s[0] == '"' && s[s.Length - 1] == '"' ? s.Substring(1, s.Length - 2) : s;
         }
 
         /// <summary>A component class by full name or name, the game's own before the engine's.</summary>
@@ -192,7 +183,7 @@ namespace UnityEngine
             Type type = FindType(cls);
             Component target = type == null ? null : root.GetComponentInChildren(type, true);
             if (target == null) throw new MissingMemberException("no " + cls + " in the prefab for " + call);
-            string argument = open < 0 ? null : Unquote(call.Substring(open + 1, call.LastIndexOf(')') - open - 1).Trim());
+            string argument = open < 0 ? null : call.Substring(open + 1, call.LastIndexOf(')') - open - 1).Trim();
             return new Events.PersistentCall(target, method, argument);
         }
 
@@ -206,7 +197,7 @@ namespace UnityEngine
                 IList list = type.IsArray ? (IList)Array.CreateInstance(element, parts.Count) : (IList)Activator.CreateInstance(type);
                 for (int i = 0; i < parts.Count; i++)
                 {
-                    object v = Value(Unquote(parts[i]), element, root);
+                    object v = Value(parts[i], element, root);
                     if (type.IsArray) list[i] = v; else list.Add(v);
                 }
                 return list;

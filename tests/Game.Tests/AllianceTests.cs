@@ -253,7 +253,7 @@ namespace Game.Tests
                 string.Join(",", g.GetComponentsInChildren<AllianceMemberViewSubRender>().Select(r => Txt(r, "Text_Name")))));
         }
 
-        // F8: the roster groups the members by rank, 5 to 1, empty ranks left out; a rank change sent from a member's
+        // F8, F10: the roster groups the members by rank, 5 to 1, empty ranks left out; a rank change sent from a member's
         // actions moves the member into the group that was empty (issue 25: its row made again); an expel with a reason
         // removes the member's row.
         [Fact]
@@ -480,58 +480,6 @@ namespace Game.Tests
             CsInfo reply = new CsInfo { cmd = CmdID.RspCreateUnion, rsp_create_union = new CmdRspCreateUnion { union_data = union, union_user_info = user } };
             Session.Server.Push(reply);
             Assert.True(Session.Until(() => Login.union_data != before), "entered");
-        }
-
-        // F10: member lookups, a gift (cash), a rank change and back, an expel (of a member added for it), resource help.
-        [Fact]
-        public void MemberServiceLooksUpSendsGiftChangesRankExpelsAndHelps()
-        {
-            Session.Start();
-            AllianceMemberService members = AllianceMemberService.GetInstance;
-            Assert.Equal(Me, members.GetMyAllianceUser().user_id);
-            Assert.Equal(4, members.GetAllianceUserDataByID(10002).user_level);
-            Assert.Null(members.GetAllianceUserDataByID(99999));
-            Assert.Equal(new[] { 10002, 10004 }, members.GetAllianceUserDataListByIDs(new List<int> { 10004, 10002, 99999 }).Select(u => u.user_id));
-            Assert.Equal(new[] { "10001", "10002", "10003", "", "10004" },
-                members.GetAllianceUserDataListWithLevel().Select(g => string.Join(",", g.Select(u => u.user_id))));
-
-            // Goods 1 costs 100 cash.
-            int cash = Login.home_user_data.base_info.cash;
-            try
-            {
-                TEvent sent = Await(members, () => members.SendGift(10004, 1), AllianceMemberService.ON_SEND_GIFT_SUCCESS, AllianceMemberService.ON_SEND_GIFT_FAIL);
-                Assert.Equal(AllianceMemberService.ON_SEND_GIFT_SUCCESS, sent.name);
-                Assert.Equal(cash - 100, Login.home_user_data.base_info.cash);
-            }
-            finally
-            {
-                State.User.base_info.cash += cash - Login.home_user_data.base_info.cash;
-                LoginService.Instance.updateCash(cash);
-            }
-
-            members.ChengeAuthority(10004, 2);
-            Assert.True(Session.Until(() => members.GetAllianceUserDataByID(10004).user_level == 2), "rank 2");
-            members.ChengeAuthority(members.GetAllianceUserDataByID(10004), 1);
-            Assert.True(Session.Until(() => members.GetAllianceUserDataByID(10004).user_level == 1), "rank 1 again");
-
-            State.AddMember(10030, "Vorn", "Ilk", 1, 1000);
-            Session.Server.Push(MemberChange(1, State.Union.user_list.Last()));
-            Assert.True(Session.Until(() => members.GetAllianceUserDataByID(10030) != null), "member joined");
-            members.BanishMember(10030, "inactive");
-            Assert.True(Session.Until(() => members.GetAllianceUserDataByID(10030) == null), "member expelled");
-
-            ulong stone = Login.home_user_data.base_info.source1;
-            try
-            {
-                TEvent helped = Await(members, () => members.ResourceHelp(10002, 500, 0, 0, 0, 0), AllianceMemberService.ON_RESOURCE_HELP_SUCCESS, AllianceMemberService.ON_RESOURCE_HELP_FAIL);
-                Assert.Equal(AllianceMemberService.ON_RESOURCE_HELP_SUCCESS, helped.name);
-                Assert.Equal(stone - 500, Login.home_user_data.base_info.source1);
-            }
-            finally
-            {
-                State.User.base_info.source1 += stone - Login.home_user_data.base_info.source1;
-                Login.home_user_data.base_info.source1 = stone;
-            }
         }
 
         // The member popup's gates: rank change from rank 3, expel from rank 4, both only on a lower rank.

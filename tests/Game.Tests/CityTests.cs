@@ -200,12 +200,12 @@ namespace Game.Tests
                 Assert.Equal(LM.getText("com@owner:", "Tarn"), Txt(pView.gameObject, "Panel/Panel_3/Panel_1/playerTxt"));
                 Assert.False(pView.transform.Find("Panel/Panel_2/btnPanel/Button_5").GetComponent<Button>().interactable);
                 // Skills, equipment and a mail to the owner open over the screen; going back shows it again.
-                foreach (string[] pOver in new[] { new[] { "skillBtn", "HeroSkillTreeViewForOther(Clone)" }, new[] { "equipmentBtn", "HeroPropertyView(Clone)" }, new[] { "sendToOwnerBtn", "SendMailView" } })
+                foreach (string[] pOver in new[] { new[] { "skillBtn", "HeroSkillTreeViewForOther(Clone)/Panel/closeBtn" },
+                    new[] { "equipmentBtn", "HeroPropertyView(Clone)/Panel/closeBtn" }, new[] { "sendToOwnerBtn", "SendMailView/CloseBtn" } })
                 {
                     Press(pView.gameObject, "Panel/Panel_3/" + pOver[0]);
                     Assert.False(pView.gameObject.activeSelf);
-                    GameObject.Find(pOver[1]).GetComponent<PreView>().isBack = true;
-                    UnityEngine.Object.Destroy(GameObject.Find(pOver[1]));
+                    GameObject.Find(pOver[1]).GetComponent<Button>().onClick.Invoke();
                     Assert.True(Session.Until(() => pView.gameObject.activeSelf), pOver[0]);
                 }
                 Press(pView.gameObject, "Panel/Panel_2/btnPanel/releaseBtn");

@@ -23,22 +23,6 @@ namespace Game.Tests
             get { return LoginService.Instance.loginInfo.home_user_data; }
         }
 
-        static T Child<T>(GameObject root, string path) where T : Component
-        {
-            Transform t = root.transform;
-            foreach (string name in path.Split('/'))
-            {
-                Transform next = t.Find(name);
-                if (next == null)
-                {
-                    next = new GameObject(name).transform;
-                    next.SetParent(t, false);
-                }
-                t = next;
-            }
-            return t.GetComponent<T>() ?? t.gameObject.AddComponent<T>();
-        }
-
         /// <summary>Sends a quest request and waits for the QUEST_UPDATE it brings; false when none comes.</summary>
         static bool QuestUpdateAfter(Action send, float seconds = 5)
         {

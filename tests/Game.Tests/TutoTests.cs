@@ -194,29 +194,6 @@ namespace Game.Tests
             }
         }
 
-        // L1, L7: a step pointing at a code-built view's button (BuildingDetailView's build button for 21) frames it at
-        // once as a UI target, the view's root carrying a UI screen's Canvas, with no camera travel; the arrow and
-        // frame show around it.
-        [Fact]
-        public void StepFramesCodeBuiltViewsButtonAsUi()
-        {
-            Saved pSaved = new Saved();
-            try
-            {
-                pSaved.Keep(BuildingDetailView.create());
-                Client.building_info.building_list.RemoveAll(p => p.type == 29);
-                pSaved.Run(21);
-                Framed("BuildingDetailView(Clone)/topPanel/buildBtn2");
-                Assert.True(Session.Until(() => GameObject.Find("TutoArrowView(Clone)/frame") != null, 1), "arrow and frame shown");
-                // The mask and the arrow follow it through the UI camera (no world camera in the scene).
-                pSaved.NoException();
-            }
-            finally
-            {
-                pSaved.Restore();
-            }
-        }
-
         // L3: the start's checkers begin their side tutorial once the player's data calls for it and not before:
         // 701 when the command center is at level 10 and idle (it ran at login), 601 once tech 2110 is done and
         // no alert is open and the main tutorial is finished. A step with no class is saved at once, the
@@ -268,9 +245,9 @@ namespace Game.Tests
             }
         }
 
-        // L2: steps that name building rows (level-1 id = type): 40 points at the academy (12) and 20 at the
-        // repair center (29) in the building list, 21 waits for a repair center record (a new player has none),
-        // 22 for its construction to end; 24 points at the barracks (28) in the city.
+        // L2, L7: steps that name building rows (level-1 id = type): 40 points at the academy (12) and 20 at the
+        // repair center (29) in the building list, 21 frames the detail's build button and waits for a repair center
+        // record (a new player has none), 22 for its construction to end; 24 points at the barracks (28) in the city.
         [Fact]
         public void BuildStepsFindTheirBuildingsByConfigId()
         {
@@ -305,6 +282,9 @@ namespace Game.Tests
                 Assert.True(points(pItems.Find("repair").gameObject), "repair center chosen");
                 pSaved.Keep(BuildingDetailView.create());
                 Assert.True(On(21));
+                // L7: the code-built view's button is framed at once as a UI target, with the arrow and frame around it.
+                Framed("BuildingDetailView(Clone)/topPanel/buildBtn2");
+                Assert.True(Session.Until(() => GameObject.Find("TutoArrowView(Clone)/frame") != null, 1), "arrow and frame shown");
                 Assert.True(Stays(21));
                 BuildingService.instance.reqBuild(29, 11);
                 Assert.True(On(22), "repair center record");

@@ -409,11 +409,8 @@ namespace Game.Tests
                 Press(troops.gameObject, "Panel/horBtns/autoBtn");
                 int nOut = Server.army_info.out_army.Count;
                 Press(troops.gameObject, "btns/Button");
-                if (GameObject.Find("Alert") != null)
-                {
-                    // The monster may hurt the troops: confirmed.
-                    Press(GameObject.Find("Alert"), "OKBtn");
-                }
+                // The seeded army's defence outdoes the Raider's attack: no hurt warning.
+                Assert.Null(GameObject.Find("Alert"));
                 Assert.True(Session.Until(() => Client.army_info.out_army.Count == nOut + 1), "march answered");
                 ArmyInfo march = Server.army_info.out_army[nOut];
                 Assert.Equal(new object[] { ArmyActionEnum.HOME_MONSTER_ATK, 1, "1_123_142" }, new object[] { march.type, march.hero_id, PositionUtil.positionToKey(march.target_position) });
