@@ -215,8 +215,8 @@ namespace Game.Tests
             }
         }
 
-        // F5: the help screen lists the members' requests the player can still help; help all helps each (10 points
-        // a help), leaves only the player's own open requests listed and turns the button off.
+        // F5: the help screen lists the members' requests the player can still help (who asks, for what, helpers/max);
+        // help all helps each (10 points a help), leaves only the player's own open requests listed and turns the button off.
         [Fact]
         public void HelpAllHelpsEveryOpenRequest()
         {
@@ -229,6 +229,9 @@ namespace Game.Tests
             try
             {
                 Assert.True(Session.Until(() => view.transform.Find("mask/list").childCount == 1 && all.interactable), "Mira's request");
+                AllianceHelpRender row = view.GetComponentInChildren<AllianceHelpRender>();
+                Assert.True(Session.Until(() => Txt(row, "Text_Num") != string.Empty), "request drawn");
+                Assert.Equal(new[] { "Mira", "Building", "1/5" }, new[] { Txt(row, "Text_Name"), Txt(row, "Text_Type"), Txt(row, "Text_Num") });
                 all.onClick.Invoke();
                 Assert.True(Session.Until(() => Login.home_user_data.union_user_info.help_union_score == score + 10), "helped");
                 Assert.Contains(Me, State.Union.help_list.Find(h => h.uin == 10002).uin_list);

@@ -135,8 +135,9 @@ namespace Game.Tests
 
         // K5: the quest screen opens on the daily quests; its refresh asks to use the kind's refresh item; confirming
         // replaces the quests not begun (paid with 50 cash without the item) and the refresh button waits for the answer.
+        // A quest's row shows its name and state; the quest is begun from its row and, its timer sped to its end, claimed.
         [Fact]
-        public void QuestScreenRefreshReplacesQuestsNotBegun()
+        public void QuestScreenRefreshReplacesQuestsNotBegunAndRowsBeginAndClaim()
         {
             QuestView view = QuestView.create();
             GameObject root = view.gameObject;
@@ -167,6 +168,21 @@ namespace Game.Tests
                 Assert.All(now.questList, q => Assert.True(q.status != QuestVO.STATUS_NEW || !oldIds.Contains(q.inst_id)));
                 Assert.Equal(now.questList.Count, now.availableNum);
                 Assert.InRange(now.roundLeftTime, 21590, 21610);
+
+                QuestRender row = root.GetComponentsInChildren<QuestRender>()[0];
+                Func<string, bool> shows = name => row.transform.Find(name).gameObject.activeSelf;
+                Assert.True(Session.Until(() => row.GetTText("Text_State").text == "Not started" && shows("Button_Begin") && !shows("Button_Award")), "quest not begun");
+                QuestVO quest = (QuestVO)row.data;
+                Assert.Equal("Level " + quest.data.level + " quest", row.GetTText("Text_Name").text);
+                Assert.True(QuestUpdateAfter(() => row.transform.Find("Button_Begin").GetComponent<Button>().onClick.Invoke()), "begun from its row");
+                Assert.True(Session.Until(() => (row = root.GetComponentsInChildren<QuestRender>().First(r => ((QuestVO)r.data).data.inst_id == quest.data.inst_id))
+                    .GetTText("Text_State").text == "In progress" && !shows("Button_Begin") && !shows("Button_Award")), "running");
+                ProgressService.instance.reqSpeedUp(new QuestTypeVO(MissionKind.DAY_MISSION, QuestService.instance.questData).progressInfo.progress_inst, 0, 0);
+                Assert.True(Session.Until(() => row.GetTText("Text_State").text == "Completed" && shows("Button_Award")), "finished");
+                int items = PackService.GetInstance.GetItemNum(quest.data.award_list[0].id);
+                Assert.True(QuestUpdateAfter(() => row.transform.Find("Button_Award").GetComponent<Button>().onClick.Invoke()), "claimed from its row");
+                Assert.True(Session.Until(() => list.childCount == 1 + oldIds.Count), "claimed quest gone");
+                Assert.True(Session.Until(() => PackService.GetInstance.GetItemNum(quest.data.award_list[0].id) == items + quest.data.award_list[0].param), "award items");
             }
             finally
             {
@@ -226,6 +242,12 @@ namespace Game.Tests
                     && allianceRanks.childCount == 2 && allianceRanks.GetChild(1).childCount == 2), "rank brackets");
                 Assert.Equal(new[] { LM.getText("RankAwardRender@Text_Title", "1"), LM.getText("RankAwardRender@Text_Title", "2~10"), LM.getText("RankAwardRender@Text_Title", "2~5") },
                     new[] { ranks.GetChild(0), ranks.GetChild(1), allianceRanks.GetChild(1) }.Select(r => r.Find("Text_Title").GetComponent<Text>().text));
+                // Each award row shows the item's name and count, or the alliance gift's name.
+                Func<Transform, string> awards = r => string.Join(", ", r.GetComponentsInChildren<RankAwardItemRender>().Select(w => w.GetTText("Text_Name").text));
+                Transform[] brackets = { ranks.GetChild(0), ranks.GetChild(1), allianceRanks.GetChild(0), allianceRanks.GetChild(1) };
+                string[] shown = { "Supply Gift x 1, Speed-up 1 h x 3, Silver Crate x 10", "Ore Crate x 5, Speed-up 1 h x 1", "Gold Chest", "Silver Chest" };
+                Session.Until(() => shown.SequenceEqual(brackets.Select(awards)), 3);
+                Assert.Equal(shown, brackets.Select(awards));
 
                 screen.transform.Find("EventAllianceRankPanel/Button_ShowRank").GetComponent<Button>().onClick.Invoke();
                 GameObject ranking = GameObject.Find("EventAllianceRankView");
@@ -288,6 +310,8 @@ namespace Game.Tests
                 Assert.True(Session.Until(() => perks.dataProvider != null), "perks shown");
                 Assert.Equal(new object[] { "Free speed-up 15 min", "Resource production +10%", "Premium missions", "Premium mission rewards" }, perks.dataProvider);
                 Assert.Equal(4, perks.getRenderNum());
+                Assert.True(Session.Until(() => perks.GetComponentsInChildren<StrongHoldAlertVipRender>().All(r => r.GetTText("Text").text != string.Empty)), "perk rows drawn");
+                Assert.Equal(perks.dataProvider, perks.GetComponentsInChildren<StrongHoldAlertVipRender>().Select(r => r.GetTText("Text").text));
                 Assert.False(root.transform.Find("Panel/mask/list/Panel_1").gameObject.activeSelf);
                 Assert.False(root.transform.Find("Panel/mask/list/Text").gameObject.activeSelf);
                 Assert.Equal(LM.getText("com@VIPLevelUp", "3"), text("Text"));
