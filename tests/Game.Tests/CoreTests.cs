@@ -91,6 +91,28 @@ namespace Game.Tests
             }
         }
 
+        // B1: every language LM offers has text for every key of en.xml, read as LM reads the files.
+        [Fact]
+        public void EveryLanguageHasEveryEnglishKey()
+        {
+            Session.Start();
+            int nLang = LM.CURRENT_LANG;
+            List<string> pKeys = new XMLParser().Parse(TResources.loadText("lang/en", "xml")).GetNodeList("lang_Tab>0>lang")
+                .Cast<XMLNode>().Select(pNode => pNode.GetValue("id>0>_text")).ToList();
+            try
+            {
+                for (int i = 1; i < LM.LANG_ARR.Length; i++)
+                {
+                    LM.CURRENT_LANG = i;
+                    Assert.Empty(pKeys.Where(strKey => LM.getText(strKey) == strKey).Select(strKey => LM.currentLangName + " " + strKey));
+                }
+            }
+            finally
+            {
+                LM.CURRENT_LANG = nLang;
+            }
+        }
+
         // B2: a config field "id,field,..." fills the conf-text template of id from its row.
         [Fact]
         public void ConfigTemplateIsFilledFromItsRow()
