@@ -217,13 +217,13 @@ public class HackBaseSecondView : MonoBehaviour
     {
         // Fires for any release the server reports, not only the hero shown here, and closes this
         // view.
-        Destroy(this.gameObject);
+        ViewBuildUtil.CloseView(this.gameObject);
     }
 
     private void killSuccess(TEvent e)
     {
         Alert.Show(null, LM.getText("com@KillSuccess"), null, string.Empty);
-        Destroy(this.gameObject);
+        ViewBuildUtil.CloseView(this.gameObject);
     }
 
     //receive RSPHeroInfo

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 /// <summary>
 /// Building-move mode of the city, built in code: while the "MoveBuildControler" object with its
 /// "DoneBtn" is up, BuildingSession.isMovingBuilding is set so a tapped building is picked up to
-/// be moved; "DoneBtn" (or the object going) ends the mode.
+/// be moved; "DoneBtn" or the back key (or the object going) ends the mode.
 /// </summary>
 public class MoveBuildControler : MonoBehaviour
 {
@@ -16,6 +16,7 @@ public class MoveBuildControler : MonoBehaviour
     void Awake()
     {
         BuildingSession.instance.isMovingBuilding = true;
+        gameObject.AddComponent<DestroyWhenBackKey>();
 
         ViewBuildUtil.AddButton(transform, "DoneBtn", LM.getText("com@OK"), OnDoneBtnClick);
     }

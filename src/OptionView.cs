@@ -13,6 +13,7 @@ public class OptionView : MonoBehaviour
     {
         GameObject pObject = new GameObject("OptionView");
         pObject.AddComponent<PreView>();
+        pObject.AddComponent<DestroyWhenBackKey>();
         return pObject.AddComponent<OptionView>();
     }
 

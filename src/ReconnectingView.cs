@@ -30,10 +30,7 @@ public class ReconnectingView : MonoBehaviour
 	void TryLogin()
 	{
 		LoginService.Instance.Relogin();
-		if (!SocketWrapper.Instance.isConnected)
-		{
-			Invoke("TryLogin", RETRY_SECONDS);
-		}
+		Invoke("TryLogin", RETRY_SECONDS);
 	}
 
 	void OnLoginSuccess(TEvent e)

@@ -117,7 +117,7 @@ public class ShopView : MonoBehaviour
     //--------------------------------------------------------------------------
     public void OnCloseBtnClick()
     {
-        Destroy(gameObject);
+        ViewBuildUtil.CloseView(gameObject);
     }
 
     void OnDestroy()

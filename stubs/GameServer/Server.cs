@@ -53,6 +53,9 @@ namespace GameServer
         /// <summary>When set, requests are read but not answered (a silent server, for time-outs).</summary>
         public bool Mute { get; set; }
 
+        /// <summary>Game requests read and left unanswered while Mute was set.</summary>
+        public int Unanswered { get; private set; }
+
         /// <summary>The base address the client's GameConfig.SOURCE_URL should hold.</summary>
         public string SourceUrl
         {
@@ -180,6 +183,7 @@ namespace GameServer
                 {
                     if (Mute)
                     {
+                        Unanswered++;
                         continue;
                     }
                     CsInfo reply;

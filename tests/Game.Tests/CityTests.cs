@@ -177,7 +177,8 @@ namespace Game.Tests
 
         // I8/I9: a prisoner's screen shows the hero and its owner, opens its skills, equipment and a mail
         // to its owner; release (confirmed) and kill (a killable prisoner, the player at level 15) go
-        // through its buttons; then pushes that add, replace and add again.
+        // through its buttons and show again the screen it was opened over; then pushes that add, replace
+        // and add again.
         [Fact]
         public void PrisonerReleasedAndKilledAndPushMergedIntoLoginData()
         {
@@ -190,11 +191,12 @@ namespace Game.Tests
             Array.ForEach(pEvents, n => pService.AddEventListener(n, onEvent));
             Func<string, int> count = n => pHeard.Count(h => h == n);
             Func<GameObject> alert = () => GameObject.Find("Alert");
+            GameObject pBehind = new GameObject("CityTests.hackBase");
             try
             {
                 Assert.Equal(new[] { 10010, 10011 }, Client.prision.hero_list_.Select(p => p.user));
                 HackBaseSecondView pView = HackBaseSecondView.create();
-                pView.initView(Client.prision.hero_list_[0], null);
+                pView.initView(Client.prision.hero_list_[0], pBehind);
                 Assert.True(Session.Until(() => !Shown(pView.gameObject, "Panel/ViewLoadingView")), "hero info");
                 Assert.Equal("Osk  " + LM.getText("com@LvTxt") + "5", Txt(pView.gameObject, "Panel/Panel_3/Panel_1/nameLevelTxt"));
                 Assert.Equal(LM.getText("com@owner:", "Tarn"), Txt(pView.gameObject, "Panel/Panel_3/Panel_1/playerTxt"));
@@ -210,7 +212,7 @@ namespace Game.Tests
                 }
                 Press(pView.gameObject, "Panel/Panel_2/btnPanel/releaseBtn");
                 Press(alert(), "OKBtn");
-                Assert.True(Session.Until(() => count(HackBaseService.RELEASE_HERO) == 1 && pView == null), "released");
+                Assert.True(Session.Until(() => count(HackBaseService.RELEASE_HERO) == 1 && pView == null && pBehind.activeSelf), "released, back on the base");
                 Assert.Equal(new[] { 10011 }, Client.prision.hero_list_.Select(p => p.user));
 
                 // Held for execution and past its time: the kill button is on; it needs level 15.
@@ -218,7 +220,7 @@ namespace Game.Tests
                 Session.Server.Push(GameServer.GameHandlers.CityPrisonChangeNotice(Session.Server.State, new List<DBPrisonInfo> { Prisoner(10011, 22, nNow - 60, 1) }));
                 Assert.True(Session.Until(() => count(HackBaseService.PRISON_CHANGE) == 2), "killable");
                 pView = HackBaseSecondView.create();
-                pView.initView(Client.prision.hero_list_[0], null);
+                pView.initView(Client.prision.hero_list_[0], pBehind);
                 Assert.True(Session.Until(() => !Shown(pView.gameObject, "Panel/ViewLoadingView")), "hero info");
                 Assert.True(pView.transform.Find("Panel/Panel_2/btnPanel/Button_5").GetComponent<Button>().interactable);
                 Press(pView.gameObject, "Panel/Panel_2/btnPanel/Button_5");
@@ -228,7 +230,7 @@ namespace Game.Tests
                 Client.base_info.level = 15;
                 Press(pView.gameObject, "Panel/Panel_2/btnPanel/Button_5");
                 Press(alert(), "OKBtn");
-                Assert.True(Session.Until(() => count(HackBaseService.KILL_HERO) == 1 && pView == null), "killed");
+                Assert.True(Session.Until(() => count(HackBaseService.KILL_HERO) == 1 && pView == null && pBehind.activeSelf), "killed, back on the base");
                 Assert.Equal(LM.getText("com@KillSuccess"), Txt(alert(), "Text"));
                 Assert.Empty(Client.prision.hero_list_);
                 // The killer keeps the prison's bonus.
@@ -248,6 +250,7 @@ namespace Game.Tests
             {
                 Array.ForEach(pEvents, n => pService.RemoveEventListener(n, onEvent));
                 UnityEngine.Object.Destroy(GameObject.Find("HackBaseSecondView(Clone)"));
+                UnityEngine.Object.Destroy(pBehind);
                 pSaved.Restore();
             }
         }

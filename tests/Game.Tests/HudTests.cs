@@ -103,7 +103,8 @@ namespace Game.Tests
 
         // M1, M2: the menu's buttons each open their view over the menu (hidden); closing it (its close button, or the
         // back key for the blacklist and translate screens) brings the menu back; the blacklist shows its title; FAQ and
-        // game info reach the support SDK and the browser; moving a building closes the menu and starts the move mode.
+        // game info reach the support SDK and the browser; moving a building closes the menu and starts the move mode,
+        // which its Done button or the back key ends (B6).
         [Fact]
         public void SettingsMenuButtonsOpenTheirViews()
         {
@@ -133,6 +134,12 @@ namespace Game.Tests
                     Engine.Frame();
                     Assert.True(view == null && menu.gameObject.activeSelf, pair[1] + " closed back to the menu");
                 }
+                // B6: the back key closes the options too, not the menu hidden behind them.
+                click("Option");
+                Engine.Frame();
+                Engine.HoldKey(KeyCode.Escape);
+                Engine.Frame();
+                Assert.True(GameObject.Find("OptionView") == null && menu.gameObject.activeSelf, "options closed by the back key");
 
                 int calls = Helpshift.HelpshiftSdk.Calls.Count;
                 click("Feedback");
@@ -147,6 +154,11 @@ namespace Game.Tests
                 move.transform.Find("DoneBtn").GetComponent<Button>().onClick.Invoke();
                 Engine.Frame();
                 Assert.True(GameObject.Find("MoveBuildControler") == null && !BuildingSession.instance.isMovingBuilding, "move mode ended");
+                MoveBuildControler.create();
+                Engine.Frame();
+                Engine.HoldKey(KeyCode.Escape);
+                Engine.Frame();
+                Assert.True(GameObject.Find("MoveBuildControler") == null && !BuildingSession.instance.isMovingBuilding, "move ended by the back key");
             }
             finally
             {

@@ -41,7 +41,7 @@ namespace Game.Tests
         }
 
         // C1: the 90 s silence starts the reconnect as a drop does (both sockets closed, the reconnect scene), which
-        // logs in again and goes back.
+        // logs in again, retrying while the server stays silent, and goes back.
         [Fact]
         public void HeartbeatSetsServerTimeAndSilenceClosesSocket()
         {
@@ -60,14 +60,16 @@ namespace Game.Tests
                 Assert.InRange(LoginService.Instance.serverTime, now - 2, now + 2);
 
                 Session.Server.Mute = true;
-                bool reconnecting = Session.Until(() => Application.loadedLevelName == "ReconnectingScene", 20);
-                Session.Server.Mute = false;
-                Assert.True(reconnecting, "reconnect scene after silence");
+                Assert.True(Session.Until(() => Application.loadedLevelName == "ReconnectingScene", 20), "reconnect scene after silence");
                 Assert.True(Time.time - lastHeart > 90f, "only after 90 s without a reply");
                 Assert.False(SocketWrapper.Instance.isConnected || SocketWrapperChat.Instance.isConnected, "both sockets closed");
+                // C1, C2: the reconnect's login, sent over its new socket, goes unanswered too; the login is tried again.
+                int unanswered = Session.Server.Unanswered;
+                Assert.True(Session.Until(() => Session.Server.Unanswered > unanswered), "login unanswered");
             }
             finally
             {
+                Session.Server.Mute = false;
                 Time.timeScale = 1f;
                 LoginService.Instance.removeEventListener("ON_HEART", onHeart);
             }

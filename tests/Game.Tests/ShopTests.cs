@@ -124,6 +124,39 @@ namespace Game.Tests
             root.Find(path).GetComponent<Button>().onClick.Invoke();
         }
 
+        // E4: a speed-up the player cannot pay opens the shop over the quick buy (hidden); the shop's back button, and
+        // the back key, close the shop and show the quick buy again.
+        [Fact]
+        public void ShopOpenedForMissingCashGoesBackToTheScreenBehind()
+        {
+            int cash = ClientBase.cash;
+            ClientBase.cash = 0;
+            ProgressInfo progress = new ProgressInfo { progress_inst = 999, type = ProgressType.BuildProgress, begin = (uint)LoginService.Instance.serverTime, totaltime = 600 };
+            GameObject quick = QuickBuyItemView.Create(new QuickBuyData { pProgressInfo = progress }).gameObject;
+            try
+            {
+                foreach (bool key in new[] { false, true })
+                {
+                    Press(quick.transform, "LayOut/Panel/CashBtn");
+                    ShopView shop = UnityEngine.Object.FindObjectOfType<ShopView>();
+                    Assert.False(quick.activeSelf);
+                    Engine.Frame();
+                    if (key)
+                        Engine.HoldKey(KeyCode.Escape);
+                    else
+                        Press(shop.transform, "ViewTopUI/Button_Back");
+                    Engine.Frame();
+                    Assert.True(shop == null && quick != null && quick.activeSelf, key ? "back key" : "back button");
+                }
+            }
+            finally
+            {
+                ClientBase.cash = cash;
+                UnityEngine.Object.Destroy(quick);
+                UnityEngine.Object.Destroy(UnityEngine.Object.FindObjectOfType<ShopView>()?.gameObject);
+            }
+        }
+
         // E4-E7: the shop opens from its command with a row of each rank (the rank-3 and rank-2 offers with their gifts,
         // rank 2's price button with the price before its 20 % bonus), the banner carousel and the spending-tier boxes;
         // the timed box's info and the banner's offer pop-up open and close; a paid purchase from the rank-3 row raises
