@@ -73,6 +73,7 @@ public class ATuto : MonoBehaviour {
 		if (_vo.needHighLightSomething) {
 			var prefab = Resources.Load<GameObject>("ui/tuto/TutoArrowView");
 			_arrow = Instantiate(prefab) as GameObject;
+			DontDestroyOnLoad(_arrow);
 			_arrow.gameObject.SetActive(false);
 		}
 

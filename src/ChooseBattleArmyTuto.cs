@@ -12,7 +12,7 @@ public class ChooseBattleArmyTuto : MonoBehaviour
 	/// </summary>
 	void Start () {
 
-		// Starts hidden so it does not flash before startCheck confirms the list has rows.
+		// Starts hidden until startCheck shows it.
 		this.GetComponent<CanvasGroup>().alpha=0;
 		//new user cn only onetime
 
@@ -27,21 +27,12 @@ public class ChooseBattleArmyTuto : MonoBehaviour
 	
 		_txt=this.GetTText("txtPanel/Text");
 
-		// Delayed so the troop list can be filled before it is checked.
 		Invoke("startCheck",0.05f);
 	}
 	
 	private void startCheck()
 	{
 		this.GetComponent<CanvasGroup>().alpha=1;
-		if(transform.root.Find("Panel/mask/list").GetComponent<SimpleVList>().dataProvider==null 
-		   || transform.root.Find("Panel/mask/list").GetComponent<SimpleVList>().dataProvider.Count==0)
-		{
-			//no army;
-			this.gameObject.SetActive(false);
-			return ;
-		}
-		
 		refresh();
 
 	}

@@ -143,7 +143,7 @@ public class TutoManager : MonoBehaviour
     /// <summary>
     /// The steps frame their target with the scene's "ClickMask" (FollowRect + ClickMask); made from
     /// the scene's ClickMasklPrefab, else built here: the four mask sprites, its camera and the
-    /// input blocker it shows while nothing is framed.
+    /// input blocker it shows while nothing is framed. Kept across scene loads, as the driver is.
     /// </summary>
     private void ensureClickMask()
     {
@@ -157,9 +157,11 @@ public class TutoManager : MonoBehaviour
         {
             _clickMask = Instantiate(prefabHolder.prefab) as GameObject;
             _clickMask.name = "ClickMask";
+            DontDestroyOnLoad(_clickMask);
             return;
         }
         _clickMask = new GameObject("ClickMask");
+        DontDestroyOnLoad(_clickMask);
         foreach (string name in new string[] { "mask_top", "mask_down", "mask_left", "mask_right" })
         {
             ViewBuildUtil.GetOrAddChild(_clickMask.transform, name).AddComponent<SpriteRenderer>();

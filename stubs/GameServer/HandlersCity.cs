@@ -103,6 +103,7 @@ namespace GameServer
                 u.city_count.source1_speed_percent = 12000;
                 u.city_count.source1_max = 200000;
                 u.city_count.source1_recover = 6000;
+                u.city_count.city_score = state.Users[PlayerState.PlayerUin].score;
             }
             if (u.pack_info == null)
             {

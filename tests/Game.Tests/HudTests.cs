@@ -21,9 +21,10 @@ namespace Game.Tests
             return child.GetComponent<T>() ?? child.AddComponent<T>();
         }
 
-        // M3: the bar shows the login data; a premium-info reply brings new resources, power and level (the fourth
-        // resource turns red when its recovery is below upkeep); a server cash notice reaches the bar through
-        // ON_CASH_UPDATE; the power button opens the player's details with the server's figures.
+        // M3: the bar shows the login data (power: the player's score in the seed); a premium-info reply brings new
+        // resources, power and level (the fourth resource turns red when its recovery is below upkeep); a server cash
+        // notice reaches the bar through ON_CASH_UPDATE; the power button opens the player's details with the server's
+        // figures.
         [Fact]
         public void TopBarFollowsLoginDataPremiumReplyAndCashNotice()
         {
@@ -52,6 +53,7 @@ namespace Game.Tests
                 Assert.Equal(client.base_info.cash.ToString("N0"), cashText.text);
                 Assert.Equal(client.vip_info.vip_level.ToString(), vip.text);
                 Assert.Equal(client.hero_info.hero_level.ToString(), level.text);
+                Assert.Equal(Session.Server.State.Users[GameServer.PlayerState.PlayerUin].score.ToString("N0"), power.text);
                 Assert.Equal(UserResourceUtil.GetFormated(client.base_info.source2), sources[1].text);
                 Assert.Equal((ulong)client.city_count.source4_recover < client.city_count.upkeep ? Color.red : Color.white, sources[3].color);
 

@@ -483,12 +483,13 @@ namespace Game.Tests
         }
 
         // L9: the world-map step 401 centres the map, clears the open views, blocks the map's input and waits for
-        // its hint to be clicked (202 and 301 clear the views the same way).
+        // its hint to be clicked (202 and 301 clear the views the same way); across a scene load it frames the city.
         [Fact]
         public void WorldMapStepClearsViewsBlocksMapAndWaitsForHint()
         {
             Saved pSaved = new Saved();
             Position pMapPos = MoveToTile.pos;
+            string strScene = Application.loadedLevelName;
             try
             {
                 if (GameObject.FindGameObjectWithTag("KeyManager") == null)
@@ -511,11 +512,33 @@ namespace Game.Tests
                 Position pHome = LoginService.Instance.userPosition;
                 Assert.Equal(new[] { pHome.k, pHome.x, pHome.y }, new[] { MoveToTile.pos.k, MoveToTile.pos.x, MoveToTile.pos.y });
                 Assert.True(Stays(401));
+
+                // The map loads (as the driver is kept, on the start's object): the step's mask and arrow stay and frame
+                // the player's city on the new map.
+                UnityEngine.Object.DontDestroyOnLoad(GameObject.Find("TutoTests.Tuto"));
+                Application.LoadLevel("BattleScene");
+                Engine.Frame();
+                GameObject pCamera = pSaved.Make("Main Camera");
+                pCamera.tag = "MainCamera";
+                pCamera.AddComponent<Camera>();
+                pCamera.AddComponent<MoveToBuilding>();
+                pWorld = pSaved.Make("GlobalWorld", "city/BuildingLV", "city/sprite", "city/Canvas", "city/status");
+                pWorld.tag = "GlobalWorld";
+                pWorld.AddComponent<MouseListener>();
+                pWorld.transform.Find("city/BuildingLV").gameObject.AddComponent<BuildingLV>().gameObject.AddComponent<SpriteRenderer>();
+                BattleObjectCity pCity = pWorld.transform.Find("city").gameObject.AddComponent<BattleObjectCity>();
+                pCity.enabled = false; // the step needs only its data, not its name and badges
+                pCity.data = new MapCityNode { id = LoginService.Instance.userID };
+                Assert.Same(pCity.gameObject, Framed());
+                Assert.True(Session.Until(() => GameObject.Find("TutoArrowView(Clone)/frame") != null, 1), "arrow and frame shown");
+                pSaved.NoException();
             }
             finally
             {
                 pSaved.Restore();
                 MoveToTile.pos = pMapPos;
+                Application.LoadLevel(strScene);
+                Engine.Frame();
             }
         }
     }

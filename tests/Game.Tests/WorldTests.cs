@@ -116,7 +116,7 @@ namespace Game.Tests
         // hero joins the biggest troop; the screen shows load, count/capacity, speed bonus and time (tanks slowest: 15
         // tiles x 10 s x 100/80 / 1.025 = 182 s); go sends the attack, the server keeps the march (arriving at that
         // time) and answers the army left at home. L4: a player who never marched (the seed's hero counts) gets the
-        // troop tutorial over the chosen troops; a tap moves it on.
+        // troop tutorial as the screen opens, before any choice; a tap moves it on.
         [Fact]
         public void TroopDispatchAutoChoosesAndMarches()
         {
@@ -139,18 +139,17 @@ namespace Game.Tests
                 BattleTroopView view = UnityEngine.Object.FindObjectOfType<BattleTroopView>();
                 GameObject root = view.gameObject;
                 saved.made.Add(root);
-                Engine.Frame();
-                Press(root, "Panel/horBtns/autoBtn");
-                Engine.Frame();
-                Assert.Equal(new[] { "0:1x500+hero", "1:2x300", "2:3x120" }, Troops.list.Select(Troop));
-                Assert.Equal(new object[] { ArmyActionEnum.ATK, 10011 }, new object[] { Troops.armyActionType, view.targetUserID });
                 CanvasGroup tutorial = root.transform.Find("ChooseBattleArmyTuto").GetComponent<CanvasGroup>();
-                Assert.True(Session.Until(() => tutorial.alpha == 1), "troop tutorial");
-                Assert.Equal(LM.getText("com@troopTuto1"), Label(root, "ChooseBattleArmyTuto/txtPanel/Text"));
+                Assert.True(Session.Until(() => Label(root, "ChooseBattleArmyTuto/txtPanel/Text") == LM.getText("com@troopTuto1"), 1), "troop tutorial");
+                Assert.True(tutorial.alpha == 1 && tutorial.gameObject.activeSelf, "shown");
                 Engine.HoldMouseButton(0);
                 Engine.Frame();
                 Engine.Frame();
                 Assert.Equal(LM.getText("com@troopTuto2"), Label(root, "ChooseBattleArmyTuto/txtPanel/Text"));
+                Press(root, "Panel/horBtns/autoBtn");
+                Engine.Frame();
+                Assert.Equal(new[] { "0:1x500+hero", "1:2x300", "2:3x120" }, Troops.list.Select(Troop));
+                Assert.Equal(new object[] { ArmyActionEnum.ATK, 10011 }, new object[] { Troops.armyActionType, view.targetUserID });
                 Assert.Equal(3, root.transform.Find("Panel/mask/list").childCount);
                 Assert.Equal("Load: " + 31000.ToString("N0"), Label(root, "Panel/infoPanel/troopTxt"));
                 Assert.Equal("Troops: " + 920.ToString("N0") + "/" + 30800.ToString("N0"), Label(root, "Panel/infoPanel/armyTxt"));
