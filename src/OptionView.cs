@@ -22,7 +22,7 @@ public class OptionView : MonoBehaviour
         for (int i = 1; i < LM.LANG_ARR.Length; i++)
         {
             int nLang = i;
-            Button pButton = ViewBuildUtil.AddButton(transform, "Lang_" + LM.getLangNameByID(i), LM.getLangNameByID(i), () => OnLangClick(nLang));
+            Button pButton = ViewBuildUtil.AddButton(transform, "Lang_" + LM.getLangNameByID(i), LM.getText("OptionView@Text_" + LM.getLangNameByID(i)), () => OnLangClick(nLang));
             pButton.interactable = i != LM.CURRENT_LANG;
         }
         ViewBuildUtil.AddButton(transform, "CloseBtn", LM.getText("com@OK"), OnCloseBtnClick);

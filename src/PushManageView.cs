@@ -41,7 +41,7 @@ public class PushManageView : MonoBehaviour
     {
         int nFlag = GetPushFlag(strCategory);
         transform.Find("Push_" + strCategory + "/Text").GetComponent<Text>().text =
-            strCategory + " : " + LM.getText(nFlag == 1 ? "com@no" : "com@yes") + (nFlag == 2 ? " (vibrate)" : string.Empty);
+            LM.getText("PushManageView@Text_" + strCategory) + " : " + LM.getText(nFlag == 1 ? "com@no" : "com@yes") + (nFlag == 2 ? " " + LM.getText("PushManageView@Text_Vibrate") : string.Empty);
     }
 
     public void OnCategoryClick(string strCategory)

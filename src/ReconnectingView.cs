@@ -17,7 +17,7 @@ public class ReconnectingView : MonoBehaviour
 		GameObject pGameObject = new GameObject("ReconnectingView");
 		GameObject pTextObject = new GameObject("Text");
 		pTextObject.transform.SetParent(pGameObject.transform);
-		pTextObject.AddComponent<Text>().text = "Reconnecting...";
+		pTextObject.AddComponent<Text>().text = LM.getText("ReconnectingView@Text_Reconnecting");
 		return pGameObject.AddComponent<ReconnectingView>();
 	}
 

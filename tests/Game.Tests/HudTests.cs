@@ -104,9 +104,10 @@ namespace Game.Tests
         }
 
         // M1, M2: the menu's buttons each open their view over the menu (hidden); closing it (its close button, or the
-        // back key for the blacklist and translate screens) brings the menu back; the blacklist shows its title; FAQ and
-        // game info reach the support SDK and the browser; moving a building closes the menu and starts the move mode,
-        // which its Done button or the back key ends (B6).
+        // back key for the blacklist and translate screens) brings the menu back; the blacklist shows its title, the
+        // options each language's own name, the push settings their category names; FAQ and game info reach the support
+        // SDK and the browser; moving a building closes the menu and starts the move mode, which its Done button or the
+        // back key ends (B6).
         [Fact]
         public void SettingsMenuButtonsOpenTheirViews()
         {
@@ -126,6 +127,10 @@ namespace Game.Tests
                     Engine.Frame();
                     if (pair[1] == "AccountView")
                         Assert.Equal("player", view.transform.Find("Text_Account").GetComponent<Text>().text);
+                    if (pair[1] == "OptionView")
+                        Assert.Equal("Bahasa Indonesia", view.transform.Find("Lang_lid/Text").GetComponent<Text>().text);
+                    if (pair[1] == "PushManageView")
+                        Assert.StartsWith("Production : ", view.transform.Find("Push_Production/Text").GetComponent<Text>().text);
                     if (pair[0] == "BlackList")
                         Assert.True(Session.Until(() => view.transform.Find("ViewTopUI/nameTxt").GetComponent<Text>().text == "Blacklist", 2), "blacklist title");
                     Transform close = view.transform.Find("CloseBtn");
