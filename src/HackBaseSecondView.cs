@@ -78,6 +78,13 @@ public class HackBaseSecondView : MonoBehaviour
         HackBaseService.GetInstance.AddEventListener(HackBaseService.KILL_HERO, killSuccess);
     }
 
+    // Hiding the detail ends the countdown (and a redraw while hidden cannot start it); it starts again as the
+    // detail shows.
+    private void OnEnable()
+    {
+        if (info != null) coroutine = StartCoroutine(updateProgress());
+    }
+
     //刷新时间的信息
     private void refreshView()
     {
@@ -128,7 +135,7 @@ public class HackBaseSecondView : MonoBehaviour
     private IEnumerator updateProgress()
     {
         // Stops only through refreshTimeSlider once time runs out, or when the object is
-        // destroyed.
+        // hidden or destroyed.
         while (true)
         {
             refreshTimeSlider();

@@ -78,6 +78,11 @@ public class TopMenuView : MonoBehaviour {
 		}
 	}
 
+	// Hiding the bar (the hero screen's PreView) ends the tick; it starts again as the bar shows.
+	void OnEnable(){
+		if (_SourceTextList != null && _SourceTextList.Count > 0) StartCoroutine (tick ());
+	}
+
 	void onHeroInfoUpdate (TEvent e)
 	{
 		if (LoginService.Instance.loginInfo == null) {
@@ -111,8 +116,7 @@ public class TopMenuView : MonoBehaviour {
 	}
 		
 	/// <summary>
-	/// Runs until the component is destroyed, refreshing resources and the hero tint once per
-	/// second.
+	/// Runs while the bar is shown, refreshing resources and the hero tint once per second.
 	/// </summary>
 	IEnumerator tick(){
 		while (true) {

@@ -335,7 +335,7 @@ public class QuestView : MonoBehaviour
 
     /// <summary>
     /// Data must already be assigned before Start runs, because data.questKind is read here. The
-    /// coroutine objects are made once so StopCoroutine can stop the same instance later.
+    /// coroutine objects are made here so StopCoroutine can stop the same instance later.
     /// </summary>
     void Start()
     {
@@ -429,11 +429,11 @@ public class QuestView : MonoBehaviour
         listData.Sort(sortFuc);
         transform.Find("mask/list").GetComponent<SimpleVList>().dataProvider = DataProviderUtil.getDataProvier(listData);
         transform.Find("mask/list/progress").GetComponent<SwitchVisible>().setVisible(data.progressInfo != null);
-        // Stop first so a redraw never runs the same progress coroutine twice.
+        // Stop first so a redraw never runs two progress coroutines at once.
         StopCoroutine(_updateProgress);
         if (data.progressInfo != null)
         {
-            StartCoroutine(_updateProgress);
+            StartCoroutine(_updateProgress = updateProgress());
         }
         
         if(data.questKind == MissionKind.VIP_MISSION)
@@ -514,7 +514,7 @@ public class QuestView : MonoBehaviour
 
     /// <summary>
     /// The progress bar is refreshed once a second. The loop stops when the timer expires or
-    /// disappears, and a later redraw starts it again.
+    /// disappears, and a later redraw starts a fresh one.
     /// </summary>
     IEnumerator updateProgress()
     {

@@ -176,9 +176,9 @@ namespace Game.Tests
         }
 
         // I8/I9: a prisoner's screen shows the hero and its owner, opens its skills, equipment and a mail
-        // to its owner; release (confirmed) and kill (a killable prisoner, the player at level 15) go
-        // through its buttons and show again the screen it was opened over; then pushes that add, replace
-        // and add again.
+        // to its owner, its countdown running on when it shows again; release (confirmed) and kill (a
+        // killable prisoner, the player at level 15) go through its buttons and show again the screen it
+        // was opened over; then pushes that add, replace and add again.
         [Fact]
         public void PrisonerReleasedAndKilledAndPushMergedIntoLoginData()
         {
@@ -207,9 +207,13 @@ namespace Game.Tests
                 {
                     Press(pView.gameObject, "Panel/Panel_3/" + pOver[0]);
                     Assert.False(pView.gameObject.activeSelf);
+                    // The hidden screen hears the hero info the equipment screen asked for.
+                    Assert.True(Session.Until(() => pOver[0] != "equipmentBtn" || Txt(GameObject.Find("HeroPropertyView(Clone)"), "Panel/nameTxt").Length > 0 && !pView.IsInvoking("refreshView")), "hero info heard");
                     GameObject.Find(pOver[1]).GetComponent<Button>().onClick.Invoke();
                     Assert.True(Session.Until(() => pView.gameObject.activeSelf), pOver[0]);
                 }
+                string strTime = Txt(pView.gameObject, "Panel/Panel_1/Slider/timeTxt");
+                Assert.True(Session.Until(() => Txt(pView.gameObject, "Panel/Panel_1/Slider/timeTxt") != strTime, 3), "countdown runs on");
                 Press(pView.gameObject, "Panel/Panel_2/btnPanel/releaseBtn");
                 Press(alert(), "OKBtn");
                 Assert.True(Session.Until(() => count(HackBaseService.RELEASE_HERO) == 1 && pView == null && pBehind.activeSelf), "released, back on the base");

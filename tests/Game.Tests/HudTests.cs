@@ -22,9 +22,9 @@ namespace Game.Tests
         }
 
         // M3: the bar shows the login data (power: the player's score in the seed); a premium-info reply brings new
-        // resources, power and level (the fourth resource turns red when its recovery is below upkeep); a server cash
-        // notice reaches the bar through ON_CASH_UPDATE; the power button opens the player's details with the server's
-        // figures.
+        // resources, power and level (the fourth resource turns red when its recovery is below upkeep); back from the
+        // hero screen (which hides the bar), a server cash notice reaches the bar through ON_CASH_UPDATE; the power
+        // button opens the player's details with the server's figures.
         [Fact]
         public void TopBarFollowsLoginDataPremiumReplyAndCashNotice()
         {
@@ -66,6 +66,10 @@ namespace Game.Tests
                 Assert.True(Session.Until(() => sources[0].text == "1.50M" && power.text == "52,340", 3), sources[0].text + " " + power.text);
                 Assert.Equal(Color.red, sources[3].color);
 
+                bar.GetComponent<TopMenuView>().OnHeroBtnClick();
+                Assert.False(bar.activeSelf, "hero screen hides the bar");
+                GameObject.Find("HeroPropertyView(Clone)/Panel/closeBtn").GetComponent<Button>().onClick.Invoke();
+                Assert.True(Session.Until(() => bar.activeSelf, 3), "bar back");
                 server.base_info.cash = 98765;
                 CsInfo notice = new CsInfo { cmd = CmdID.RspNoticeCashOrGoodsUpdate, ext_info = new CsExtInfo() };
                 notice.ext_info.rsp_notice_cash_or_goods_update = new CmdRspNoticeCashOrGoodsUpdate { cash = 98765 };

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using data;
+using ProtoBuf;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -119,7 +120,8 @@ namespace Game.Tests
 
         // K5: the quest screen opens on the daily quests; its refresh asks to use the kind's refresh item; confirming
         // replaces the quests not begun (paid with 50 cash without the item) and the refresh button waits for the answer.
-        // A quest's row shows its name and state; the quest is begun from its row and, its timer sped to its end, claimed.
+        // A quest's row shows its name and state; the quest is begun from its row and, its timer sped to its end, claimed;
+        // a second one begun then has its timer running.
         [Fact]
         public void QuestScreenRefreshReplacesQuestsNotBegunAndRowsBeginAndClaim()
         {
@@ -163,10 +165,22 @@ namespace Game.Tests
                     .GetTText("Text_State").text == "In progress" && !shows("Button_Begin") && !shows("Button_Award")), "running");
                 ProgressService.instance.reqSpeedUp(new QuestTypeVO(MissionKind.DAY_MISSION, QuestService.instance.questData).progressInfo.progress_inst, 0, 0);
                 Assert.True(Session.Until(() => row.GetTText("Text_State").text == "Completed" && shows("Button_Award")), "finished");
+                Engine.Run(1.1f); // the screen's timer loop sees the timer gone and ends
                 int items = PackService.GetInstance.GetItemNum(quest.data.award_list[0].id);
                 Assert.True(QuestUpdateAfter(() => row.transform.Find("Button_Award").GetComponent<Button>().onClick.Invoke()), "claimed from its row");
                 Assert.True(Session.Until(() => list.childCount == 1 + oldIds.Count), "claimed quest gone");
                 Assert.True(Session.Until(() => PackService.GetInstance.GetItemNum(quest.data.award_list[0].id) == items + quest.data.award_list[0].param), "award items");
+
+                // A second quest begun on the open screen counts down too (then the quests are put back).
+                DBMissionData server = Serializer.DeepClone(Session.Server.State.User.mission_info), client = Serializer.DeepClone(Client.mission_info);
+                Assert.True(QuestUpdateAfter(() => root.GetComponentsInChildren<QuestRender>()[0].transform.Find("Button_Begin").GetComponent<Button>().onClick.Invoke()), "second begun");
+                Text time = root.transform.Find("mask/list/progress/timeTxt").GetComponent<Text>();
+                string shown = time.text;
+                Assert.True(Session.Until(() => time.text != shown, 3), "second timer counts down");
+                ProgressService.instance.reqSpeedUp(new QuestTypeVO(MissionKind.DAY_MISSION, QuestService.instance.questData).progressInfo.progress_inst, 0, 0);
+                Assert.True(Session.Until(() => new QuestTypeVO(MissionKind.DAY_MISSION, QuestService.instance.questData).progressInfo == null), "second sped");
+                Session.Server.State.User.mission_info = server;
+                Client.mission_info = client;
             }
             finally
             {
