@@ -17,6 +17,7 @@ public class ALAuthority2ndView : MonoBehaviour
     {
         GameObject pObject = new GameObject("ALAuthority2ndView");
         pObject.AddComponent<PreView>();
+        pObject.AddComponent<DestroyWhenBackKey>();
         return pObject.AddComponent<ALAuthority2ndView>();
     }
 

@@ -21,6 +21,7 @@ public class ALDetailsView : MonoBehaviour
     {
         GameObject pObject = new GameObject("ALDetailsView");
         pObject.AddComponent<PreView>();
+        pObject.AddComponent<DestroyWhenBackKey>();
         return pObject.AddComponent<ALDetailsView>();
     }
 

@@ -19,6 +19,7 @@ public class AccountView : MonoBehaviour
     {
         GameObject pObject = new GameObject("AccountView");
         pObject.AddComponent<PreView>();
+        pObject.AddComponent<DestroyWhenBackKey>();
         return pObject.AddComponent<AccountView>();
     }
 

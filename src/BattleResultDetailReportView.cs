@@ -14,6 +14,7 @@ public class BattleResultDetailReportView : MonoBehaviour
     {
         GameObject pObject = new GameObject("BattleResultDetailReportView");
         pObject.AddComponent<PreView>();
+        pObject.AddComponent<DestroyWhenBackKey>();
         return pObject.AddComponent<BattleResultDetailReportView>();
     }
 

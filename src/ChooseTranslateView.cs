@@ -14,6 +14,7 @@ public class ChooseTranslateView : MonoBehaviour
     {
         GameObject pObject = new GameObject("ChooseTranslateView");
         pObject.AddComponent<PreView>();
+        pObject.AddComponent<DestroyWhenBackKey>();
         return pObject.AddComponent<ChooseTranslateView>();
     }
 

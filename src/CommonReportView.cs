@@ -17,6 +17,7 @@ public class CommonReportView : MonoBehaviour
     {
         GameObject pObject = new GameObject("CommonReportView");
         pObject.AddComponent<PreView>();
+        pObject.AddComponent<DestroyWhenBackKey>();
         return pObject.AddComponent<CommonReportView>();
     }
 

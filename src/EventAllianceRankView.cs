@@ -18,6 +18,7 @@ public class EventAllianceRankView : MonoBehaviour
     {
         GameObject pObject = new GameObject("EventAllianceRankView");
         pObject.AddComponent<PreView>();
+        pObject.AddComponent<DestroyWhenBackKey>();
         return pObject.AddComponent<EventAllianceRankView>();
     }
 

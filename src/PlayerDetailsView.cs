@@ -17,6 +17,7 @@ public class PlayerDetailsView : MonoBehaviour
     {
         GameObject pObject = new GameObject("PlayerDetailsView");
         pObject.AddComponent<PreView>();
+        pObject.AddComponent<DestroyWhenBackKey>();
         return pObject.AddComponent<PlayerDetailsView>();
     }
 

@@ -17,6 +17,7 @@ public class PushManageView : MonoBehaviour
     {
         GameObject pObject = new GameObject("PushManageView");
         pObject.AddComponent<PreView>();
+        pObject.AddComponent<DestroyWhenBackKey>();
         return pObject.AddComponent<PushManageView>();
     }
 

@@ -14,6 +14,7 @@ public class QuickHintManageView : MonoBehaviour
     {
         GameObject pObject = new GameObject("QuickHintManageView");
         pObject.AddComponent<PreView>();
+        pObject.AddComponent<DestroyWhenBackKey>();
         return pObject.AddComponent<QuickHintManageView>();
     }
 

@@ -18,6 +18,7 @@ public class RankingDetalView : MonoBehaviour
     {
         GameObject pObject = new GameObject("RankingDetalView");
         pObject.AddComponent<PreView>();
+        pObject.AddComponent<DestroyWhenBackKey>();
         return pObject.AddComponent<RankingDetalView>();
     }
 

@@ -12,6 +12,7 @@ public class RankingListMainView : MonoBehaviour
     {
         GameObject pObject = new GameObject("RankingListMainView");
         pObject.AddComponent<PreView>();
+        pObject.AddComponent<DestroyWhenBackKey>();
         return pObject.AddComponent<RankingListMainView>();
     }
 

@@ -19,6 +19,7 @@ public class SendMailView : MonoBehaviour
     {
         GameObject pObject = new GameObject("SendMailView");
         pObject.AddComponent<PreView>();
+        pObject.AddComponent<DestroyWhenBackKey>();
         return pObject.AddComponent<SendMailView>();
     }
 

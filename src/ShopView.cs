@@ -85,11 +85,11 @@ public class ShopView : MonoBehaviour
         TInstanceWithEventDispatcher<ProductConfProxy>.GetInstance.RemoveEventListener("ON_COMPLETE", OnComplete);
         TInstanceWithEventDispatcher<ProductConfProxy>.GetInstance.RemoveEventListener("ON_FAIL", OnFail);
 
-        // On a load failure the alert's only action destroys the shop screen, which is passed to
-        // it as the parameter.
+        // On a load failure the alert's only action closes the shop screen, which is passed to
+        // it as the parameter, back to the screen it hid.
         Alert.Show((pParam) =>
         {
-            Destroy(pParam as GameObject);
+            ViewBuildUtil.CloseView(pParam as GameObject);
         }, LM.getText("com@ProductLoadFail"), gameObject, string.Empty);
     }
 

@@ -21,6 +21,7 @@ public class VIPView : MonoBehaviour
     {
         GameObject pObject = new GameObject("VIPView");
         pObject.AddComponent<PreView>();
+        pObject.AddComponent<DestroyWhenBackKey>();
         return pObject.AddComponent<VIPView>();
     }
 

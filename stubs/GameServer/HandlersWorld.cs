@@ -178,6 +178,7 @@ namespace GameServer
             army.from_position = u.base_info.city_position;
             army.end_time = (uint)(State.Now + (int)Math.Ceiling(seconds));
             u.army_info.out_army.Add(army);
+            u.hero_count.army_action_times++;
             u.army_info.army_inst = ++worldArmyInst;
             reply.rsp_armyaction = new CmdRspArmyAction();
             reply.rsp_armyaction.army_info = army;

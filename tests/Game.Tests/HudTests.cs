@@ -113,11 +113,12 @@ namespace Game.Tests
             BasicSettingView menu = BasicSettingView.create();
             Action<string> click = button => menu.transform.Find("Button_" + button).GetComponent<Button>().onClick.Invoke();
             Engine.Frame();
+            string[][] views = { new[] { "AccountMange", "AccountView" }, new[] { "Option", "OptionView" },
+                new[] { "PushManage", "PushManageView" }, new[] { "QuickHintManager", "QuickHintManageView" }, new[] { "Rank", "RankingListMainView" },
+                new[] { "BlackList", "BlackListView(Clone)" }, new[] { "TranslateSetting", "TranslateSettingView(Clone)" } };
             try
             {
-                foreach (string[] pair in new[] { new[] { "AccountMange", "AccountView" }, new[] { "Option", "OptionView" },
-                    new[] { "PushManage", "PushManageView" }, new[] { "QuickHintManager", "QuickHintManageView" }, new[] { "Rank", "RankingListMainView" },
-                    new[] { "BlackList", "BlackListView(Clone)" }, new[] { "TranslateSetting", "TranslateSettingView(Clone)" } })
+                foreach (string[] pair in views)
                 {
                     click(pair[0]);
                     GameObject view = GameObject.Find(pair[1]);
@@ -136,12 +137,25 @@ namespace Game.Tests
                     Engine.Frame();
                     Assert.True(view == null && menu.gameObject.activeSelf, pair[1] + " closed back to the menu");
                 }
-                // B6: the back key closes the options too, not the menu hidden behind them.
-                click("Option");
-                Engine.Frame();
-                Engine.HoldKey(KeyCode.Escape);
-                Engine.Frame();
-                Assert.True(GameObject.Find("OptionView") == null && menu.gameObject.activeSelf, "options closed by the back key");
+                // B6: the back key closes the code-built screens too, not the menu hidden behind them; over the rankings it
+                // closes the ranking opened from them first and shows them again.
+                for (int i = 0; i < 5; i++)
+                {
+                    click(views[i][0]);
+                    GameObject view = GameObject.Find(views[i][1]);
+                    Engine.Frame();
+                    if (i == 4)
+                    {
+                        view.transform.Find("Rank_1").GetComponent<Button>().onClick.Invoke();
+                        Engine.Frame();
+                        Engine.HoldKey(KeyCode.Escape);
+                        Engine.Frame();
+                        Assert.True(GameObject.Find("RankingDetalView") == null && view.activeSelf, "ranking closed back to the rankings");
+                    }
+                    Engine.HoldKey(KeyCode.Escape);
+                    Engine.Frame();
+                    Assert.True(view == null && menu.gameObject.activeSelf, views[i][1] + " closed by the back key");
+                }
 
                 int calls = Helpshift.HelpshiftSdk.Calls.Count;
                 click("Feedback");

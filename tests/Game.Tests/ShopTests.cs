@@ -240,23 +240,36 @@ namespace Game.Tests
 
         // E3: the catalogue comes from GameConfig.PURCHASE_CONF_URL (the server's HTTP folder) through LoadManager; with the
         // file gone the retries run out and ON_FAIL is reported; with it back, ON_COMPLETE and only the offers on sale
-        // (105 has ended), best rank first, then less cash.
+        // (105 has ended), best rank first, then less cash. E4: a shop opened meanwhile over the quick buy tells of the
+        // failure, and its OK closes the shop back to the quick buy.
         [Fact]
         public void CatalogueLoadsFromTheDownloadAndFailsWhenTheFileIsMissing()
         {
             List<string> events = new List<string>();
             Action<TEvent> record = e => events.Add(e.name);
             ProductConfProxy proxy;
+            int cash = ClientBase.cash;
+            GameObject quick = null;
             File.Move(CatalogueFile, CatalogueFile + ".away");
             try
             {
                 proxy = Reload(record);
+                ClientBase.cash = 0;
+                quick = QuickBuyItemView.Create(new QuickBuyData { pProgressInfo = new ProgressInfo { progress_inst = 999, type = ProgressType.BuildProgress, begin = (uint)LoginService.Instance.serverTime, totaltime = 600 } }).gameObject;
+                Press(quick.transform, "LayOut/Panel/CashBtn");
+                ShopView shop = UnityEngine.Object.FindObjectOfType<ShopView>();
                 Assert.True(Session.Until(() => events.Count > 0, 60), "load result");
                 Assert.Equal(new[] { ProductConfProxy.ON_FAIL }, events);
                 Assert.True(proxy.bLoadFail);
+                Assert.Equal(LM.getText("com@ProductLoadFail"), Label(GameObject.Find("Alert").transform, "Text"));
+                Press(GameObject.Find("Alert").transform, "OKBtn");
+                Engine.Frame();
+                Assert.True(shop == null && quick.activeSelf, "shop closed back to the quick buy");
             }
             finally
             {
+                ClientBase.cash = cash;
+                UnityEngine.Object.Destroy(quick);
                 File.Move(CatalogueFile + ".away", CatalogueFile);
             }
 

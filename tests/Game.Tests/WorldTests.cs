@@ -59,6 +59,7 @@ namespace Game.Tests
                 pTo.hero_change_info = pFrom.hero_change_info;
                 pTo.building_info = pFrom.building_info;
                 pTo.vip_info = pFrom.vip_info;
+                pTo.hero_count = pFrom.hero_count;
             }
         }
 
@@ -116,7 +117,7 @@ namespace Game.Tests
         // hero joins the biggest troop; the screen shows load, count/capacity, speed bonus and time (tanks slowest: 15
         // tiles x 10 s x 100/80 / 1.025 = 182 s); go sends the attack, the server keeps the march (arriving at that
         // time) and answers the army left at home. L4: a player who never marched (the seed's hero counts) gets the
-        // troop tutorial as the screen opens, before any choice; a tap moves it on.
+        // troop tutorial as the screen opens, before any choice; a tap moves it on; the march counts as one.
         [Fact]
         public void TroopDispatchAutoChoosesAndMarches()
         {
@@ -156,9 +157,10 @@ namespace Game.Tests
                 Assert.Equal("Speed bonus: 2.5%", Label(root, "btns/Button/buffTxt"));
                 Assert.Equal("Time: 00:03:02", Label(root, "btns/Button/timeTxt"));
 
-                int nOut = Server.army_info.out_army.Count;
+                int nOut = Server.army_info.out_army.Count, nTimes = Server.hero_count.army_action_times;
                 Press(root, "btns/Button");
                 Assert.True(Session.Until(() => Client.army_info.out_army.Count == nOut + 1), "march answered");
+                Assert.Equal(nTimes + 1, Server.hero_count.army_action_times);
                 ArmyInfo march = Server.army_info.out_army[nOut];
                 Assert.Equal(new object[] { ArmyActionEnum.ATK, 1, 0, "1_132_131", "1_120_140" },
                     new object[] { march.type, march.hero_id, march.hero_troop_dex, PositionUtil.positionToKey(march.target_position), PositionUtil.positionToKey(march.from_position) });
