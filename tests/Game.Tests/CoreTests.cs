@@ -91,25 +91,45 @@ namespace Game.Tests
             }
         }
 
-        // B1: every language LM offers has text for every key of en.xml, read as LM reads the files.
+        // B1: every language LM offers has text for every key of en.xml, read as LM reads the files, and for every id of
+        // conf_en.xml, read as LMForConf reads them; every config field src passes to LMForConf.combinLang names ids
+        // (first, and after "@") that conf_en.xml has.
         [Fact]
         public void EveryLanguageHasEveryEnglishKey()
         {
             Session.Start();
             int nLang = LM.CURRENT_LANG;
-            List<string> pKeys = new XMLParser().Parse(TResources.loadText("lang/en", "xml")).GetNodeList("lang_Tab>0>lang")
+            Func<string, List<string>> ids = strFile => new XMLParser().Parse(TResources.loadText(strFile, "xml")).GetNodeList("lang_Tab>0>lang")
                 .Cast<XMLNode>().Select(pNode => pNode.GetValue("id>0>_text")).ToList();
+            List<string> pKeys = ids("lang/en");
+            List<string> pConfKeys = ids("lang/conf_en");
+            Type pConf = typeof(LM).Assembly.GetType("LMForConf");
+            HashSet<string> pFields = new HashSet<string>(Directory.GetFiles(SrcDir(), "*.cs", SearchOption.AllDirectories).SelectMany(strFile =>
+                Regex.Matches(File.ReadAllText(strFile), "combinLang\\(\\s*\\w+\\.GetValue\\(\"(\\w+)>0>_text\"").Cast<Match>().Select(pMatch => pMatch.Groups[1].Value)));
+            // The config files, and the offers the server stand-in serves; numbers (super weapon settings) stay numbers.
+            List<string> pNamed = Directory.GetFiles(Path.Combine(SrcDir(), "Resources", "conf"))
+                .Concat(Directory.GetFiles(Path.Combine(SrcDir(), "..", "stubs", "GameServer", "www"), "*.xml", SearchOption.AllDirectories))
+                .SelectMany(strFile => Regex.Matches(File.ReadAllText(strFile), "<(\\w+)>([^<]*)</\\1>").Cast<Match>())
+                .Where(pMatch => pFields.Contains(pMatch.Groups[1].Value))
+                .SelectMany(pMatch => pMatch.Groups[2].Value.Split(',').Where((str, i) => i == 0 || str.StartsWith("@")).Select(str => str.TrimStart('@')))
+                .Where(strID => strID != "" && !int.TryParse(strID, out int n)).ToList();
+            Assert.True(pNamed.Count > 300, pNamed.Count + " config texts");
+            Assert.Empty(pNamed.Except(pConfKeys));
             try
             {
                 for (int i = 1; i < LM.LANG_ARR.Length; i++)
                 {
                     LM.CURRENT_LANG = i;
+                    pConf.GetMethod("reset").Invoke(null, null);
                     Assert.Empty(pKeys.Where(strKey => LM.getText(strKey) == strKey).Select(strKey => LM.currentLangName + " " + strKey));
+                    Assert.Empty(pConfKeys.Where(strKey => (string)pConf.GetMethod("getText").Invoke(null, new object[] { strKey }) == strKey)
+                        .Select(strKey => "conf_" + LM.currentLangName + " " + strKey));
                 }
             }
             finally
             {
                 LM.CURRENT_LANG = nLang;
+                pConf.GetMethod("reset").Invoke(null, null);
             }
         }
 
