@@ -142,9 +142,9 @@ namespace Game.Tests
             // LMForConf is internal to the game assembly.
             Func<string, string> combinLang = str => (string)typeof(LM).Assembly.GetType("LMForConf").GetMethod("combinLang").Invoke(null, new object[] { str, pRow });
             Assert.Equal("Production +12.5% for 1h", combinLang(pRow.GetValue("build_desc>0>_text")));
-            Assert.Equal("Contains Alliance Gift", combinLang("item_desc,@gift_2"));
+            Assert.Equal("The Rifleman.", combinLang("unit_desc,@unit_name_1"));
             // The template has no token for the field: the raw field text stands.
-            Assert.Equal("gift_1,value", combinLang("gift_1,value"));
+            Assert.Equal("unit_name_1,value", combinLang("unit_name_1,value"));
         }
 
         // B3: the Arabic components fix the text of the components they sit on.
