@@ -11,7 +11,6 @@ namespace UnityEngine
         readonly byte[] m_bytes;
         public TextAsset() : this(new byte[0]) { }
         internal TextAsset(byte[] bytes) { m_bytes = bytes; }
-        public byte[] bytes { get { return m_bytes; } }
         /// <summary>UTF-8 (a byte-order mark is dropped).</summary>
         public string text
         {
@@ -109,7 +108,6 @@ namespace UnityEngine
         static readonly string[] s_prefabExt = { ".prefab" };
 
         public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
-        public static Object Load(string path) { return Load(path, typeof(Object)); }
         public static Object Load(string path, Type type)
         {
             if (path == null) return null;
@@ -134,7 +132,6 @@ namespace UnityEngine
             }
         }
 
-        public static T GetBuiltinResource<T>(string path) where T : Object { return (T)GetBuiltinResource(typeof(T), path); }
         public static Object GetBuiltinResource(Type type, string path) { return Placeholder(type, path); }
 
         static Object Placeholder(Type type, string path)

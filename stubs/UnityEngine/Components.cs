@@ -47,37 +47,25 @@ namespace UnityEngine
     public struct RaycastHit
     {
         public Collider collider { get; set; }
-        public Vector3 point { get; set; }
-        public float distance { get; set; }
-        public Transform transform { get { return collider != null ? collider.transform : null; } }
     }
 
     public struct RaycastHit2D
     {
         public Collider2D collider { get; set; }
-        public Vector2 point { get; set; }
-        public Transform transform { get { return collider != null ? collider.transform : null; } }
     }
 
     /// <summary>Nothing is simulated: rays hit nothing.</summary>
     public static class Physics
     {
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo) { hitInfo = new RaycastHit(); return false; }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { hitInfo = new RaycastHit(); return false; }
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = new RaycastHit(); return false; }
     }
 
     public static class Physics2D
     {
         public static RaycastHit2D[] GetRayIntersectionAll(Ray ray) { return new RaycastHit2D[0]; }
-        public static RaycastHit2D[] GetRayIntersectionAll(Ray ray, float distance) { return new RaycastHit2D[0]; }
-        public static RaycastHit2D[] GetRayIntersectionAll(Ray ray, float distance, int layerMask) { return new RaycastHit2D[0]; }
     }
 
-    public class Collider : Component
-    {
-        public bool enabled { get; set; } = true;
-    }
+    public class Collider : Component { }
     public class Collider2D : Behaviour { }
     public class PolygonCollider2D : Collider2D { }
 
@@ -85,7 +73,6 @@ namespace UnityEngine
     {
         public bool enabled { get; set; } = true;
         public int sortingOrder { get; set; }
-        public string sortingLayerName { get; set; } = "Default";
         /// <summary>World bounds; a zero-size box at the position unless the renderer knows its size.</summary>
         public virtual Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
     }
@@ -112,41 +99,26 @@ namespace UnityEngine
     public sealed class TextMesh : Component
     {
         public string text { get; set; } = "";
-        public Color color { get; set; } = Color.white;
-        public int fontSize { get; set; }
-        public Font font { get; set; }
-        public TextAnchor anchor { get; set; }
     }
 
     public sealed class GUIText : Behaviour
     {
         public string text { get; set; } = "";
-        public Color color { get; set; } = Color.white;
-        public int fontSize { get; set; }
-        public Font font { get; set; }
-        public TextAnchor anchor { get; set; }
     }
 
     public sealed class AudioSource : Behaviour
     {
         public AudioClip clip { get; set; }
         public float volume { get; set; } = 1f;
-        public bool loop { get; set; }
         public bool isPlaying { get; private set; }
         public void Play() { isPlaying = clip != null; }
-        public void Stop() { isPlaying = false; }
     }
 
     public struct AnimatorStateInfo
     {
-        internal int m_fullPath, m_shortName;
-        internal float m_normalizedTime;
-        /// <summary>Hash of the full path ("Base Layer.name"), as Animator.StringToHash.</summary>
+        internal int m_fullPath;
+        /// <summary>The state hash Play was given.</summary>
         public int nameHash { get { return m_fullPath; } }
-        public int fullPathHash { get { return m_fullPath; } }
-        public int shortNameHash { get { return m_shortName; } }
-        public float normalizedTime { get { return m_normalizedTime; } }
-        public bool IsName(string name) { int h = Animator.StringToHash(name); return h == m_fullPath || h == m_shortName; }
     }
 
     /// <summary>No controller runs: the current state is what Play set; SetTrigger records the trigger.</summary>
@@ -154,7 +126,6 @@ namespace UnityEngine
     {
         AnimatorStateInfo m_state;
         readonly HashSet<string> m_triggers = new HashSet<string>();
-        public float speed { get; set; } = 1f;
 
         public static int StringToHash(string name)
         {
@@ -167,32 +138,20 @@ namespace UnityEngine
             return (int)~crc;
         }
 
-        public void Play(string stateName) { Play(stateName, -1, 0f); }
-        public void Play(string stateName, int layer) { Play(stateName, layer, 0f); }
-        public void Play(string stateName, int layer, float normalizedTime)
-        {
-            string full = stateName.Contains(".") ? stateName : "Base Layer." + stateName;
-            string shortName = stateName.Substring(stateName.LastIndexOf('.') + 1);
-            m_state = new AnimatorStateInfo { m_fullPath = StringToHash(full), m_shortName = StringToHash(shortName), m_normalizedTime = normalizedTime };
-        }
-        public void Play(int stateNameHash) { Play(stateNameHash, -1, 0f); }
-        public void Play(int stateNameHash, int layer) { Play(stateNameHash, layer, 0f); }
         public void Play(int stateNameHash, int layer, float normalizedTime)
         {
-            m_state = new AnimatorStateInfo { m_fullPath = stateNameHash, m_shortName = stateNameHash, m_normalizedTime = normalizedTime };
+            m_state = new AnimatorStateInfo { m_fullPath = stateNameHash };
         }
         public void SetTrigger(string name) { m_triggers.Add(name); }
-        public void ResetTrigger(string name) { m_triggers.Remove(name); }
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) { return m_state; }
     }
 
-    public enum TouchScreenKeyboardType { Default, ASCIICapable, NumbersAndPunctuation, URL, NumberPad, PhonePad, NamePhonePad, EmailAddress }
+    public enum TouchScreenKeyboardType { Default }
 
     /// <summary>No device keyboard: an opened keyboard keeps its text and is never done or cancelled.</summary>
     public sealed class TouchScreenKeyboard
     {
         TouchScreenKeyboard(string text) { this.text = text; active = true; }
-        public static TouchScreenKeyboard Open(string text) { return new TouchScreenKeyboard(text); }
         public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType) { return new TouchScreenKeyboard(text); }
         public string text { get; set; }
         public bool active { get; set; }

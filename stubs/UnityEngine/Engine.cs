@@ -56,10 +56,8 @@ namespace UnityEngine
                 double now = s_clock.Elapsed.TotalSeconds;
                 float real = (float)(now - s_lastFrame);
                 s_lastFrame = now;
-                Time.s_unscaledDeltaTime = real;
                 Time.s_deltaTime = real * Time.timeScale;
                 Time.s_time += Time.s_deltaTime;
-                Time.s_unscaledTime += real;
                 Time.s_frameCount++;
                 HashSet<KeyCode> k = s_keysNow; s_keysNow = s_keysNext; s_keysNext = k; s_keysNext.Clear();
                 HashSet<int> b = s_buttonsNow; s_buttonsNow = s_buttonsNext; s_buttonsNext = b; s_buttonsNext.Clear();
@@ -278,8 +276,7 @@ namespace UnityEngine
                 return null;
             }
             foreach (RequireComponent rc in type.GetCustomAttributes(typeof(RequireComponent), true))
-                foreach (Type r in new[] { rc.m_Type0, rc.m_Type1, rc.m_Type2 })
-                    if (r != null && go.GetComponent(r) == null) AddComponent(go, r);
+                if (go.GetComponent(rc.m_Type0) == null) AddComponent(go, rc.m_Type0);
             Component c = Create(go, type);
             go.m_components.Add(c);
             MonoBehaviour b = c as MonoBehaviour;
@@ -584,13 +581,6 @@ namespace UnityEngine
         {
             foreach (InvokeEntry e in s_invokes)
                 if (ReferenceEquals(e.target, b) && (name == null || e.name == name)) e.cancelled = true;
-        }
-
-        internal static bool IsInvoking(MonoBehaviour b, string name)
-        {
-            foreach (InvokeEntry e in s_invokes)
-                if (!e.cancelled && ReferenceEquals(e.target, b) && (name == null || e.name == name)) return true;
-            return false;
         }
 
         static void RunInvokes()

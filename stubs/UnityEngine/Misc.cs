@@ -9,32 +9,27 @@ namespace UnityEngine
 {
     public enum RuntimePlatform
     {
-        OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13
+        IPhonePlayer = 8, Android = 11
     }
 
     public enum SystemLanguage
     {
-        Afrikaans, Arabic, Basque, Belarusian, Bulgarian, Catalan, Chinese, Czech, Danish, Dutch, English, Estonian,
-        Faroese, Finnish, French, German, Greek, Hebrew, Hungarian, Icelandic, Indonesian, Italian, Japanese, Korean,
-        Latvian, Lithuanian, Norwegian, Polish, Portuguese, Romanian, Russian, SerboCroatian, Slovak, Slovenian,
-        Spanish, Swedish, Thai, Turkish, Ukrainian, Vietnamese, ChineseSimplified, ChineseTraditional, Unknown
+        Arabic, Chinese, English, Indonesian, Russian, Thai, Vietnamese
     }
 
-    public enum LogType { Error = 0, Assert = 1, Warning = 2, Log = 3, Exception = 4 }
-    public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
-    public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
-    public enum ThreadPriority { Low = 0, BelowNormal = 1, Normal = 2, High = 4 }
+    public enum LogType { Error = 0, Warning = 2, Log = 3, Exception = 4 }
+    public enum TextAnchor { UpperLeft, UpperRight, MiddleLeft, MiddleRight, LowerLeft, LowerRight }
+    public enum ThreadPriority { Normal = 2 }
 
     [Flags]
     public enum HideFlags
     {
-        None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSaveInEditor = 4, NotEditable = 8,
-        DontSaveInBuild = 16, DontUnloadUnusedAsset = 32, DontSave = 52, HideAndDontSave = 61
+        DontSave = 52
     }
 
     public enum KeyCode
     {
-        None = 0, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32, Menu = 319, Mouse0 = 323, Mouse1 = 324, Mouse2 = 325
+        Escape = 27
     }
 
     public static class SleepTimeout
@@ -54,11 +49,8 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true, Inherited = true)]
     public sealed class RequireComponent : Attribute
     {
-        public Type m_Type0, m_Type1, m_Type2;
+        public Type m_Type0;
         public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
-        public RequireComponent(Type requiredComponent, Type requiredComponent2) { m_Type0 = requiredComponent; m_Type1 = requiredComponent2; }
-        public RequireComponent(Type requiredComponent, Type requiredComponent2, Type requiredComponent3)
-        { m_Type0 = requiredComponent; m_Type1 = requiredComponent2; m_Type2 = requiredComponent3; }
     }
 
     [AttributeUsage(AttributeTargets.Field)]
@@ -141,12 +133,8 @@ namespace UnityEngine
         public static bool isDebugBuild { get; set; } = true;
 
         public static void Log(object message) { Write(LogType.Log, Str(message), null); }
-        public static void Log(object message, Object context) { Write(LogType.Log, Str(message), null); }
         public static void LogWarning(object message) { Write(LogType.Warning, Str(message), null); }
-        public static void LogWarning(object message, Object context) { Write(LogType.Warning, Str(message), null); }
         public static void LogError(object message) { Write(LogType.Error, Str(message), null); }
-        public static void LogError(object message, Object context) { Write(LogType.Error, Str(message), null); }
-        public static void LogException(Exception exception) { LogException(exception, null); }
         public static void LogException(Exception exception, Object context)
         {
             Write(LogType.Exception, exception.GetType().Name + ": " + exception.Message, exception.StackTrace ?? "", exception.ToString());
@@ -176,33 +164,14 @@ namespace UnityEngine
     /// deltaTime = real time since the previous frame (both scaled by timeScale).</summary>
     public static class Time
     {
-        internal static float s_time, s_deltaTime, s_unscaledTime, s_unscaledDeltaTime;
+        internal static float s_time, s_deltaTime;
         internal static int s_frameCount;
         public static float time { get { return s_time; } }
         public static float deltaTime { get { return s_deltaTime; } }
-        public static float unscaledTime { get { return s_unscaledTime; } }
-        public static float unscaledDeltaTime { get { return s_unscaledDeltaTime; } }
         public static int frameCount { get { return s_frameCount; } }
         public static float timeScale { get; set; } = 1f;
         public static float realtimeSinceStartup { get { return (float)Engine.s_clock.Elapsed.TotalSeconds; } }
-        internal static void Reset() { s_time = s_deltaTime = s_unscaledTime = s_unscaledDeltaTime = 0f; s_frameCount = 0; timeScale = 1f; }
-    }
-
-    public static class SystemInfo
-    {
-        static string s_id;
-        /// <summary>Default: a stable hex id made from the machine and user name; settable for tests.</summary>
-        public static string deviceUniqueIdentifier
-        {
-            get
-            {
-                if (s_id == null)
-                    using (System.Security.Cryptography.SHA1 sha = System.Security.Cryptography.SHA1.Create())
-                        s_id = BitConverter.ToString(sha.ComputeHash(Encoding.UTF8.GetBytes(Environment.MachineName + "/" + Environment.UserName))).Replace("-", "").ToLowerInvariant();
-                return s_id;
-            }
-            set { s_id = value; }
-        }
+        internal static void Reset() { s_time = s_deltaTime = 0f; s_frameCount = 0; timeScale = 1f; }
     }
 
     public static class Screen
@@ -220,10 +189,7 @@ namespace UnityEngine
     /// <summary>Reads no device: only what Engine.HoldKey / HoldMouseButton set, for one frame.</summary>
     public static class Input
     {
-        public static bool GetKey(KeyCode key) { return Engine.KeyHeld(key); }
-        public static bool GetKeyDown(KeyCode key) { return Engine.KeyHeld(key); }
         public static bool GetKeyUp(KeyCode key) { return Engine.KeyHeld(key); }
-        public static bool GetMouseButton(int button) { return Engine.ButtonHeld(button); }
         public static bool GetMouseButtonDown(int button) { return Engine.ButtonHeld(button); }
         public static bool GetMouseButtonUp(int button) { return Engine.ButtonHeld(button); }
         public static Vector3 mousePosition { get { return Vector3.zero; } }
@@ -252,12 +218,6 @@ namespace UnityEngine
                 return -1;
             }
         }
-        public static int GetMask(params string[] names)
-        {
-            int m = 0;
-            foreach (string n in names) { int l = NameToLayer(n); if (l >= 0) m |= 1 << l; }
-            return m;
-        }
     }
 
     /// <summary>Kept in persistentDataPath/PlayerPrefs.txt: read at first use (again if the path changes), written on
@@ -279,17 +239,12 @@ namespace UnityEngine
         }
 
         public static void SetInt(string key, int value) { Set(key, value); }
-        public static void SetFloat(string key, float value) { Set(key, value); }
         public static void SetString(string key, string value) { Set(key, value ?? ""); }
         public static int GetInt(string key) { return GetInt(key, 0); }
         public static int GetInt(string key, int defaultValue) { object v = Get(key); return v is int ? (int)v : defaultValue; }
-        public static float GetFloat(string key) { return GetFloat(key, 0f); }
-        public static float GetFloat(string key, float defaultValue) { object v = Get(key); return v is float ? (float)v : defaultValue; }
         public static string GetString(string key) { return GetString(key, ""); }
         public static string GetString(string key, string defaultValue) { object v = Get(key); return v is string ? (string)v : defaultValue; }
         public static bool HasKey(string key) { lock (s_lock) return Data.ContainsKey(key); }
-        public static void DeleteKey(string key) { lock (s_lock) { Data.Remove(key); Write(); } }
-        public static void DeleteAll() { lock (s_lock) { Data.Clear(); Write(); } }
         public static void Save() { lock (s_lock) { Dictionary<string, object> d = Data; Write(); } }
 
         static object Get(string key) { lock (s_lock) { object v; return Data.TryGetValue(key, out v) ? v : null; } }

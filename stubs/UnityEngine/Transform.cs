@@ -47,8 +47,6 @@ namespace UnityEngine
             if (index < 0 || index >= m_children.Count) throw new UnityException("Transform child out of bounds");
             return m_children[index];
         }
-        public bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.m_parent) if (ReferenceEquals(t, p)) return true; return false; }
-        public void DetachChildren() { foreach (Transform c in m_children.ToArray()) c.SetParent(null, true); }
 
         /// <summary>The descendant at a relative path ("Panel/Text"), inactive ones included; null when absent.</summary>
         public Transform Find(string name) { return FindPath(name, false); }
@@ -98,9 +96,7 @@ namespace UnityEngine
         public IEnumerator GetEnumerator() { return m_children.ToArray().GetEnumerator(); }
 
         public Vector3 localPosition { get { return m_localPosition; } set { m_localPosition = value; } }
-        public Quaternion localRotation { get { return m_localRotation; } set { m_localRotation = value; } }
         public Vector3 localScale { get { return m_localScale; } set { m_localScale = value; } }
-        public Vector3 localEulerAngles { get { return m_localRotation.eulerAngles; } set { m_localRotation = Quaternion.Euler(value); } }
 
         public Vector3 position
         {
@@ -112,14 +108,10 @@ namespace UnityEngine
             get { return m_parent != null ? m_parent.rotation * m_localRotation : m_localRotation; }
             set { m_localRotation = m_parent != null ? Quaternion.Inverse(m_parent.rotation) * value : value; }
         }
-        public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
         public Vector3 lossyScale
         {
             get { Vector3 s = m_localScale; return m_parent != null ? Vector3.Scale(m_parent.lossyScale, s) : s; }
         }
-        public Vector3 right { get { return rotation * Vector3.right; } }
-        public Vector3 up { get { return rotation * Vector3.up; } }
-        public Vector3 forward { get { return rotation * Vector3.forward; } }
 
         public Vector3 TransformPoint(Vector3 p)
         {
@@ -132,48 +124,18 @@ namespace UnityEngine
             v = Quaternion.Inverse(m_localRotation) * (v - m_localPosition);
             return new Vector3(Div(v.x, m_localScale.x), Div(v.y, m_localScale.y), Div(v.z, m_localScale.z));
         }
-        public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
-        public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
     }
 
-    /// <summary>Holds anchors, pivot and size; rect and anchoredPosition follow from them and the parent's rect.</summary>
+    /// <summary>Holds pivot and size; rect follows from them.</summary>
     public sealed class RectTransform : Transform
     {
-        Vector2 m_anchorMin = new Vector2(0.5f, 0.5f);
-        Vector2 m_anchorMax = new Vector2(0.5f, 0.5f);
         Vector2 m_pivot = new Vector2(0.5f, 0.5f);
         Vector2 m_sizeDelta = new Vector2(100f, 100f);
 
-        public Vector2 anchorMin { get { return m_anchorMin; } set { m_anchorMin = value; } }
-        public Vector2 anchorMax { get { return m_anchorMax; } set { m_anchorMax = value; } }
         public Vector2 pivot { get { return m_pivot; } set { m_pivot = value; } }
         public Vector2 sizeDelta { get { return m_sizeDelta; } set { m_sizeDelta = value; } }
 
-        Rect ParentRect { get { RectTransform p = m_parent as RectTransform; return p != null ? p.rect : new Rect(0, 0, 0, 0); } }
-
-        public Rect rect
-        {
-            get
-            {
-                Rect pr = ParentRect;
-                Vector2 size = m_sizeDelta + Vector2.Scale(m_anchorMax - m_anchorMin, pr.size);
-                return new Rect(-m_pivot.x * size.x, -m_pivot.y * size.y, size.x, size.y);
-            }
-        }
-        Vector2 AnchorReference
-        {
-            get
-            {
-                Rect pr = ParentRect;
-                Vector2 a = m_anchorMin + Vector2.Scale(m_anchorMax - m_anchorMin, m_pivot);
-                return pr.min + Vector2.Scale(a, pr.size);
-            }
-        }
-        public Vector2 anchoredPosition
-        {
-            get { Vector2 r = AnchorReference; return new Vector2(m_localPosition.x - r.x, m_localPosition.y - r.y); }
-            set { Vector2 r = AnchorReference; m_localPosition = new Vector3(value.x + r.x, value.y + r.y, m_localPosition.z); }
-        }
+        public Rect rect { get { return new Rect(-m_pivot.x * m_sizeDelta.x, -m_pivot.y * m_sizeDelta.y, m_sizeDelta.x, m_sizeDelta.y); } }
         /// <summary>Corners in local space: bottom-left, top-left, top-right, bottom-right.</summary>
         public void GetLocalCorners(Vector3[] corners)
         {

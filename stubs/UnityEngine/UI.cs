@@ -40,13 +40,11 @@ namespace UnityEngine.Events
         }
     }
 
-    /// <summary>Listeners added in code, and the editor-set calls of a prefab, which run first and which
-    /// RemoveAllListeners leaves, as in the engine.</summary>
+    /// <summary>Listeners added in code, and the editor-set calls of a prefab, which run first, as in the engine.</summary>
     public abstract class UnityEventBase
     {
         internal readonly List<Delegate> m_calls = new List<Delegate>();
         internal readonly List<PersistentCall> m_persistent = new List<PersistentCall>();
-        public void RemoveAllListeners() { m_calls.Clear(); }
         internal void AddPersistent(PersistentCall call) { m_persistent.Add(call); }
         internal void Add(Delegate d) { if (d != null) m_calls.Add(d); }
         internal void Remove(Delegate d) { m_calls.RemoveAll(c => c.Equals(d)); }
@@ -64,7 +62,6 @@ namespace UnityEngine.Events
     public class UnityEvent : UnityEventBase
     {
         public void AddListener(UnityAction call) { Add(call); }
-        public void RemoveListener(UnityAction call) { Remove(call); }
         /// <summary>Calls the editor-set calls, then the listeners in the order added (a snapshot: changes during the call
         /// apply next time).</summary>
         public void Invoke() { InvokePersistent(); foreach (Delegate d in m_calls.ToArray()) ((UnityAction)d)(); }
@@ -81,14 +78,9 @@ namespace UnityEngine.Events
 
 namespace UnityEngine
 {
-    public enum RenderMode { ScreenSpaceOverlay, ScreenSpaceCamera, WorldSpace }
-
     public sealed class Canvas : Behaviour
     {
         public Camera worldCamera { get; set; }
-        public RenderMode renderMode { get; set; }
-        public int sortingOrder { get; set; }
-        public bool overrideSorting { get; set; }
     }
 
     public sealed class CanvasGroup : Behaviour
@@ -96,7 +88,6 @@ namespace UnityEngine
         public float alpha { get; set; } = 1f;
         public bool interactable { get; set; } = true;
         public bool blocksRaycasts { get; set; } = true;
-        public bool ignoreParentGroups { get; set; }
     }
 
     public sealed class CanvasRenderer : Component { }
@@ -109,10 +100,7 @@ namespace UnityEngine.UI
     {
         Color m_color = Color.white;
         public virtual Color color { get { return m_color; } set { m_color = value; } }
-        public bool raycastTarget { get; set; } = true;
         public RectTransform rectTransform { get { return transform as RectTransform; } }
-        public CanvasRenderer canvasRenderer { get { return GetComponent<CanvasRenderer>(); } }
-        public Canvas canvas { get { return GetComponentInParent<Canvas>(); } }
         public virtual void SetNativeSize() { }
     }
 
@@ -123,28 +111,16 @@ namespace UnityEngine.UI
         string m_text = "";
         public virtual string text { get { return m_text; } set { m_text = value ?? ""; } }
         public Font font { get; set; }
-        public int fontSize { get; set; } = 14;
-        public FontStyle fontStyle { get; set; }
         public TextAnchor alignment { get; set; } = TextAnchor.UpperLeft;
-        public bool supportRichText { get; set; } = true;
-        public float lineSpacing { get; set; } = 1f;
     }
 
     public class Image : MaskableGraphic
     {
-        public enum Type { Simple, Sliced, Tiled, Filled }
-        float m_fillAmount = 1f;
         public Sprite sprite { get; set; }
-        public Sprite overrideSprite { get; set; }
-        public Type type { get; set; }
-        public bool preserveAspect { get; set; }
-        /// <summary>Clamped to 0..1.</summary>
-        public float fillAmount { get { return m_fillAmount; } set { m_fillAmount = Mathf.Clamp01(value); } }
         /// <summary>Sizes the RectTransform to the sprite's pixel size.</summary>
         public override void SetNativeSize()
         {
-            Sprite s = overrideSprite ?? sprite;
-            if (s != null && rectTransform != null) rectTransform.sizeDelta = s.rect.size;
+            if (sprite != null && rectTransform != null) rectTransform.sizeDelta = sprite.rect.size;
         }
     }
 
@@ -152,7 +128,6 @@ namespace UnityEngine.UI
     {
         public bool interactable { get; set; } = true;
         public Graphic targetGraphic { get; set; }
-        public Image image { get { return targetGraphic as Image; } set { targetGraphic = value; } }
     }
 
     public class Button : Selectable
@@ -190,11 +165,6 @@ namespace UnityEngine.UI
         /// <summary>Clamped to [minValue, maxValue] (rounded with wholeNumbers) at assignment; onValueChanged fires only
         /// when the stored value changes.</summary>
         public float value { get { return m_WholeNumbers ? Mathf.Round(m_Value) : m_Value; } set { Set(value); } }
-        public float normalizedValue
-        {
-            get { return Mathf.Approximately(m_MinValue, m_MaxValue) ? 0f : Mathf.InverseLerp(m_MinValue, m_MaxValue, value); }
-            set { this.value = Mathf.Lerp(m_MinValue, m_MaxValue, value); }
-        }
         void Set(float input)
         {
             float v = Mathf.Clamp(input, m_MinValue, m_MaxValue);
@@ -214,7 +184,6 @@ namespace UnityEngine.UI
         SubmitEvent m_OnEndEdit = new SubmitEvent();
 
         public Text textComponent { get; set; }
-        public Graphic placeholder { get; set; }
         /// <summary>0 = no limit; applies to text set afterwards.</summary>
         public int characterLimit { get; set; }
         public OnChangeEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
@@ -241,54 +210,20 @@ namespace UnityEngine.UI
 
     public class ScrollRect : MonoBehaviour
     {
-        public RectTransform content { get; set; }
-        public bool horizontal { get; set; } = true;
-        public bool vertical { get; set; } = true;
-        /// <summary>Held values (0 = bottom/left, 1 = top/right); no content is moved.</summary>
+        /// <summary>A held value (0 = bottom, 1 = top); no content is moved.</summary>
         public float verticalNormalizedPosition { get; set; }
-        public float horizontalNormalizedPosition { get; set; }
-        public Vector2 normalizedPosition
-        {
-            get { return new Vector2(horizontalNormalizedPosition, verticalNormalizedPosition); }
-            set { horizontalNormalizedPosition = value.x; verticalNormalizedPosition = value.y; }
-        }
-        public Vector2 velocity { get; set; }
-        public void StopMovement() { velocity = Vector2.zero; }
     }
 
     public class LayoutElement : MonoBehaviour
     {
         public bool ignoreLayout { get; set; }
-        public float minWidth { get; set; } = -1f;
-        public float minHeight { get; set; } = -1f;
         public float preferredWidth { get; set; } = -1f;
-        public float preferredHeight { get; set; } = -1f;
-        public float flexibleWidth { get; set; } = -1f;
-        public float flexibleHeight { get; set; } = -1f;
     }
 
     [RequireComponent(typeof(RectTransform))]
-    public abstract class LayoutGroup : MonoBehaviour
-    {
-        public TextAnchor childAlignment { get; set; }
-    }
+    public abstract class LayoutGroup : MonoBehaviour { }
 
-    public abstract class HorizontalOrVerticalLayoutGroup : LayoutGroup
-    {
-        public float spacing { get; set; }
-        public bool childForceExpandWidth { get; set; } = true;
-        public bool childForceExpandHeight { get; set; } = true;
-    }
-
-    public class HorizontalLayoutGroup : HorizontalOrVerticalLayoutGroup { }
-    public class VerticalLayoutGroup : HorizontalOrVerticalLayoutGroup { }
-
-    public class GridLayoutGroup : LayoutGroup
-    {
-        public enum Constraint { Flexible, FixedColumnCount, FixedRowCount }
-        public Vector2 cellSize { get; set; } = new Vector2(100f, 100f);
-        public Vector2 spacing { get; set; }
-        public Constraint constraint { get; set; }
-        public int constraintCount { get; set; } = 2;
-    }
+    public class HorizontalLayoutGroup : LayoutGroup { }
+    public class VerticalLayoutGroup : LayoutGroup { }
+    public class GridLayoutGroup : LayoutGroup { }
 }

@@ -41,10 +41,8 @@ namespace UnityEngine
         public string url { get; private set; }
         public ThreadPriority threadPriority { get; set; }
         public bool isDone { get { return m_done; } }
-        public float progress { get { return m_done ? 1f : 0f; } }
         /// <summary>null on success; the status ("404 Not Found") or the failure's message otherwise.</summary>
         public string error { get { return m_done ? m_error : null; } }
-        public byte[] bytes { get { return m_done ? m_bytes : new byte[0]; } }
         /// <summary>The body as UTF-8 ("" until done or on error).</summary>
         public string text
         {

@@ -96,8 +96,12 @@ namespace Game.Tests
             {
                 if (o) UnityEngine.Object.Destroy(o is Component ? ((Component)o).gameObject : o);
             }
-            foreach (Alert a in UnityEngine.Object.FindObjectsOfType<Alert>()) UnityEngine.Object.Destroy(a.gameObject);
-            Engine.Frame();
+            do
+            {
+                UnityEngine.Object.Destroy(GameObject.Find("Alert"));
+                Engine.Frame();
+            }
+            while (GameObject.Find("Alert") != null);
         }
 
         static CsInfo MemberChange(int type, DBUnionUser user)

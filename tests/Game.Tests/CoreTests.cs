@@ -56,9 +56,7 @@ namespace Game.Tests
             Session.Start();
             int nLang = LM.CURRENT_LANG;
             SystemLanguage eSystem = Application.systemLanguage;
-            string strTarget = PlayerPrefs.GetString("Translate_Target_Code");
-            bool bHadLang = PlayerPrefs.HasKey("LANG");
-            int nSavedLang = PlayerPrefs.GetInt("LANG");
+            string strPrefs = Application.persistentDataPath;
             GameObject pObject = new GameObject("InitLang");
             try
             {
@@ -72,8 +70,8 @@ namespace Game.Tests
                 Assert.True(pKeys.Count > 150, pKeys.Count + " keys");
                 Assert.DoesNotContain(pKeys, strKey => LM.getText(strKey) == strKey);
 
-                PlayerPrefs.DeleteKey("Translate_Target_Code");
-                PlayerPrefs.DeleteKey("LANG");
+                // A first start: no language or translation target saved yet.
+                Application.persistentDataPath = Path.Combine(strPrefs, "first");
                 Application.systemLanguage = SystemLanguage.Chinese;
                 pObject.AddComponent<InitLang>();
                 Assert.Equal(2, LM.CURRENT_LANG);
@@ -84,8 +82,7 @@ namespace Game.Tests
             {
                 UnityEngine.Object.Destroy(pObject);
                 Application.systemLanguage = eSystem;
-                PlayerPrefs.SetString("Translate_Target_Code", strTarget);
-                if (bHadLang) PlayerPrefs.SetInt("LANG", nSavedLang); else PlayerPrefs.DeleteKey("LANG");
+                Application.persistentDataPath = strPrefs;
                 LM.CURRENT_LANG = nLang;
                 Engine.Frame();
             }

@@ -292,17 +292,17 @@ namespace Game.Tests
             // A mail without a detail: the fetch fails, the alert says so and the loader goes.
             GameObject failing = Loader(Mail("alliance"));
             string message = LM.getText("com@GetMailSimpleInfoFail");
-            Func<Alert> alert = () => UnityEngine.Object.FindObjectsOfType<Alert>().FirstOrDefault(a => a.transform.Find("Text").GetComponent<Text>().text == message);
+            Func<GameObject> alert = () => GameObject.Find("Alert");
             try
             {
                 Assert.True(Session.Until(() => alert() != null), "failure alert");
+                Assert.Equal(message, alert().transform.Find("Text").GetComponent<Text>().text);
                 Assert.True(Session.Until(() => failing == null, 2), "loader closed");
             }
             finally
             {
                 UnityEngine.Object.Destroy(failing);
-                if (alert() != null)
-                    UnityEngine.Object.Destroy(alert().gameObject);
+                UnityEngine.Object.Destroy(alert());
                 Engine.Frame();
             }
         }

@@ -178,7 +178,7 @@ namespace Game.Tests
             }
             finally
             {
-                PlayerPrefs.DeleteKey("pushM_Buff");
+                PlayerPrefs.SetInt("pushM_Buff", 3);
                 SA_Singleton<AndroidNotificationManager>.instance.CancelAllLocalNotifications();
             }
         }

@@ -56,8 +56,8 @@ namespace Game.Tests
                 manager.Purchase(product);
                 manager.Purchase(product);
                 string busy = LM.getText("com@ProductPurchasing");
-                Alert alert = Array.Find(UnityEngine.Object.FindObjectsOfType<Alert>(), a => a.transform.Find("Text").GetComponent<Text>().text == busy);
-                Assert.NotNull(alert);
+                GameObject alert = GameObject.Find("Alert");
+                Assert.Equal(busy, alert.transform.Find("Text").GetComponent<Text>().text);
                 alert.transform.Find("OKBtn").GetComponent<Button>().onClick.Invoke();
 
                 Assert.True(Session.Until(() => events.Count > 0), "unpaid result");

@@ -180,8 +180,8 @@ namespace Game.Tests
                     Assert.True(On(nStep), "step " + nStep);
                     string strText = TutoConfigProxy.instance.getTutoVOByID(nStep).desc;
                     TutoInfoView pInfo = null;
-                    Assert.True(Session.Until(() => (pInfo = System.Array.Find(UnityEngine.Object.FindObjectsOfType<TutoInfoView>(),
-                        v => v.transform.Find("Panel/Text").GetComponent<Text>().text == strText)) != null, 3), "text of " + nStep);
+                    Assert.True(Session.Until(() => (pInfo = UnityEngine.Object.FindObjectOfType<TutoInfoView>()) != null
+                        && pInfo.transform.Find("Panel/Text").GetComponent<Text>().text == strText, 3), "text of " + nStep);
                     pInfo.transform.Find("Panel").GetComponent<Button>().onClick.Invoke();
                 }
                 Assert.True(On(19));

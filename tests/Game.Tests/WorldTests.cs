@@ -124,7 +124,6 @@ namespace Game.Tests
             Saved saved = new Saved();
             try
             {
-                PlayerPrefs.DeleteKey("troopTuto");
                 // The seeded army at home, whatever earlier tests' timers settled into it.
                 foreach (CUserData user in new[] { Server, Client })
                 {
