@@ -10,15 +10,14 @@
 // - After ':' the components by class name, comma-separated, each with the fields or properties the editor set in
 //   parentheses, name=value, comma-separated. GameObject(active=false) sets the object's own.
 // - A value is read by the member's type: a GameObject, Transform or component is the object at a path from the
-//   root ("." is the root), or @path, another prefab file (a list's row template); another asset (Sprite,
-//   AudioClip, ...) is loaded by its path; an array or list takes values split by '|'; a Color is "r g b a" (0..1);
-//   numbers, bools, enums and strings as written.
+//   root, or @path, another prefab file (a list's row template); another asset (Sprite,
+//   AudioClip, ...) is loaded by its path; an array takes values split by '|'; a Color is "r g b a" (0..1);
+//   numbers, bools and strings as written.
 // - A UnityEvent (a Button's onClick) takes editor-set calls, Class.Method or Class.Method(argument), on the first
 //   component of that class in the prefab; several are split by '|'.
 // - A line starting with '#' is a comment; blank lines are skipped.
 // The asset is kept out of the live objects (no messages, not found by Find); Instantiate copies it.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
@@ -136,7 +135,7 @@ namespace UnityEngine
             return res;
         }
 
-        /// <summary>A component class by full name or name, the game's own before the engine's.</summary>
+        /// <summary>A component class by name.</summary>
         static Type FindType(string name)
         {
             lock (s_types)
@@ -149,10 +148,7 @@ namespace UnityEngine
                     try { types = asm.GetTypes(); }
                     catch (ReflectionTypeLoadException e) { types = e.Types; }
                     foreach (Type t in types)
-                    {
-                        if (t == null || !typeof(Component).IsAssignableFrom(t) || (t.FullName != name && t.Name != name)) continue;
-                        if (found == null || t.FullName == name || (found.Assembly == typeof(Object).Assembly && found.FullName != name)) found = t;
-                    }
+                        if (t != null && t.Name == name && typeof(Component).IsAssignableFrom(t)) found = t;
                 }
                 s_types[name] = found;
                 return found;
@@ -189,22 +185,15 @@ namespace UnityEngine
 
         static object Value(string value, Type type, GameObject root)
         {
-            Type element = type.IsArray ? type.GetElementType()
-                : type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>) ? type.GetGenericArguments()[0] : null;
-            if (element != null)
+            if (type.IsArray)
             {
                 List<string> parts = Split(value, '|');
-                IList list = type.IsArray ? (IList)Array.CreateInstance(element, parts.Count) : (IList)Activator.CreateInstance(type);
-                for (int i = 0; i < parts.Count; i++)
-                {
-                    object v = Value(parts[i], element, root);
-                    if (type.IsArray) list[i] = v; else list.Add(v);
-                }
+                Array list = Array.CreateInstance(type.GetElementType(), parts.Count);
+                for (int i = 0; i < parts.Count; i++) list.SetValue(Value(parts[i], type.GetElementType(), root), i);
                 return list;
             }
             if (typeof(Object).IsAssignableFrom(type))
             {
-                if (value.Length == 0 || value == "null") return null;
                 bool scene = type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type);
                 GameObject go;
                 if (value[0] == '@')
@@ -214,7 +203,7 @@ namespace UnityEngine
                 }
                 else if (scene)
                 {
-                    Transform t = value == "." ? root.transform : root.transform.Find(value);
+                    Transform t = root.transform.Find(value);
                     if (t == null) throw new MissingMemberException("no child " + value);
                     go = t.gameObject;
                 }
@@ -224,11 +213,10 @@ namespace UnityEngine
                 if (c == null) throw new MissingMemberException("no " + type.Name + " on " + value);
                 return c;
             }
-            if (type.IsEnum) return Enum.Parse(type, value);
             if (type == typeof(Color))
             {
                 float[] c = Array.ConvertAll(value.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries), v => float.Parse(v, CultureInfo.InvariantCulture));
-                return new Color(c[0], c[1], c[2], c.Length > 3 ? c[3] : 1f);
+                return new Color(c[0], c[1], c[2], c[3]);
             }
             return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
         }
