@@ -33,22 +33,11 @@ public class AndroidInAppPurchaseManager : SA_Singleton<AndroidInAppPurchaseMana
     private readonly List<string> m_pSkus = new List<string>();
     private readonly AndroidInventory m_pInventory = new AndroidInventory();
     private bool m_bIsConnected;
-    private bool m_bIsInventoryLoaded;
 
     /// <summary>Test only: the next purchase of this SKU is paid.</summary>
     public static void TestPayNext(string sku)
     {
         s_pPayNext.Add(sku);
-    }
-
-    public bool IsConnected
-    {
-        get { return m_bIsConnected; }
-    }
-
-    public bool IsInventoryLoaded
-    {
-        get { return m_bIsInventoryLoaded; }
     }
 
     public AndroidInventory inventory
@@ -80,7 +69,6 @@ public class AndroidInAppPurchaseManager : SA_Singleton<AndroidInAppPurchaseMana
                     m_pInventory.products.Add(pProduct);
                 }
             }
-            m_bIsInventoryLoaded = true;
             Raise(ActionRetrieveProducsFinished, new BillingResult(BillingResponseCodes.BILLING_RESPONSE_RESULT_OK, "Inventory refresh successful."));
         });
     }

@@ -26,9 +26,4 @@ public class AndroidInventory
     {
         return _purchases.Find(delegate (GooglePurchaseTemplate p) { return p.SKU == SKU; });
     }
-
-    public GoogleProductTemplate GetProductDetails(string SKU)
-    {
-        return _products.Find(delegate (GoogleProductTemplate p) { return p.SKU == SKU; });
-    }
 }

@@ -22,5 +22,4 @@ public class BillingResult
     public string message { get { return _message; } }
     public GooglePurchaseTemplate purchase { get { return _purchase; } }
     public bool isSuccess { get { return _response == BillingResponseCodes.BILLING_RESPONSE_RESULT_OK; } }
-    public bool isFailure { get { return !isSuccess; } }
 }

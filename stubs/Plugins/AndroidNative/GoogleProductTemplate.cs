@@ -1,10 +1,5 @@
-// Stand-in for the Android Native plugin's Google Play product details: SKU, title, formatted
-// price, price in micro-units and currency code.
+// Stand-in for the Android Native plugin's Google Play product details: the SKU.
 public class GoogleProductTemplate
 {
     public string SKU;
-    public string title;
-    public string price;
-    public long priceAmountMicros;
-    public string priceCurrencyCode;
 }

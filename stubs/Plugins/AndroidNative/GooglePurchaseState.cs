@@ -1,7 +1,5 @@
 // Stand-in for the Android Native plugin's Google Play purchase state.
 public enum GooglePurchaseState
 {
-    PURCHASED,
-    CANCELED,
-    REFUNDED
+    PURCHASED
 }

@@ -1,13 +1,11 @@
-// Stand-in for the iOS Native plugin's native two-button dialog. Nothing is shown;
-// records: Shown, every dialog created (title, message, yes, no), and Open, those not answered yet.
-// The player's button press is Answer(result): it raises OnComplete once and closes the dialog.
+// Stand-in for the iOS Native plugin's native two-button dialog. Nothing is shown, nor answered;
+// records: Shown, every dialog created (title, message, yes, no).
 using System;
 using System.Collections.Generic;
 
 public class IOSDialog
 {
     public static readonly List<IOSDialog> Shown = new List<IOSDialog>();
-    public static readonly List<IOSDialog> Open = new List<IOSDialog>();
 
     public string title;
     public string message;
@@ -24,19 +22,6 @@ public class IOSDialog
         pDialog.yes = yes;
         pDialog.no = no;
         Shown.Add(pDialog);
-        Open.Add(pDialog);
         return pDialog;
-    }
-
-    public void Answer(IOSDialogResult result)
-    {
-        if (!Open.Remove(this))
-        {
-            return;
-        }
-        if (OnComplete != null)
-        {
-            OnComplete(result);
-        }
     }
 }

@@ -2,10 +2,6 @@
 // ISN_Error.code.
 public static class IOSTransactionErrorCode
 {
-    public const int SKErrorUnknown = 0;
-    public const int SKErrorClientInvalid = 1;
     public const int SKErrorPaymentCancelled = 2;
-    public const int SKErrorPaymentInvalid = 3;
     public const int SKErrorPaymentNotAllowed = 4;
-    public const int SKErrorStoreProductNotAvailable = 5;
 }

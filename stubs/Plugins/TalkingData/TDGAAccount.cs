@@ -1,6 +1,6 @@
 // Stand-in for the TalkingData Game Analytics SDK's player account. Nothing is sent.
 // Records: Accounts, every account set with SetAccount, holding what was set on it (id, type,
-// name, level, game server); Current is the last one.
+// name, level, game server).
 using System.Collections.Generic;
 
 public class TDGAAccount
@@ -12,11 +12,6 @@ public class TDGAAccount
     public string accountName;
     public int level;
     public string gameServer;
-
-    public static TDGAAccount Current
-    {
-        get { return Accounts.Count > 0 ? Accounts[Accounts.Count - 1] : null; }
-    }
 
     public static TDGAAccount SetAccount(string accountId)
     {
