@@ -762,46 +762,6 @@ namespace GameServer
             return reply;
         }
 
-        [Handles(CmdID.ReqInviteUnion)]
-        private CsInfo UnionInvite(CsInfo request)
-        {
-            AllianceEnsureSeeded();
-            int uin = request.req_invite_union.user_id;
-            UserSimpleInfo info;
-            bool valid = State.Union != null && AllianceMyRank() >= 3 && State.Users.TryGetValue(uin, out info) && info.union_id == 0;
-            if (valid && State.Union.invite_id_list.IndexOf(uin) == -1)
-            {
-                State.Union.invite_id_list.Add(uin);
-            }
-            return AllianceInviteReply(valid ? 0 : 1);
-        }
-
-        [Handles(CmdID.ReqCancelInvite)]
-        private CsInfo UnionCancelInvite(CsInfo request)
-        {
-            AllianceEnsureSeeded();
-            bool valid = State.Union != null && AllianceMyRank() >= 3;
-            if (valid)
-            {
-                State.Union.invite_id_list.Remove(request.ext_info.req_cancel_invite.user_id);
-            }
-            return AllianceInviteReply(valid ? 0 : 1);
-        }
-
-        private CsInfo AllianceInviteReply(int result)
-        {
-            CsInfo reply = new CsInfo();
-            reply.cmd = CmdID.RspNoticeInvite;
-            reply.result = result;
-            if (State.Union != null)
-            {
-                reply.rsp_notice_invite = new CmdRspNoticeInvite();
-                reply.rsp_notice_invite.union_id = State.Union.union_id;
-                reply.rsp_notice_invite.invite_id_list.AddRange(State.Union.invite_id_list);
-            }
-            return reply;
-        }
-
         //----------------------------------------------------------------------
         //  Help requests
         //----------------------------------------------------------------------

@@ -10,8 +10,7 @@
 // - Events: a kingdom event running now (type 1, with an alliance part and opposing kingdoms) and a
 //   personal event starting in two hours (type 2); the player's and the members' points are in the
 //   login data.
-// - Premium: an owned item gives a day of premium time (ReqVipOn) or 100 points (ReqAddVipPoints);
-//   the level is 1 + points / 1000, at most 4.
+// - Premium: the player's premium data (ReqGetVipInfo).
 // SeedAreas1 puts the quests, events, bookmarks and empty pay orders into the login data; the
 // handlers also call it, for a state made without it.
 using System;
@@ -422,16 +421,6 @@ namespace GameServer
             return reply;
         }
 
-        private DBItemInfo VipUseItem(int itemId)
-        {
-            DBItemInfo item = State.User.pack_info == null ? null : State.User.pack_info.item_list.Find(p => p.item_id == itemId && p.item_num > 0);
-            if (item != null)
-            {
-                item.item_num--;
-            }
-            return item;
-        }
-
         [Handles(CmdID.ReqGetVipInfo)]
         private CsInfo VipInfo(CsInfo request)
         {
@@ -439,50 +428,6 @@ namespace GameServer
             reply.ext_info1.rsp_get_vip_info = new CmdRspGetVipInfo();
             reply.ext_info1.rsp_get_vip_info.vip_info = State.User.vip_info;
             reply.ext_info1.rsp_get_vip_info.source_change_info = AllianceSourceInfo();
-            return reply;
-        }
-
-        [Handles(CmdID.ReqVipOn)]
-        private CsInfo VipOn(CsInfo request)
-        {
-            CsInfo reply = VipReply(CmdID.RspVipOn);
-            DBItemInfo item = VipUseItem(request.ext_info1.req_vip_on.item_id);
-            if (item == null)
-            {
-                reply.result = 1;
-                return reply;
-            }
-            DBVipInfo vip = State.User.vip_info;
-            if ((long)vip.begin_time + vip.total_time <= State.Now)
-            {
-                vip.begin_time = State.Now;
-                vip.total_time = 0;
-            }
-            vip.total_time += 86400;
-            reply.ext_info1.rsp_vip_on = new CmdRspVipOn();
-            reply.ext_info1.rsp_vip_on.vip_info = vip;
-            reply.ext_info1.rsp_vip_on.item_info = item;
-            reply.ext_info1.rsp_vip_on.source_change_info = AllianceSourceInfo();
-            return reply;
-        }
-
-        [Handles(CmdID.ReqAddVipPoints)]
-        private CsInfo VipAddPoints(CsInfo request)
-        {
-            CsInfo reply = VipReply(CmdID.RspAddVipPoints);
-            DBItemInfo item = VipUseItem(request.ext_info1.req_add_vip_points.item_id);
-            if (item == null)
-            {
-                reply.result = 1;
-                return reply;
-            }
-            DBVipInfo vip = State.User.vip_info;
-            vip.points += 100;
-            vip.vip_level = Math.Min(4, 1 + (int)(vip.points / 1000));
-            reply.ext_info1.rsp_add_vip_points = new CmdRspAddVipPoints();
-            reply.ext_info1.rsp_add_vip_points.vip_info = vip;
-            reply.ext_info1.rsp_add_vip_points.item_info = item;
-            reply.ext_info1.rsp_add_vip_points.source_change_info = AllianceSourceInfo();
             return reply;
         }
 

@@ -56,12 +56,6 @@ namespace GameServer
         /// <summary>Game requests read and left unanswered while Mute was set.</summary>
         public int Unanswered { get; private set; }
 
-        /// <summary>The base address the client's GameConfig.SOURCE_URL should hold.</summary>
-        public string SourceUrl
-        {
-            get { return "http://127.0.0.1:" + HttpPort + "/"; }
-        }
-
         /// <summary>Starts listening on 127.0.0.1; a port of 0 picks a free one (see the *Port properties).</summary>
         public void Start(int gamePort, int chatPort, int httpPort)
         {
@@ -112,15 +106,6 @@ namespace GameServer
                 info.svrtime = (uint)State.Now;
             }
             foreach (ClientConnection c in Snapshot(gameClients))
-            {
-                c.Send(info);
-            }
-        }
-
-        /// <summary>Sends a server-initiated message to the connected chat client(s).</summary>
-        public void PushChat(CSChatInfo info)
-        {
-            foreach (ClientConnection c in Snapshot(chatClients))
             {
                 c.Send(info);
             }
