@@ -66,19 +66,4 @@ public class TecRewardDescConfProxy
     {
         get { return m_bIsDone; }
     }
-
-    /// <summary>
-    /// Reward text by tech id; empty until loaded.
-    /// </summary>
-    public Dictionary<int, string> pDictionary
-    {
-        get
-        {
-            if (m_pDictionary == null)
-            {
-                m_pDictionary = new Dictionary<int, string>();
-            }
-            return m_pDictionary;
-        }
-    }
 }

@@ -1,7 +1,7 @@
 namespace data
 {
   /// <summary>
-  /// The login request: the account name and the device id.
+  /// The login request: the account name.
   /// </summary>
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"CmdReqLogin")]
   public partial class CmdReqLogin : global::ProtoBuf.IExtensible
@@ -15,14 +15,6 @@ namespace data
     {
       get { return _login_name; }
       set { _login_name = value; }
-    }
-    private string _device_id = "";
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"device_id", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.ComponentModel.DefaultValue("")]
-    public string device_id
-    {
-      get { return _device_id; }
-      set { _device_id = value; }
     }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
