@@ -6,7 +6,7 @@ using data;
 /// (home_user_data.building_info.reseach_info.id_list: per tech class the levels researched).
 /// A tech id is its class's level row: ids of one tech differ in the last digit (1990, 1991 ...),
 /// so a tech is finished when its id, or a later level of the same tech, is in the list.
-/// Lower-case dispatcher: ON_TEC_CHANGE when the research list changes.
+/// Lower-case dispatcher: FakeBuilding listens on it for ON_TEC_CHANGE.
 /// </summary>
 public class AcademyService : EventDispatcher
 {
@@ -58,24 +58,5 @@ public class AcademyService : EventDispatcher
             }
         }
         return false;
-    }
-
-    /// <summary>
-    /// Takes a finished tech into the research list (replacing the lower level of the same class)
-    /// and tells the screens.
-    /// </summary>
-    public void addFinishedTec(ReaeachClassInfo tec)
-    {
-        if (tec == null || LoginService.Instance.loginInfo == null)
-        {
-            return;
-        }
-        List<ReaeachClassInfo> list = tecList;
-        list.RemoveAll(p => p.class_type == tec.class_type && p.id / 10 == tec.id / 10 && p.id < tec.id);
-        if (!list.Exists(p => p.id == tec.id))
-        {
-            list.Add(tec);
-        }
-        dispatchEvent(ON_TEC_CHANGE, tec);
     }
 }

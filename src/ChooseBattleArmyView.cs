@@ -40,14 +40,6 @@ public class ChooseBattleArmyView : MonoBehaviour
         ViewBuildUtil.AddButton(root, "Panel/closeBtn", LM.getText("com@cancelLabel"), close);
     }
 
-    /// <summary>
-    /// Sets how many units of row index to take (as the row's slider would).
-    /// </summary>
-    public void setChoose(int index, int num)
-    {
-        transform.Find("Panel/mask/list/row" + index + "/Slider").GetComponent<Slider>().value = num;
-    }
-
     public void ok()
     {
         for (int i = 0; i < _units.Count; i++)

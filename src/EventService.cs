@@ -46,11 +46,6 @@ public class EventService : TInstanceWithEventDispatcher<EventService>
         GetBaseEventInfo();
     }
 
-    public List<EventAdvancedVO> pEventList
-    {
-        get { return m_pEventList; }
-    }
-
     public EventAdvancedVO GetEventAdvancedVOByType(int nType)
     {
         return m_pEventList.Find(p => p.pEventBaseInfo.type == nType);

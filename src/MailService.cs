@@ -66,15 +66,6 @@ public class MailService : TInstanceWithEventDispatcher<MailService>
     }
 
     /// <summary>
-    /// The next page after the mails already loaded.
-    /// </summary>
-    public uint GetMoreMail()
-    {
-        int nBegin = MailSession.GetInstance.nLoadCount + 1;
-        return GetMailList(ALL_TYPE, nBegin, nBegin + PAGE_SIZE - 1);
-    }
-
-    /// <summary>
     /// The detail of a report mail, always from the server: the answer comes in a later frame,
     /// after ReportLoadingView has added its listener (it subscribes after sending).
     /// </summary>

@@ -29,11 +29,6 @@ public class MailSession : TInstanceWithEventDispatcher<MailSession>
         get { return m_nEndIndex < m_pMailList.Count ? m_pMailList.Count : m_nEndIndex; }
     }
 
-    public List<MailVO> pMailList
-    {
-        get { return m_pMailList; }
-    }
-
     /// <summary>
     /// 1-based; null outside the loaded range.
     /// </summary>

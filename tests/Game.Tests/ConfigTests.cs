@@ -235,7 +235,7 @@ namespace Game.Tests
             {
                 Assert.True(BattleUnitProxy.instance.getUnitVOByID(1).isMeetDependent);
                 Assert.False(tank.isMeetDependent);
-                AcademyService.instance.addFinishedTec(new ReaeachClassInfo { id = 10 });
+                user.building_info.reseach_info.id_list.Add(new ReaeachClassInfo { id = 10 });
                 Assert.True(tank.isMeetDependent);
                 Assert.False(BattleUnitProxy.instance.getUnitVOByID(3).isMeetDependent);
                 Assert.True(new BattleUnitVO { dependList = new List<int> { 0 } }.isMeetDependent);

@@ -13,6 +13,12 @@ namespace Game.Tests
     /// titles (G8).</summary>
     public class MailTests
     {
+        /// <summary>The loaded mails, as the viewers page through them (index 1 to nLoadCount).</summary>
+        static List<MailVO> Mails()
+        {
+            return Enumerable.Range(1, MailSession.GetInstance.nLoadCount).Select(MailSession.GetInstance.GetMailVOByIndex).ToList();
+        }
+
         /// <summary>One of the stand-in server's seeded mails, from the mailbox loaded after login.</summary>
         static MailVO Mail(string kind)
         {
@@ -28,8 +34,8 @@ namespace Game.Tests
                 // The reports without parameters: the scout report (detail type 4), the newest, and the monster report.
                 default: match = m => m.nType == 3 && m.nMessageID == 2 && m.pParamList.Count == 0; break;
             }
-            Assert.True(Session.Until(() => MailSession.GetInstance.pMailList.Exists(match)), kind + " mail loaded");
-            return kind == "monster" ? MailSession.GetInstance.pMailList.FindLast(match) : MailSession.GetInstance.pMailList.Find(match);
+            Assert.True(Session.Until(() => Mails().Exists(match)), kind + " mail loaded");
+            return kind == "monster" ? Mails().FindLast(match) : Mails().Find(match);
         }
 
         /// <summary>Loads the first page again (new MailVO objects from the server's records).</summary>
@@ -74,12 +80,12 @@ namespace Game.Tests
         {
             Mail("player");
             MailSession session = MailSession.GetInstance;
-            List<int> all = session.pMailList.Select(m => m.nInstID).ToList();
+            List<int> all = Mails().Select(m => m.nInstID).ToList();
             Assert.True(all.Count >= 6 && all.Count == session.nEndIndex, "whole mailbox on the first page");
             for (int i = 0; i < all.Count; i++)
             {
-                Assert.Equal(i + 1, session.pMailList[i].nIndex);
-                Assert.True(i == 0 || session.pMailList[i - 1].uSendTime >= session.pMailList[i].uSendTime, "newest first");
+                Assert.Equal(i + 1, Mails()[i].nIndex);
+                Assert.True(i == 0 || Mails()[i - 1].uSendTime >= Mails()[i].uSendTime, "newest first");
             }
 
             try
@@ -87,11 +93,10 @@ namespace Game.Tests
                 MailService.GetInstance.GetMailList(MailService.ALL_TYPE, 1, 3);
                 Assert.True(Session.Until(() => session.nLoadCount == 3), "first page of three");
                 Assert.Equal(all.Count, session.nEndIndex);
-                MailService.GetInstance.GetMoreMail();
+                MailService.GetInstance.GetMailList(MailService.ALL_TYPE, 4, 3 + MailService.PAGE_SIZE);
                 Assert.True(Session.Until(() => session.nLoadCount == all.Count), "next page appended");
-                Assert.Equal(all, session.pMailList.Select(m => m.nInstID));
-                Assert.Equal(Enumerable.Range(1, all.Count), session.pMailList.Select(m => m.nIndex));
-                Assert.Same(session.pMailList[4], session.GetMailVOByIndex(5));
+                Assert.Equal(all, Mails().Select(m => m.nInstID));
+                Assert.Equal(Enumerable.Range(1, all.Count), Mails().Select(m => m.nIndex));
                 Assert.Null(session.GetMailVOByIndex(all.Count + 1));
             }
             finally
@@ -107,7 +112,7 @@ namespace Game.Tests
             string text = "note " + Guid.NewGuid().ToString("N");
             MailService.GetInstance.SendMail(LoginService.Instance.userID, "Note", text);
             MailVO mail = null;
-            Assert.True(Session.Until(() => (mail = MailSession.GetInstance.pMailList.Find(m => m.strMessage == text)) != null), "own mail arrives");
+            Assert.True(Session.Until(() => (mail = Mails().Find(m => m.strMessage == text)) != null), "own mail arrives");
             Assert.Equal(1, mail.nIndex);
             Assert.Equal("Note", mail.strTitle);
             Assert.False(mail.bIsReaded || mail.bIsSaved);
@@ -125,7 +130,7 @@ namespace Game.Tests
             Assert.True(mail.bIsSaved);
 
             Reload();
-            mail = MailSession.GetInstance.pMailList.Find(m => m.strMessage == text);
+            mail = Mails().Find(m => m.strMessage == text);
             Assert.True(mail.bIsReaded && mail.bIsSaved, "read and saved on the server");
 
             int count = MailSession.GetInstance.nLoadCount;
@@ -139,10 +144,10 @@ namespace Game.Tests
             Assert.Equal(new[] { mail.nInstID }, deleted.index);
             Assert.Equal(count - 1, MailSession.GetInstance.nLoadCount);
             Assert.Equal(count - 1, MailSession.GetInstance.nEndIndex);
-            Assert.Equal(Enumerable.Range(1, count - 1), MailSession.GetInstance.pMailList.Select(m => m.nIndex));
+            Assert.Equal(Enumerable.Range(1, count - 1), Mails().Select(m => m.nIndex));
 
             Reload();
-            Assert.DoesNotContain(MailSession.GetInstance.pMailList, m => m.strMessage == text);
+            Assert.DoesNotContain(Mails(), m => m.strMessage == text);
         }
 
         /// <summary>G1-G3: the player-mail viewer shows the mail and its map mark; next hands over to the system-mail
@@ -157,7 +162,7 @@ namespace Game.Tests
             string text = "note " + Guid.NewGuid().ToString("N");
             MailService.GetInstance.SendMail(LoginService.Instance.userID, "Note", text);
             MailVO own = null;
-            Assert.True(Session.Until(() => (own = MailSession.GetInstance.pMailList.Find(m => m.strMessage == text)) != null), "own mail arrives");
+            Assert.True(Session.Until(() => (own = Mails().Find(m => m.strMessage == text)) != null), "own mail arrives");
             MailVO mail = Mail("player"), welcome = Mail("welcome");
             GameObject box = new GameObject("MailTests.Box");
             try
@@ -189,10 +194,10 @@ namespace Game.Tests
                     Assert.True(Session.Until(() => pair.Item1.bIsSaved), pair.Item2 + " saved");
                     Press(view, "Panel/Panel_Top/Button_Delete");
                     Assert.True(box.activeSelf, pair.Item2 + ": delete shows the mailbox");
-                    Assert.True(Session.Until(() => !MailSession.GetInstance.pMailList.Exists(m => m.nInstID == pair.Item1.nInstID)), pair.Item2 + " deleted");
+                    Assert.True(Session.Until(() => !Mails().Exists(m => m.nInstID == pair.Item1.nInstID)), pair.Item2 + " deleted");
                 }
                 Reload();
-                Assert.DoesNotContain(MailSession.GetInstance.pMailList, m => m.strMessage == text || m.nMessageID == 1);
+                Assert.DoesNotContain(Mails(), m => m.strMessage == text || m.nMessageID == 1);
             }
             finally
             {

@@ -180,7 +180,7 @@ namespace Game.Tests
         public void EventsArriveWithPointsAndAllianceRanking()
         {
             EventService events = TInstanceWithEventDispatcher<EventService>.GetInstance;
-            Assert.True(Session.Until(() => events.pEventList.Count == 2 && events.pEventList.TrueForAll(e => e.pEventInfo != null)), "events and details");
+            Assert.True(Session.Until(() => new[] { 1, 2 }.All(t => events.GetEventAdvancedVOByType(t) != null && events.GetEventAdvancedVOByType(t).pEventInfo != null)), "events and details");
             EventAdvancedVO kingdom = events.GetEventAdvancedVOByType(1);
             EventAdvancedVO personal = events.GetEventAdvancedVOByType(2);
             Assert.InRange(kingdom.nLeftTime, 1, 86400);

@@ -228,7 +228,7 @@ namespace Game.Tests
                 Engine.Run(0.3f);
                 Assert.True(pMissile.enabled);
                 Alert pAlert = Alert.Show(p => { }, "TutoTests");
-                AcademyService.instance.addFinishedTec(new ReaeachClassInfo { id = 2110 });
+                Client.building_info.reseach_info.id_list.Add(new ReaeachClassInfo { id = 2110 });
                 Engine.Run(0.3f);
                 pAlert.transform.Find("OKBtn").GetComponent<Button>().onClick.Invoke();
                 Client.base_info.step = 23;

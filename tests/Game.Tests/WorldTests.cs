@@ -190,16 +190,17 @@ namespace Game.Tests
                 // The label prints the float sum as is (7.5000005 on this runtime).
                 Assert.StartsWith("Speed bonus: 7.500", Label(view.gameObject, "btns/Button/buffTxt"));
                 view.manuChoose();
-                ChooseBattleArmyView choose = GameObject.Find("ChooseBattleArmyView(Clone)").GetComponent<ChooseBattleArmyView>();
-                choose.setChoose(2, 50);
-                choose.ok();
+                Transform choose = GameObject.Find("ChooseBattleArmyView(Clone)").transform;
+                choose.Find("Panel/mask/list/row2/Slider").GetComponent<Slider>().value = 50;
+                Press(choose.gameObject, "Panel/okBtn");
                 Engine.Frame();
                 Assert.Equal(new[] { "0:3x50" }, Troops.list.Select(Troop));
                 Assert.Equal("Time: 09:41:23", Label(view.gameObject, "btns/Button/timeTxt"));
 
                 view.manuChoose();
-                GameObject.Find("ChooseBattleArmyView(Clone)").GetComponent<ChooseBattleArmyView>().setChoose(1, 30);
-                GameObject.Find("ChooseBattleArmyView(Clone)").GetComponent<ChooseBattleArmyView>().ok();
+                choose = GameObject.Find("ChooseBattleArmyView(Clone)").transform;
+                choose.Find("Panel/mask/list/row1/Slider").GetComponent<Slider>().value = 30;
+                Press(choose.gameObject, "Panel/okBtn");
                 Engine.Frame();
                 Assert.Equal(new[] { "0:3x50", "1:2x30" }, Troops.list.Select(Troop));
                 Assert.Equal("Time: 14:32:05", Label(view.gameObject, "btns/Button/timeTxt"));
