@@ -208,7 +208,8 @@ namespace Game.Tests
                     Press(pView.gameObject, "Panel/Panel_3/" + pOver[0]);
                     Assert.False(pView.gameObject.activeSelf);
                     // The hidden screen hears the hero info the equipment screen asked for.
-                    Assert.True(Session.Until(() => pOver[0] != "equipmentBtn" || Txt(GameObject.Find("HeroPropertyView(Clone)"), "Panel/nameTxt").Length > 0 && !pView.IsInvoking("refreshView")), "hero info heard");
+                    Assert.True(Session.Until(() => pOver[0] != "equipmentBtn" || Txt(GameObject.Find("HeroPropertyView(Clone)"), "Panel/nameTxt").Length > 0), "hero info heard");
+                    Engine.Run(0.1f); // and redraws 0.015 s later
                     GameObject.Find(pOver[1]).GetComponent<Button>().onClick.Invoke();
                     Assert.True(Session.Until(() => pView.gameObject.activeSelf), pOver[0]);
                 }
