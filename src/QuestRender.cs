@@ -40,9 +40,6 @@ public class QuestRender : ARender
         }
         m_pBeginButton.SetActive(pQuestVO.data.status == QuestVO.STATUS_NEW);
         m_pAwardButton.SetActive(pQuestVO.hasFinished);
-        // A running quest is drawn again each frame, so its claim button shows once its timer has
-        // run out or been sped to its end (no quest update comes then).
-        _needRefreshView = pQuestVO.isDoing;
     }
 
     public void OnBeginBtnClick()

@@ -571,6 +571,8 @@ namespace GameServer
             }
             reply.rsp_progress_speed.item_info = itemLeft;
             CityPushCash();
+            // A quest timer sped up ends its quest sooner (HandlersQuest.cs).
+            Server.After(CityLeft(p, now), QuestSettle);
             return reply;
         }
 

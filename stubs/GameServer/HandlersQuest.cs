@@ -3,7 +3,8 @@
 // - Quests (daily = mission type 1, alliance = 2, premium = 3): each quest runs for use_time seconds
 //   once begun (one at a time per kind) on a timer of the kind's progress type (param = the quest's
 //   instance id, sent as an unfinished RspProgressSpeed, so it can be sped up like a city timer);
-//   once the timer has run out or been sped to its end, its award can be taken; taking a premium quest's award
+//   once the timer has run out (a server timer) or been sped to its end, the quest is done (status 2, sent
+//   as a mission-complete notice) and its award can be taken; taking a premium quest's award
 //   adds to the premium score, and a score of 1000 brings the premium award (sent as a
 //   mission-complete notice). Refreshing a kind replaces its quests not begun; it uses the kind's
 //   refresh item (21, 22, 23) when the player owns one, else 50 cash.
@@ -168,6 +169,39 @@ namespace GameServer
             return timer == null || CityLeft(timer, State.Now) <= 0;
         }
 
+        /// <summary>Marks each begun quest whose timer has run out done and sends the mission-complete notice.</summary>
+        private void QuestSettle()
+        {
+            bool done = false;
+            for (int type = 1; type <= 3; type++)
+            {
+                List<DBSpecialMission> list = QuestList(type);
+                if (list == null) continue;
+                foreach (DBSpecialMission quest in list)
+                {
+                    if (quest.status == 1 && QuestDone(type, quest))
+                    {
+                        quest.status = 2;
+                        done = true;
+                    }
+                }
+            }
+            if (done)
+            {
+                Server.Push(QuestCompleteNotice());
+            }
+        }
+
+        private CsInfo QuestCompleteNotice()
+        {
+            CsInfo notice = new CsInfo();
+            notice.cmd = CmdID.RspNoticeMissionComplete;
+            notice.ext_info1 = new CsExtInfo1();
+            notice.ext_info1.rsp_notice_mission_complete = new CmdRspNoticeMissionComplete();
+            notice.ext_info1.rsp_notice_mission_complete.mission_info = State.User.mission_info;
+            return notice;
+        }
+
         private CsInfo QuestReply(CmdID cmd, int result)
         {
             CsInfo reply = new CsInfo();
@@ -206,6 +240,7 @@ namespace GameServer
             timerNotice.rsp_progress_speed = new CmdRspProgressSpeed();
             timerNotice.rsp_progress_speed.progress_info = timer;
             Server.Push(timerNotice);
+            Server.After(quest.use_time, QuestSettle);
             CsInfo reply = QuestReply(CmdID.RspMissionBegin, 0);
             reply.rsp_mission_begin = new CmdRspMissionBegin();
             reply.rsp_mission_begin.mission_info = State.User.mission_info;
@@ -257,11 +292,7 @@ namespace GameServer
                     vipAward.id = 203;
                     vipAward.param = 1;
                     AllianceAddPackItem(vipAward.id, vipAward.param);
-                    CsInfo notice = new CsInfo();
-                    notice.cmd = CmdID.RspNoticeMissionComplete;
-                    notice.ext_info1 = new CsExtInfo1();
-                    notice.ext_info1.rsp_notice_mission_complete = new CmdRspNoticeMissionComplete();
-                    notice.ext_info1.rsp_notice_mission_complete.mission_info = State.User.mission_info;
+                    CsInfo notice = QuestCompleteNotice();
                     notice.ext_info1.rsp_notice_mission_complete.vip_award_list.Add(vipAward);
                     Server.Push(notice);
                 }

@@ -8,6 +8,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using chat;
 using data;
 
@@ -124,6 +125,18 @@ namespace GameServer
             {
                 c.Send(info);
             }
+        }
+
+        /// <summary>Runs the action under the handlers' lock after the given seconds (a server-side timer).</summary>
+        public void After(int seconds, Action action)
+        {
+            Task.Delay(Math.Max(0, seconds) * 1000).ContinueWith(delegate
+            {
+                if (running)
+                {
+                    lock (gate) action();
+                }
+            });
         }
 
         public void Log(string text)

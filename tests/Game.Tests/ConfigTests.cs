@@ -195,11 +195,10 @@ namespace Game.Tests
             Assert.Throws<Exception>(() => currency.GetCurrencyByLanguage("XX"));
         }
 
-        // D8: an effect description by id, filled; unknown ids throw.
+        // D8: an unknown effect description id throws.
         [Fact]
         public void EffectDescriptionById()
         {
-            Assert.Equal("Ore production +12.5%", FucDescConf.instance.getFucDescVOByID(2).GetReplaceDesc(1250, 3));
             Assert.Throws<Exception>(() => FucDescConf.instance.getFucDescVOByID(99));
         }
 

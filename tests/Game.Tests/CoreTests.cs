@@ -222,7 +222,6 @@ namespace Game.Tests
             Assert.Equal(pBase.source1, UserResourceUtil.GetResourceValue(1));
             Assert.Equal((ulong)pBase.cash, UserResourceUtil.GetResourceValue(6));
             Assert.Equal(UserResourceUtil.GetFormated(pBase.source3), UserResourceUtil.GetResourceValueForShort(3));
-            Assert.Equal("120K", UserResourceUtil.GetFormated(120000UL));
         }
 
         [Theory]

@@ -63,7 +63,8 @@ namespace Game.Tests
                 Assert.True(Session.Until(() => Application.loadedLevelName == "ReconnectingScene", 20), "reconnect scene after silence");
                 Assert.True(Time.time - lastHeart > 90f, "only after 90 s without a reply");
                 Assert.False(SocketWrapper.Instance.isConnected || SocketWrapperChat.Instance.isConnected, "both sockets closed");
-                // C1, C2: the reconnect's login, sent over its new socket, goes unanswered too; the login is tried again.
+                // C1, C2: the reconnect's login, sent over its new socket, goes unanswered too (read by the server), so only
+                // the login tried again logs in once the server answers.
                 int unanswered = Session.Server.Unanswered;
                 Assert.True(Session.Until(() => Session.Server.Unanswered > unanswered), "login unanswered");
             }

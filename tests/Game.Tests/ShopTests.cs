@@ -159,12 +159,14 @@ namespace Game.Tests
 
         // E4-E7: the shop opens from its command with a row of each rank (the rank-3 and rank-2 offers with their gifts,
         // rank 2's price button with the price before its 20 % bonus), the banner carousel and the spending-tier boxes;
-        // the timed box's info and the banner's offer pop-up open and close.
+        // the timed box's info and the banner's offer pop-up open and close; a paid purchase from the rank-3 row's button
+        // raises the cash shown.
         [Fact]
         public void ShopOpensWithRowsOfEachRankBannersAndTierBoxes()
         {
             Assert.True(Session.Until(() => AInAppPurchaseManager.GetInstance.IsInit && ProductConfProxy.GetInstance.IsInit), "store and catalogue ready");
             int cash = ClientBase.cash;
+            Action restore = SavedForPurchase();
             new HandleOpenShopCommand().excute(null);
             Transform shop = UnityEngine.Object.FindObjectOfType<ShopView>().transform;
             try
@@ -193,10 +195,15 @@ namespace Game.Tests
                 Assert.Equal("Cash Pack", Label(popUp, "Panel_Name/Text_Name"));
                 Press(popUp, "Button_Close");
                 Assert.True(Session.Until(() => ShopPopUpView.Instance == null && info == null), "pop-ups closed");
+
+                AndroidInAppPurchaseManager.TestPayNext("cash_pack_1");
+                Press(list.GetChild(0), "Button");
+                Assert.True(Session.Until(() => Label(shop, "ViewTopUI/ChargeBtn/Text") == (cash + 100).ToString("N0")), "cash raised");
             }
             finally
             {
                 UnityEngine.Object.Destroy(shop.gameObject);
+                restore();
             }
         }
 
