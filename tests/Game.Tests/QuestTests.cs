@@ -163,11 +163,10 @@ namespace Game.Tests
                 Assert.True(QuestUpdateAfter(() => row.transform.Find("Button_Begin").GetComponent<Button>().onClick.Invoke()), "begun from its row");
                 Assert.True(Session.Until(() => (row = root.GetComponentsInChildren<QuestRender>().First(r => ((QuestVO)r.data).data.inst_id == quest.data.inst_id))
                     .GetTText("Text_State").text == "In progress" && !shows("Button_Begin") && !shows("Button_Award")), "running");
-                // The time runs out on the screen's clock a moment before the server tells: the screen's timer loop ends.
+                // The time runs out on the screen a moment before the server tells: the screen's timer loop ends.
                 ProgressInfo first = new QuestTypeVO(MissionKind.DAY_MISSION, QuestService.instance.questData).progressInfo;
-                LoginService.Instance.serverTime += (int)first.totaltime;
+                first.begin -= first.totaltime;
                 Engine.Run(1.1f);
-                LoginService.Instance.serverTime -= (int)first.totaltime;
                 ProgressService.instance.reqSpeedUp(first.progress_inst, 0, 0);
                 Assert.True(Session.Until(() => row.GetTText("Text_State").text == "Completed" && shows("Button_Award")), "finished");
                 Assert.True(QuestUpdateAfter(() => row.transform.Find("Button_Award").GetComponent<Button>().onClick.Invoke()), "claimed from its row");
