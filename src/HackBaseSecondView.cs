@@ -82,7 +82,10 @@ public class HackBaseSecondView : MonoBehaviour
     // detail shows.
     private void OnEnable()
     {
-        if (info != null) coroutine = StartCoroutine(updateProgress());
+        if (info != null)
+        {
+            coroutine = StartCoroutine(updateProgress());
+        }
     }
 
     //刷新时间的信息

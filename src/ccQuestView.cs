@@ -335,7 +335,8 @@ public class QuestView : MonoBehaviour
 
     /// <summary>
     /// Data must already be assigned before Start runs, because data.questKind is read here. The
-    /// coroutine objects are made here so StopCoroutine can stop the same instance later.
+    /// coroutine objects are made here so StopCoroutine can stop the same instance later; the
+    /// progress loop is first made here and made again by refreshView each time it starts it.
     /// </summary>
     void Start()
     {

@@ -3,8 +3,8 @@
 // - Quests (daily = mission type 1, alliance = 2, premium = 3): each quest runs for use_time seconds
 //   once begun (one at a time per kind) on a timer of the kind's progress type (param = the quest's
 //   instance id, sent as an unfinished RspProgressSpeed, so it can be sped up like a city timer);
-//   once the timer has run out (a server timer) or been sped to its end, the quest is done (status 2, sent
-//   as a mission-complete notice) and its award can be taken; taking a premium quest's award
+//   once the timer has run out (a server timer, which then ends it with a finished timer notice) or been sped
+//   to its end, the quest is done (status 2, sent as a mission-complete notice) and its award can be taken; taking a premium quest's award
 //   adds to the premium score, and a score of 1000 brings the premium award (sent as a
 //   mission-complete notice). Refreshing a kind replaces its quests not begun; it uses the kind's
 //   refresh item (21, 22, 23) when the player owns one, else 50 cash.
@@ -151,7 +151,7 @@ namespace GameServer
             else missions.vip_mission.round_begin_time = (uint)State.Now;
         }
 
-        /// <summary>The running timer of a begun quest, null once it has been sped to its end.</summary>
+        /// <summary>The running timer of a begun quest, null once it has ended.</summary>
         private ProgressInfo QuestTimer(int type, int instId)
         {
             ProgressType timerType = type == 1 ? ProgressType.DayMissionProgress : type == 2 ? ProgressType.UnionMissionProgress : ProgressType.VipMissionProgress;
@@ -168,7 +168,8 @@ namespace GameServer
             return timer == null || CityLeft(timer, State.Now) <= 0;
         }
 
-        /// <summary>Marks each begun quest whose timer has run out done and sends the mission-complete notice.</summary>
+        /// <summary>Marks each begun quest whose timer has run out done, ends its timer (the finished timer notice) and sends the
+        /// mission-complete notice.</summary>
         private void QuestSettle()
         {
             bool done = false;
@@ -182,6 +183,14 @@ namespace GameServer
                     {
                         quest.status = 2;
                         done = true;
+                        ProgressInfo timer = QuestTimer(type, quest.inst_id);
+                        if (timer != null)
+                        {
+                            CsInfo timerNotice = new CsInfo();
+                            timerNotice.cmd = CmdID.RspProgressSpeed;
+                            timerNotice.rsp_progress_speed = CityFinish(timer);
+                            Server.Push(timerNotice);
+                        }
                     }
                 }
             }

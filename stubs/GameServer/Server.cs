@@ -188,10 +188,10 @@ namespace GameServer
                     lock (gate)
                     {
                         reply = handlers.Handle(request);
-                    }
-                    if (reply != null)
-                    {
-                        connection.Send(reply);
+                        if (reply != null)
+                        {
+                            connection.Send(reply);
+                        }
                     }
                 }
             }
@@ -220,10 +220,10 @@ namespace GameServer
                     lock (gate)
                     {
                         reply = handlers.HandleChat(request);
-                    }
-                    if (reply != null)
-                    {
-                        connection.Send(reply);
+                        if (reply != null)
+                        {
+                            connection.Send(reply);
+                        }
                     }
                 }
             }

@@ -195,11 +195,27 @@ namespace Game.Tests
             Assert.Throws<Exception>(() => currency.GetCurrencyByLanguage("XX"));
         }
 
-        // D8: an unknown effect description id throws.
+        // D8: an unknown effect description id throws. In Arabic, shaped and filled, an effect reads its name, then its
+        // value (laid out right to left).
         [Fact]
         public void EffectDescriptionById()
         {
             Assert.Throws<Exception>(() => FucDescConf.instance.getFucDescVOByID(99));
+
+            int nLang = LM.CURRENT_LANG;
+            Action reset = () => typeof(LM).Assembly.GetType("LMForConf").GetMethod("reset").Invoke(null, null);
+            try
+            {
+                LM.CURRENT_LANG = 3;
+                reset();
+                Assert.Equal("2.5%+ " + LM.fixArab("بنسبة") + " " + LM.getText("com@ResourceName1") + " " + LM.fixArab("إنتاج"),
+                    new FucDescConf().getFucDescVOByID(2).GetReplaceDesc(250, 1));
+            }
+            finally
+            {
+                LM.CURRENT_LANG = nLang;
+                reset();
+            }
         }
 
         [Theory]

@@ -109,9 +109,9 @@ namespace Game.Tests
 
         // M1, M2: the menu's buttons each open their view over the menu (hidden); closing it (its close button, or the
         // back key for the blacklist and translate screens) brings the menu back; the blacklist shows its title, the
-        // options each language's own name, the push settings their category names; FAQ and game info reach the support
-        // SDK and the browser; moving a building closes the menu and starts the move mode, which its Done button or the
-        // back key ends (B6).
+        // options each language's own name (a pick kept for the next start, B1), the push settings their category
+        // names; FAQ and game info reach the support SDK and the browser; moving a building closes the menu and starts
+        // the move mode, which its Done button or the back key ends (B6).
         [Fact]
         public void SettingsMenuButtonsOpenTheirViews()
         {
@@ -133,7 +133,13 @@ namespace Game.Tests
                     if (pair[1] == "AccountView")
                         Assert.Equal("player", view.transform.Find("Text_Account").GetComponent<Text>().text);
                     if (pair[1] == "OptionView")
+                    {
                         Assert.Equal("Bahasa Indonesia", view.transform.Find("Lang_lid/Text").GetComponent<Text>().text);
+                        // B1: a language picked mid-game is kept for the next start; the running texts stay English.
+                        Button zh = view.transform.Find("Lang_zh").GetComponent<Button>();
+                        zh.onClick.Invoke();
+                        Assert.Equal(new object[] { 2, false, 1, "OK" }, new object[] { PlayerPrefs.GetInt("LANG"), zh.interactable, LM.CURRENT_LANG, LM.getText("com@OK") });
+                    }
                     if (pair[1] == "PushManageView")
                         Assert.StartsWith("Production : ", view.transform.Find("Push_Production/Text").GetComponent<Text>().text);
                     if (pair[0] == "BlackList")
@@ -153,6 +159,11 @@ namespace Game.Tests
                     click(views[i][0]);
                     GameObject view = GameObject.Find(views[i][1]);
                     Engine.Frame();
+                    if (i == 1)
+                    {
+                        Assert.False(view.transform.Find("Lang_zh").GetComponent<Button>().interactable, "the kept choice shown");
+                        view.transform.Find("Lang_en").GetComponent<Button>().onClick.Invoke();
+                    }
                     if (i == 4)
                     {
                         view.transform.Find("Rank_1").GetComponent<Button>().onClick.Invoke();
@@ -187,6 +198,7 @@ namespace Game.Tests
             }
             finally
             {
+                PlayerPrefs.SetInt("LANG", 1);
                 if (menu != null)
                     UnityEngine.Object.Destroy(menu.gameObject);
                 Engine.Frame();

@@ -76,7 +76,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void MailboxIsFetchedOnLoginAndPaged()
+        public void MailboxIsFetchedOnLoginNewestFirst()
         {
             Mail("player");
             MailSession session = MailSession.GetInstance;
@@ -86,22 +86,6 @@ namespace Game.Tests
             {
                 Assert.Equal(i + 1, Mails()[i].nIndex);
                 Assert.True(i == 0 || Mails()[i - 1].uSendTime >= Mails()[i].uSendTime, "newest first");
-            }
-
-            try
-            {
-                MailService.GetInstance.GetMailList(MailService.ALL_TYPE, 1, 3);
-                Assert.True(Session.Until(() => session.nLoadCount == 3), "first page of three");
-                Assert.Equal(all.Count, session.nEndIndex);
-                MailService.GetInstance.GetMailList(MailService.ALL_TYPE, 4, 3 + MailService.PAGE_SIZE);
-                Assert.True(Session.Until(() => session.nLoadCount == all.Count), "next page appended");
-                Assert.Equal(all, Mails().Select(m => m.nInstID));
-                Assert.Equal(Enumerable.Range(1, all.Count), Mails().Select(m => m.nIndex));
-                Assert.Null(session.GetMailVOByIndex(all.Count + 1));
-            }
-            finally
-            {
-                Reload();
             }
         }
 

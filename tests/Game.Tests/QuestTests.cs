@@ -121,7 +121,8 @@ namespace Game.Tests
         // K5: the quest screen opens on the daily quests; its refresh asks to use the kind's refresh item; confirming
         // replaces the quests not begun (paid with 50 cash without the item) and the refresh button waits for the answer.
         // A quest's row shows its name and state; the quest is begun from its row and, its timer sped to its end (the
-        // server's mission-complete notice redraws the row), claimed; a second one begun then has its timer running.
+        // server's mission-complete notice redraws the row), claimed; a second one begun then has its timer running until
+        // its time runs out.
         [Fact]
         public void QuestScreenRefreshReplacesQuestsNotBegunAndRowsBeginAndClaim()
         {
@@ -171,14 +172,17 @@ namespace Game.Tests
                 Assert.True(Session.Until(() => row.GetTText("Text_State").text == "Completed" && shows("Button_Award")), "finished");
                 Assert.True(QuestUpdateAfter(() => row.transform.Find("Button_Award").GetComponent<Button>().onClick.Invoke()), "claimed from its row");
 
-                // A second quest begun on the open screen counts down too (then the quests are put back).
+                // A second quest begun on the open screen counts down too; its time running out on the server ends its
+                // timer: the progress panel goes and the row shows it finished (then the quests are put back).
                 DBMissionData server = Serializer.DeepClone(Session.Server.State.User.mission_info), client = Serializer.DeepClone(Client.mission_info);
-                Assert.True(QuestUpdateAfter(() => root.GetComponentsInChildren<QuestRender>()[0].transform.Find("Button_Begin").GetComponent<Button>().onClick.Invoke()), "second begun");
+                row = root.GetComponentsInChildren<QuestRender>()[0];
+                Session.Server.State.User.mission_info.single_mission.union_mission_list.Find(q => q.inst_id == ((QuestVO)row.data).data.inst_id).use_time = 2;
+                Assert.True(QuestUpdateAfter(() => row.transform.Find("Button_Begin").GetComponent<Button>().onClick.Invoke()), "second begun");
                 Text time = root.transform.Find("mask/list/progress/timeTxt").GetComponent<Text>();
                 string shown = time.text;
                 Assert.True(Session.Until(() => time.text != shown, 3), "second timer counts down");
-                ProgressService.instance.reqSpeedUp(new QuestTypeVO(MissionKind.DAY_MISSION, QuestService.instance.questData).progressInfo.progress_inst, 0, 0);
-                Assert.True(Session.Until(() => new QuestTypeVO(MissionKind.DAY_MISSION, QuestService.instance.questData).progressInfo == null), "second sped");
+                Assert.True(Session.Until(() => !root.transform.Find("mask/list/progress").GetComponent<SwitchVisible>().isVisible
+                    && root.GetComponentsInChildren<QuestRender>()[0].GetTText("Text_State").text == "Completed", 5), "second ran out");
                 Session.Server.State.User.mission_info = server;
                 Client.mission_info = client;
             }

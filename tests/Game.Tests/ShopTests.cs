@@ -208,7 +208,9 @@ namespace Game.Tests
         }
 
         // E2: on iOS the start's purchase manager is the StoreKit one; when the test pays the store, its receipt for
-        // the product passes the server's check and the cash rises.
+        // the product passes the server's check and the cash rises. A receipt the server refuses (the served catalogue
+        // naming another store product) shows the verify-fail dialog, whose "send mail" mails the encoded report to
+        // support once.
         [Fact]
         public void IOSPurchaseGoesThroughStoreKitAndSucceedsWhenTheStorePays()
         {
@@ -232,6 +234,31 @@ namespace Game.Tests
                 Assert.True(Session.Until(() => paid), "paid result");
                 Assert.Equal(new[] { cash + 100, cash + 100 }, new[] { ClientBase.cash, Session.Server.State.User.base_info.cash });
                 manager.RemoveEventListener(AInAppPurchaseManager.ON_PURCHASE_SUCCESS, onPaid);
+
+                string catalogue = File.ReadAllText(CatalogueFile);
+                File.WriteAllText(CatalogueFile, catalogue.Replace("<richargegoods_richargeid>1<", "<richargegoods_richargeid>2<"));
+                int dialogs = IOSDialog.Shown.Count, mails = IOSSocialManager.SentMails.Count;
+                try
+                {
+                    IOSInAppPurchaseManager.TestPayNext("ios.cash_pack_1");
+                    manager.Purchase(ProductConfProxy.GetInstance.GetProductVOByID(101));
+                    Assert.True(Session.Until(() => IOSDialog.Shown.Count > dialogs), "verify-fail dialog");
+                }
+                finally
+                {
+                    File.WriteAllText(CatalogueFile, catalogue);
+                }
+                IOSDialog dialog = IOSDialog.Shown[dialogs];
+                Assert.Equal(LM.getText("com@sendMail"), dialog.yes);
+                dialog.Answer(IOSDialogResult.YES);
+                dialog.Answer(IOSDialogResult.YES);
+                Assert.Equal(mails + 1, IOSSocialManager.SentMails.Count);
+                string[] mail = IOSSocialManager.SentMails[mails];
+                Assert.Equal(new[] { LM.getText("com@ReportProblem"), GameConfig.support_email }, new[] { mail[0], mail[2] });
+                string report = Encoding.ASCII.GetString(Convert.FromBase64String(mail[1]));
+                Assert.Contains("LoginName : " + LoginService.Instance.loginInfo.login_name + "\n", report);
+                string order = Encoding.ASCII.GetString(Convert.FromBase64String(report.Substring(report.IndexOf("Data : ") + 7)));
+                Assert.Contains("ProductIdentifier : ios.cash_pack_1\n", order);
             }
             finally
             {

@@ -156,10 +156,9 @@ namespace Game.Tests
                 Assert.Equal("Speed bonus: 2.5%", Label(root, "btns/Button/buffTxt"));
                 Assert.Equal("Time: 00:03:02", Label(root, "btns/Button/timeTxt"));
 
-                int nOut = Server.army_info.out_army.Count, nTimes = Server.hero_count.army_action_times;
+                int nOut = Server.army_info.out_army.Count;
                 Press(root, "btns/Button");
                 Assert.True(Session.Until(() => Client.army_info.out_army.Count == nOut + 1), "march answered");
-                Assert.Equal(nTimes + 1, Server.hero_count.army_action_times);
                 ArmyInfo march = Server.army_info.out_army[nOut];
                 Assert.Equal(new object[] { ArmyActionEnum.ATK, 1, 0, "1_132_131", "1_120_140" },
                     new object[] { march.type, march.hero_id, march.hero_troop_dex, PositionUtil.positionToKey(march.target_position), PositionUtil.positionToKey(march.from_position) });

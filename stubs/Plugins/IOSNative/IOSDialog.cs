@@ -1,5 +1,6 @@
-// Stand-in for the iOS Native plugin's native two-button dialog. Nothing is shown, nor answered;
+// Stand-in for the iOS Native plugin's native two-button dialog. Nothing is shown;
 // records: Shown, every dialog created (title, message, yes, no).
+// The player's button press is Answer(result): it raises OnComplete once.
 using System;
 using System.Collections.Generic;
 
@@ -12,6 +13,8 @@ public class IOSDialog
     public string yes;
     public string no;
 
+    private bool m_bAnswered;
+
     public event Action<IOSDialogResult> OnComplete;
 
     public static IOSDialog Create(string title, string message, string yes, string no)
@@ -23,5 +26,18 @@ public class IOSDialog
         pDialog.no = no;
         Shown.Add(pDialog);
         return pDialog;
+    }
+
+    public void Answer(IOSDialogResult result)
+    {
+        if (m_bAnswered)
+        {
+            return;
+        }
+        m_bAnswered = true;
+        if (OnComplete != null)
+        {
+            OnComplete(result);
+        }
     }
 }

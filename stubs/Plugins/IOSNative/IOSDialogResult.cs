@@ -1,5 +1,6 @@
 // Stand-in for the iOS Native plugin's two-button dialog answer.
 public enum IOSDialogResult
 {
+    YES,
     NO
 }
