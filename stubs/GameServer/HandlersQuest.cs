@@ -3,11 +3,11 @@
 // - Quests (daily = mission type 1, alliance = 2, premium = 3): each quest runs for use_time seconds
 //   once begun (one at a time per kind) on a timer of the kind's progress type (param = the quest's
 //   instance id, sent as an unfinished RspProgressSpeed, so it can be sped up like a city timer);
-//   once the timer has run out (a server timer, which then ends it with a finished timer notice) or been sped
-//   to its end, the quest is done (status 2, sent as a mission-complete notice) and its award can be taken; taking a premium quest's award
-//   adds to the premium score, and a score of 1000 brings the premium award (sent as a
-//   mission-complete notice). Refreshing a kind replaces its quests not begun; it uses the kind's
-//   refresh item (21, 22, 23) when the player owns one, else 50 cash.
+//   once the timer has run out (a server timer, which then ends it with a finished timer notice) or been
+//   sped to its end, the quest is done (status 2, sent as a mission-complete notice) and its award can be
+//   taken; taking a premium quest's award adds to the premium score, and a score of 1000 brings the
+//   premium award (sent as a mission-complete notice). Refreshing a kind replaces its quests not begun;
+//   it uses the kind's refresh item (21, 22, 23) when the player owns one, else 50 cash.
 // - Events: a kingdom event running now (type 1, with an alliance part and opposing kingdoms) and a
 //   personal event starting in two hours (type 2); the player's and the members' points are in the
 //   login data.
@@ -168,8 +168,8 @@ namespace GameServer
             return timer == null || CityLeft(timer, State.Now) <= 0;
         }
 
-        /// <summary>Marks each begun quest whose timer has run out done, ends its timer (the finished timer notice) and sends the
-        /// mission-complete notice.</summary>
+        /// <summary>Marks each begun quest whose timer has run out done, ends its timer (the finished timer
+        /// notice) and sends the mission-complete notice.</summary>
         private void QuestSettle()
         {
             bool done = false;
