@@ -115,8 +115,8 @@ public class AdvertPanel : MonoBehaviour
         {
             Vector2 v = m_pRectTransform.sizeDelta;
 
-            // sizeDelta stays 0 until layout has run. Each render's width is set once, to the
-            // panel width, so exactly one banner fills the view.
+            // sizeDelta stays 0 until layout has run. Each render's width is set to the panel
+            // width after every list load, so exactly one banner fills the view.
             if (v.x != 0)
             {
                 m_bAdjustSize = true;
@@ -158,6 +158,7 @@ public class AdvertPanel : MonoBehaviour
         }
 
         m_nIndex = 1;
+        m_bAdjustSize = false;
         // StartCoroutine cannot run on an inactive object. In that case OnEnable starts the loop
         // later.
         if (gameObject.activeSelf && enabled)
