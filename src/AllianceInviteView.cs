@@ -165,7 +165,7 @@ public class AllianceInviteView : MonoBehaviour {
 
         // Drops replies whose first entry does not match the latest request. _allianceArr has
         // already been replaced at this point, but it is only drawn once _invalidate is set.
-        if (_allianceArr[0].union_id != _firstID) {
+        if (_allianceArr.Count > 0 && _allianceArr[0].union_id != _firstID) {
 
             return;
 
