@@ -222,11 +222,7 @@ public class AllianceCreateAndJoinService : EventDispatcher
             case CmdID.RspGetUnionList:
                 if (pCsInfo.result == 0)
                 {
-                    List<int> pIDList = new List<int>(pCsInfo.ext_info1.rsp_get_union_list.union_id_list);
-                    dispatchEvent(ON_SEARCH_ALL_ALLIANCE_IDS, pIDList);
-                    // The full list is also the search result for an empty keyword, so the
-                    // browse page lists it like a search.
-                    dispatchEvent(ON_SEARCH_ALLIANCE_IDS, pIDList);
+                    dispatchEvent(ON_SEARCH_ALL_ALLIANCE_IDS, new List<int>(pCsInfo.ext_info1.rsp_get_union_list.union_id_list));
                 }
                 break;
             case CmdID.RspSearchUnion:

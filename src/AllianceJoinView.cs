@@ -208,6 +208,10 @@ public class AllianceJoinView : MonoBehaviour {
 
 		var list = e.data as List<int>;
 
+		_idArr = list;
+
+		onPageChange(0);
+
 
 			transform.Find("search/hint").gameObject.SetActive(list.Count <= 0);
 
