@@ -61,6 +61,7 @@ public class AllianceReviewViewRender : ARender
 			_data.desc = LM.fixArab(_data.desc);
 			// A reused row starts from the original text and the untranslated icon.
 			m_bIsTranslated = false;
+			m_pTranslateVO = null;
 			m_pDescText.text = _data.desc;
 			m_pIcon.sprite = _sprite;
 			m_pNameText.text = _name;
