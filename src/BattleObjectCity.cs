@@ -131,6 +131,7 @@ public class BattleObjectCity : ISOObject
             _statusTrans.Find("hurt1").gameObject.SetActive(false);
             _statusTrans.Find("hurt2").gameObject.SetActive(false);
             _statusTrans.Find("hurt3").gameObject.SetActive(false);
+            _cityHurtStatus = -1;
             _statusTrans.Find("antiSpy").gameObject.SetActive(false);
             _statusTrans.Find("shield").gameObject.SetActive(false);
             _statusTrans.Find("iron").gameObject.SetActive(false);
@@ -297,7 +298,7 @@ public class BattleObjectCity : ISOObject
     
     private IEnumerator refreshStatus()
     {
-        if (this.data == null || this.data.attack_status == null)
+        if (this.data == null)
         {
             yield break;
         }
@@ -313,6 +314,11 @@ public class BattleObjectCity : ISOObject
         refreshShieldStatus(false);
         _slaveStatus = true;
         refreshSlaveStatus(false);
+        if (this.data.attack_status == null)
+        {
+            setCityHurtStatus(0);
+            yield break;
+        }
         while (true)
         {
             int nowTime = LoginService.Instance.serverTime;
