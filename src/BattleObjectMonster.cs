@@ -95,7 +95,12 @@ public class BattleObjectMonster : ISOObject
             return;
         }
         MonsterVO monVo = MonsterProxy.instance.getMonsterVOByID(this.data.res_id);
-        // getMonsterVOByID is used here without a null check, unlike updateLife.
+        // getMonsterVOByID may return null for an unknown kind, as updateLife also allows for.
+        if (monVo == null) {
+            updateLife();
+            checkForAtkAni();
+            return;
+        }
         _nameTxt.text = monVo.name;
         // The animation is only re-initialised when the monster kind changes, so redraws keep the
         // running animation. Durations are stored in milliseconds.
