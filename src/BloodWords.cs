@@ -31,8 +31,8 @@ public class BloodWords : MonoBehaviour {
 	}
 	
 	private Sprite getSpriteByWord(string word){
-		// Indices 10 to 12 hold "-", "K" and "M". Digits map straight to indices 0 to 9, so "1.5K"
-		// would throw at "." in int.Parse.
+		// Indices 10 to 12 hold "-", "K" and "M". Digits map straight to indices 0 to 9; any other
+		// character, such as "." in "1.5K", gets no sprite.
 		if(word == "-"){
 			return words[10];
 		}else if(word == "K"){
@@ -41,8 +41,8 @@ public class BloodWords : MonoBehaviour {
 			return words[12];
 		}
 		
-		int index = int.Parse(word);
-		if(index <0 || index >= words.Length){
+		int index;
+		if(!int.TryParse(word, out index) || index <0 || index >= words.Length){
 			return null;
 		}else{
 			return words[index];
