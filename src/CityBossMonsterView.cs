@@ -71,11 +71,13 @@ public class CityBossMonsterView : MonoBehaviour {
 		string name		= CityMonsterBossProxy.instance.getMonsterBossByID(data.layer).name;
 
 		this.GetTText("Panel/nameTxt").text	= LM.getText("com@attack:", name);
-		this.GetTText("Panel/mask/content/Panel/infoPanel/nameTxt1").text	= TInstanceWithEventDispatcher<HeroService>.GetInstance.heroInfo.hero_name;
-		this.GetTText("Panel/mask/content/Panel/infoPanel/lvTxt1").text		= LM.getText("com@buildLv", TInstanceWithEventDispatcher<HeroService>.GetInstance.heroInfo.hero_level.ToString());
 		this.GetTText("Panel/mask/content/Panel/infoPanel/nameTxt2").text	= name;
 		this.GetTText("Panel/mask/content/Panel/infoPanel/lvTxt2").text		= LM.getText("com@buildLv", data.layer);
-		this.GetTImage("Panel/mask/content/Panel/infoPanel/icon1/Image").sprite	= TResources.loadSprite("icon/hero/head/" + TInstanceWithEventDispatcher<HeroService>.GetInstance.heroInfo.hero_id, "png");
+		if(TInstanceWithEventDispatcher<HeroService>.GetInstance.heroInfo != null){
+			this.GetTText("Panel/mask/content/Panel/infoPanel/nameTxt1").text	= TInstanceWithEventDispatcher<HeroService>.GetInstance.heroInfo.hero_name;
+			this.GetTText("Panel/mask/content/Panel/infoPanel/lvTxt1").text		= LM.getText("com@buildLv", TInstanceWithEventDispatcher<HeroService>.GetInstance.heroInfo.hero_level.ToString());
+			this.GetTImage("Panel/mask/content/Panel/infoPanel/icon1/Image").sprite	= TResources.loadSprite("icon/hero/head/" + TInstanceWithEventDispatcher<HeroService>.GetInstance.heroInfo.hero_id, "png");
+		}
 		this.GetTImage("Panel/mask/content/Panel/infoPanel/icon2/Image").sprite	= TResources.loadSprite(monsterVO.icon, "png");
 
 		data.MonsterBossInfo bossInfo	= LoginService.Instance.loginInfo.home_user_data.monster_boss_info;
@@ -94,7 +96,7 @@ public class CityBossMonsterView : MonoBehaviour {
 		// instead.
 		bool allowBattle	= TInstanceWithEventDispatcher<HeroService>.GetInstance.heroInfo != null && TInstanceWithEventDispatcher<HeroService>.GetInstance.heroInfo.status == 0;
 
-		transform.Find("Panel/mask/content/btns/atkBtn1").GetComponent<Button>().interactable = allowBattle;
+		transform.Find("Panel/mask/content/btns/bossBtn").GetComponent<Button>().interactable = allowBattle;
 		transform.Find("Panel/mask/content/btns/noHeroTxt").gameObject.SetActive(!allowBattle);
 		if(!allowBattle && TInstanceWithEventDispatcher<HeroService>.GetInstance.heroInfo != null){
 
@@ -107,20 +109,22 @@ public class CityBossMonsterView : MonoBehaviour {
 		// when the current layer is 1 or lower.
 		award1.transform.Find("txtBg/Text").GetComponent<Text>().text= LM.getText("com@layerAward:", data.layer - 1);
 		CityMonsterBossVO awardVO = CityMonsterBossProxy.instance.getMonsterBossByID(data.layer -1);
+		if(awardVO != null){
 
-		// Each award line is shown only when its amount is non-zero.
-		award1.transform.Find("renders/a0").gameObject.SetActive(awardVO.awardSilver == 0 ? false : true);
-		award1.transform.Find("renders/a0/Text").GetComponent<Text>().text = LM.getText("com@sliverOut", awardVO.awardSilver);
+			// Each award line is shown only when its amount is non-zero.
+			award1.transform.Find("renders/a0").gameObject.SetActive(awardVO.awardSilver == 0 ? false : true);
+			award1.transform.Find("renders/a0/Text").GetComponent<Text>().text = LM.getText("com@sliverOut", awardVO.awardSilver);
 
-		award1.transform.Find("renders/a1").gameObject.SetActive(awardVO.awardOil == 0 ? false : true);
-		award1.transform.Find("renders/a1/Text").GetComponent<Text>().text = LM.getText("com@fuelOut", awardVO.awardOil);
+			award1.transform.Find("renders/a1").gameObject.SetActive(awardVO.awardOil == 0 ? false : true);
+			award1.transform.Find("renders/a1/Text").GetComponent<Text>().text = LM.getText("com@fuelOut", awardVO.awardOil);
 		
-		award1.transform.Find("renders/a2").gameObject.SetActive(awardVO.awardCash == 0 ? false : true);
-		award1.transform.Find("renders/a2/Text").GetComponent<Text>().text = LM.getText("com@cashAdd:", awardVO.awardCash);
+			award1.transform.Find("renders/a2").gameObject.SetActive(awardVO.awardCash == 0 ? false : true);
+			award1.transform.Find("renders/a2/Text").GetComponent<Text>().text = LM.getText("com@cashAdd:", awardVO.awardCash);
 		
-		award1.transform.Find("renders/a3").gameObject.SetActive(awardVO.skillPoint == 0 ? false : true);
-		award1.transform.Find("renders/a3/Text").GetComponent<Text>().text = LM.getText("com@workPoint:", awardVO.skillPoint);
+			award1.transform.Find("renders/a3").gameObject.SetActive(awardVO.skillPoint == 0 ? false : true);
+			award1.transform.Find("renders/a3/Text").GetComponent<Text>().text = LM.getText("com@workPoint:", awardVO.skillPoint);
 		
+		}
 		award1.gameObject.SetActive(data.layer -1 >= 1 ? true : false);
 		transform.Find ("Panel/mask/content/Panel/bossAwardPanel/arrow").gameObject.SetActive(data.layer -1 >= 1 ? true : false);
 		#endregion
