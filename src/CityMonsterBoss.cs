@@ -171,6 +171,7 @@ public class CityMonsterBoss : MonoBehaviour {
 
 
 			// The boss is revealed as the 2.5-second effect ends.
+			hasAni = false;
 			Invoke("becomeVisible", 2.5f);
 
 
