@@ -47,11 +47,17 @@ public class CityMonsterView : MonoBehaviour {
         {
             this.GetTImage ("Panel/mask/content/Panel/list/render" + (i + 1) + "/icon").sprite = TResources.loadSprite (vo.awardIcons [i], "png");
         }
-        this.GetTText ("Panel/mask/content/Panel/infoPanel/nameTxt1").text = TInstanceWithEventDispatcher<HeroService>.GetInstance.heroInfo.hero_name;
-        this.GetTText ("Panel/mask/content/Panel/infoPanel/lvTxt1").text = LM.getText ("com@buildLv", TInstanceWithEventDispatcher<HeroService>.GetInstance.heroInfo.hero_level.ToString ());
+        if (TInstanceWithEventDispatcher<HeroService>.GetInstance.heroInfo != null)
+        {
+            this.GetTText ("Panel/mask/content/Panel/infoPanel/nameTxt1").text = TInstanceWithEventDispatcher<HeroService>.GetInstance.heroInfo.hero_name;
+            this.GetTText ("Panel/mask/content/Panel/infoPanel/lvTxt1").text = LM.getText ("com@buildLv", TInstanceWithEventDispatcher<HeroService>.GetInstance.heroInfo.hero_level.ToString ());
+        }
         this.GetTText ("Panel/mask/content/Panel/infoPanel/nameTxt2").text = vo.name;
         this.GetTText ("Panel/mask/content/Panel/infoPanel/lvTxt2").text = LM.getText ("com@buildLv", vo.level.ToString ());
-        this.GetTImage ("Panel/mask/content/Panel/infoPanel/icon1/Image").sprite = TResources.loadSprite ("icon/hero/head/" + TInstanceWithEventDispatcher<HeroService>.GetInstance.heroInfo.hero_id, "png");
+        if (TInstanceWithEventDispatcher<HeroService>.GetInstance.heroInfo != null)
+        {
+            this.GetTImage ("Panel/mask/content/Panel/infoPanel/icon1/Image").sprite = TResources.loadSprite ("icon/hero/head/" + TInstanceWithEventDispatcher<HeroService>.GetInstance.heroInfo.hero_id, "png");
+        }
         this.GetTImage ("Panel/mask/content/Panel/infoPanel/icon2/Image").sprite = TResources.loadSprite (vo.icon, "png");
         this.GetTText("Panel/mask/content/Panel/Panel/suggestTroop/Text").text = vo.suggestion;
         this.GetTText("Panel/mask/content/Panel/Panel/difficulty/txt2").text = vo.difficulty;
