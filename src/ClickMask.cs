@@ -122,7 +122,8 @@ public class ClickMask : MonoBehaviour {
 
     void OnDestroy ()
     {
-        _instance = null;
+        if (_instance == this)
+            _instance = null;
         if (_blockObj != null)
             Destroy (_blockObj);
     }
