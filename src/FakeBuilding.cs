@@ -172,7 +172,7 @@ public class FakeBuilding : MonoBehaviour
         {
             if (rens [i].GetComponent<TutoIndicator> () == null) 
             {
-                rens [i].color = Color.gray;
+                rens [i].color = Color.white;
             }
         }				
     }

@@ -689,7 +689,8 @@ namespace Game.Tests
         }
 
         // I15: a placeholder building (scene object under its building area) shows the building's short name; its
-        // click blocks input through the start's BlockCanvas, flashes its sprites and opens the building's detail.
+        // click blocks input through the start's BlockCanvas, flashes its sprites (then puts their colour back) and opens
+        // the building's detail.
         [Fact]
         public void PlaceholderClickFlashesAndOpensDetail()
         {
@@ -712,7 +713,9 @@ namespace Game.Tests
                 Assert.NotNull(pSprite.GetComponent<FlashEffect>());
                 Assert.True(Session.Until(() => GameObject.Find("BuildingDetailView(Clone)") != null, 3), "detail");
                 Assert.Equal("Market Lv.1", Txt(GameObject.Find("BuildingDetailView(Clone)"), "topPanel/nameTxt"));
-                Assert.True(Session.Until(() => pSprite.color == Color.gray && !BlockCanvas.instance.transform.Find("Block").gameObject.activeSelf, 3), "flashed");
+                Assert.True(Session.Until(() => !BlockCanvas.instance.transform.Find("Block").gameObject.activeSelf, 3), "flashed");
+                Engine.Run(0.1f); // the colour is put back 0.31 s after the click
+                Assert.Equal(Color.white, pSprite.color);
             }
             finally
             {
