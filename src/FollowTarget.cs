@@ -16,7 +16,7 @@ public class FollowTarget : MonoBehaviour
 	private Vector3 _pos;
 	private int _fixedTimes = 0;
 
-	private FollowTarget _instance;
+	private static FollowTarget _instance;
 
 	void Start ()
 	{
@@ -85,7 +85,10 @@ public class FollowTarget : MonoBehaviour
 		{
             target.GetComponent<BattleObjectArmy>().followedByCam = false;
 		}
-		_instance = null;
+		if(_instance == this)
+		{
+			_instance = null;
+		}
 		target = null;
 		_cam = null;
 		_restrain = null;
