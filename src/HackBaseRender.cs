@@ -50,10 +50,10 @@ public class HackBaseRender : ARender
 
     protected override void refreshView()
     {
-        if (prisoninfo == null)
+        if (prisoninfo != this.data)
         {
-            // The prison record is taken from the render data only once; later data changes leave
-            // the cached record in place.
+            // The prison record is taken from the render data whenever the data differs from the
+            // cached record.
             prisoninfo = this.data as data.DBPrisonInfo;
         }
         this.GetTUI<Text>("leftPanel/upTxt").text = prisoninfo.hero_name;
