@@ -323,7 +323,7 @@ public class LM
 
     public static string UTF8String(string input)
     {
-        byte[] defaultBytes = System.Text.Encoding.Unicode.GetBytes(input);
+        byte[] defaultBytes = System.Text.Encoding.UTF8.GetBytes(input);
 
         string displayUTF8String = System.Text.Encoding.UTF8.GetString(defaultBytes);
         return displayUTF8String;
