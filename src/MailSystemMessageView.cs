@@ -141,10 +141,11 @@ public class MailSystemMessageView : MonoBehaviour
 			{
 				break;
 			}
-			// Replace fills every copy of that placeholder at once, so the search restarts from
-			// the beginning of the string.
-			item = item.Replace(LM.GetParam(num1), m_pMailVO.pParamList[num1]);
-			num = item.IndexOf(LM.WellNumber);
+			// Fills this placeholder only, and the search resumes after the inserted value so
+			// that markers inside a value are left as they are.
+			string strValue = m_pMailVO.pParamList[num1] ?? string.Empty;
+			item = item.Substring(0, num) + strValue + item.Substring(num + LM.GetParam(num1).Length);
+			num = item.IndexOf(LM.WellNumber, num + strValue.Length);
 		}
 		m_pMessageText.text = item;
 	}

@@ -148,6 +148,7 @@ namespace Game.Tests
             MailVO own = null;
             Assert.True(Session.Until(() => (own = Mails().Find(m => m.strMessage == text)) != null), "own mail arrives");
             MailVO mail = Mail("player"), welcome = Mail("welcome");
+            welcome.pParamList[0] += "#One"; // a name holding the parameter marker is shown as it is
             GameObject box = new GameObject("MailTests.Box");
             try
             {
@@ -167,7 +168,7 @@ namespace Game.Tests
                 Assert.False(box.activeSelf, "a hand-over leaves the mailbox hidden");
                 Ui<Button>(system, "Panel_Top/Button_Next").onClick.Invoke();
                 Assert.True(Session.Until(() => TextOf(system, "Panel/Panel_Top/Text_Title") == welcome.strTitle), "welcome drawn");
-                Assert.Equal(welcome.pMessageVO.strInfo.Replace(LM.GetParam(0), "Commander"), TextOf(system, "Panel/Panel_Message/Text_Message"));
+                Assert.Equal(welcome.pMessageVO.strInfo.Replace(LM.GetParam(0), "Commander#One"), TextOf(system, "Panel/Panel_Message/Text_Message"));
                 Press(system, "Panel_Top/Button_Back");
                 Assert.True(box.activeSelf, "back shows the mailbox");
 
