@@ -118,7 +118,9 @@ public class MyChatRender : ARender
             }
         } else
         {
-            TranslateService.GetInstance.Translate(data as chat.ChatInfo, (TranslateVO pVO) => {
+            chat.ChatInfo pRequested = data as chat.ChatInfo;
+            TranslateService.GetInstance.Translate(pRequested, (TranslateVO pVO) => {
+                if (data != pRequested || null != m_pTranslateVO) return;
                 m_pTranslateVO = pVO;
                 SwitchLanguage(); }, null);
         }
