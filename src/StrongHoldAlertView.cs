@@ -207,7 +207,7 @@ public class StrongHoldAlertView : MonoBehaviour
 			LM.setText(this.txt_3_title, "com@StrongholdAlertTxt3Title");
 			LM.setText(this.txt_3, this.shVO.upgradegiftFunStr);
 		}
-		else if (this.shVO.upgradegiftBuildIDList.Length <= 0 && this.shVO.upgradegiftFunStr != string.Empty)
+		else if ((this.shVO.upgradegiftBuildIDList.Length <= 0 || this.shVO.upgradegiftBuildIDList[0] == string.Empty) && this.shVO.upgradegiftFunStr != string.Empty)
 		{
 			LM.setText(this.txt_2_title, "com@StrongholdAlertTxt3Title");
 			LM.setText(this.txt_2, this.shVO.upgradegiftFunStr);
