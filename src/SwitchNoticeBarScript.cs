@@ -93,6 +93,10 @@ public class SwitchNoticeBarScript : MonoBehaviour
 	//颜色更换完毕，更新文字
 	private void OnTweenComplete()
 	{
+		if(m_pTextList.Count == 0)
+		{
+			return;
+		}
 		// Wraps back to the first message after the last one.
 		if(m_nIndex >= m_pTextList.Count)
 		{
