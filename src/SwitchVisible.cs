@@ -4,10 +4,14 @@ using UnityEngine;
 public class SwitchVisible : MonoBehaviour {
 
     private bool _orgInteractable=true;
+    private bool _orgCaptured=false;
     void Start()
     {
         // Captured in Start, so setVisible(true) before Start restores the default true.
-        _orgInteractable = GetComponent<CanvasGroup>().interactable;
+        if (!_orgCaptured){
+            _orgInteractable = GetComponent<CanvasGroup>().interactable;
+            _orgCaptured = true;
+        }
     }
 	public void switchVisble(){
 		setVisible(!isVisible);
@@ -31,6 +35,10 @@ public class SwitchVisible : MonoBehaviour {
 			// gap.
 			if (GetComponent<UnityEngine.UI.LayoutElement>()!=null){
 				GetComponent<UnityEngine.UI.LayoutElement>().ignoreLayout=true;
+			}
+			if (!_orgCaptured){
+				_orgInteractable = GetComponent<CanvasGroup>().interactable;
+				_orgCaptured = true;
 			}
 			GetComponent<CanvasGroup>().interactable=false;
 			GetComponent<CanvasGroup>().alpha=0;
