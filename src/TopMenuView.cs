@@ -69,7 +69,7 @@ public class TopMenuView : MonoBehaviour {
 			ChooseHeroView.create ();
 		}
 		//VIP level up
-		if (LoginService.Instance.loginInfo.home_user_data.vip_info.login_upgrade_flag == 1 && LoginService.Instance.loginInfo.home_user_data.base_info.level > 1 ) {
+		if (LoginService.Instance.loginInfo.home_user_data.vip_info != null && LoginService.Instance.loginInfo.home_user_data.vip_info.login_upgrade_flag == 1 && LoginService.Instance.loginInfo.home_user_data.base_info.level > 1 ) {
 			VIPVO vo = VIPProxy.instance.getVIPVOByLevel (LoginService.Instance.loginInfo.home_user_data.vip_info.vip_level);
 			if( vo != null ){
 				StrongHoldAlertView.create().initView (vo, null);
