@@ -120,7 +120,9 @@ public class AllianceReviewViewRender : ARender
 			// m_pTranslateVO is cached, so later clicks only toggle between the two texts without
 			// a new request.
 			TInstanceWithEventDispatcher<TranslateService>.GetInstance.Translate(_param, 
-				(TranslateVO pParam) => { m_pTranslateVO = pParam; SwitchLanguage(); });
+				(TranslateVO pParam) => {
+					if (data != _param.pUnionSpeakInfo || m_pTranslateVO != null) return;
+					m_pTranslateVO = pParam; SwitchLanguage(); });
 		}
 	}
 
