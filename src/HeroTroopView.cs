@@ -95,13 +95,19 @@ public class HeroTroopView : MonoBehaviour
         }
         this.GetTText("Panel/mask/content/Panel/posTxt").text = PositionUtil.getStr(this.data.position);
 
-        this.GetTText("Panel/mask/content/Panel/infoPanel/nameTxt1").text = HeroService.GetInstance.heroInfo.hero_name;
-        this.GetTText("Panel/mask/content/Panel/infoPanel/lvTxt1").text = LM.getText("com@buildLv", HeroService.GetInstance.heroInfo.hero_level.ToString());
+        if (HeroService.GetInstance.heroInfo != null)
+        {
+            this.GetTText("Panel/mask/content/Panel/infoPanel/nameTxt1").text = HeroService.GetInstance.heroInfo.hero_name;
+            this.GetTText("Panel/mask/content/Panel/infoPanel/lvTxt1").text = LM.getText("com@buildLv", HeroService.GetInstance.heroInfo.hero_level.ToString());
+        }
 
         this.GetTText("Panel/mask/content/Panel/infoPanel/nameTxt2").text = monsterVOByID.name;
         this.GetTText("Panel/mask/content/Panel/infoPanel/lvTxt2").text = LM.getText("com@buildLv", monsterVOByID.level.ToString());
 
-        this.GetTImage("Panel/mask/content/Panel/infoPanel/icon1/Image").sprite = TResources.loadSprite("icon/hero/head/" + HeroService.GetInstance.heroInfo.hero_id, "png");
+        if (HeroService.GetInstance.heroInfo != null)
+        {
+            this.GetTImage("Panel/mask/content/Panel/infoPanel/icon1/Image").sprite = TResources.loadSprite("icon/hero/head/" + HeroService.GetInstance.heroInfo.hero_id, "png");
+        }
         this.GetTImage("Panel/mask/content/Panel/infoPanel/icon2/Image").sprite = TResources.loadSprite(monsterVOByID.icon, "png");
         // Remaining HP as a fraction of full HP, e.g. 350 of 1000 gives 0.35 on the bar.
         this.GetTSlider("Panel/mask/content/Panel/infoPanel/TProgressBar").value = ((float)this.data.lefthp * 1f / (float)monsterVOByID.hp);
@@ -154,8 +160,11 @@ public class HeroTroopView : MonoBehaviour
             // Skipped until login data exists, because the energy maximum comes from it.
             if (LoginService.hasInstance && LoginService.Instance.loginInfo != null)
             {
-                this.transform.Find("Panel/mask/content/energy/TProgressBar").GetComponent<Slider>().value = (float)HeroService.GetInstance.heroInfo.energy * 1f / (float)LoginService.Instance.loginInfo.home_user_data.hero_change_info.hero_energy_max;
-                this.transform.Find("Panel/mask/content/energy/energyTxt").GetComponent<Text>().text = HeroService.GetInstance.heroInfo.energy + "/" + LoginService.Instance.loginInfo.home_user_data.hero_change_info.hero_energy_max;
+                if (HeroService.GetInstance.heroInfo != null)
+                {
+                    this.transform.Find("Panel/mask/content/energy/TProgressBar").GetComponent<Slider>().value = (float)HeroService.GetInstance.heroInfo.energy * 1f / (float)LoginService.Instance.loginInfo.home_user_data.hero_change_info.hero_energy_max;
+                    this.transform.Find("Panel/mask/content/energy/energyTxt").GetComponent<Text>().text = HeroService.GetInstance.heroInfo.energy + "/" + LoginService.Instance.loginInfo.home_user_data.hero_change_info.hero_energy_max;
+                }
                 // Seconds until the monster disappears, held at zero once that time has passed.
                 int num = (int)this.data.dispear_time - LoginService.Instance.serverTime;
                 if (num < 0)
@@ -190,10 +199,10 @@ public class HeroTroopView : MonoBehaviour
         {
             this.transform.Find("Panel/mask/content/btns/noHeroTxt").GetComponent<Text>().text = LM.getText("com@heroStatus" + HeroService.GetInstance.heroInfo.status);
         }
-        this.transform.Find("Panel/mask/content/btns/noEnergyTxt").gameObject.SetActive((HeroService.GetInstance.heroInfo.energy < num3) && (HeroService.GetInstance.heroInfo.status == 0));
+        this.transform.Find("Panel/mask/content/btns/noEnergyTxt").gameObject.SetActive(flag2 && (HeroService.GetInstance.heroInfo.energy < num3));
         // Attack is allowed only with enough energy and only when the player and the monster share
         // the same k of their positions.
-        bool interactable = (HeroService.GetInstance.heroInfo.energy < num3) ? false : flag1;
+        bool interactable = (HeroService.GetInstance.heroInfo != null && HeroService.GetInstance.heroInfo.energy < num3) ? false : flag1;
         this.transform.Find("Panel/mask/content/btns/Panel/atkBtn1").GetComponent<Button>().interactable = interactable;
         // Status 0 is the only status in which the attack button is shown at all.
         bool active = HeroService.GetInstance.heroInfo != null && HeroService.GetInstance.heroInfo.status == 0;
