@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Issues 8 and 19 (area F): the alliance screens opened from their prefabs, the services under them, alliance browse.</summary>
+    /// <summary>The alliance screens opened from their prefabs, the services under them, alliance browse.</summary>
     public class AllianceTests
     {
         const int Me = GameServer.PlayerState.PlayerUin;
@@ -109,7 +109,7 @@ namespace Game.Tests
             return new CsInfo { cmd = CmdID.RspUnionMemberChange, rsp_union_member_change = new CmdRspUnionMemberChange { type = type, union_user = user } };
         }
 
-        // F1: the auto-join switch sends the opposite flag and keeps the confirmed one; the description editor counts
+        // The auto-join switch sends the opposite flag and keeps the confirmed one; the description editor counts
         // the characters left and sends the text, closing on the alliance's new data.
         [Fact]
         public void AutoJoinSwitchedAndDescriptionChanged()
@@ -145,8 +145,8 @@ namespace Game.Tests
             }
         }
 
-        // F2: the logo screen opens the picker over itself, the picker the confirmation of the chosen logo; OK pays 100
-        // cash and goes back to the picker (issue 25), the picker's back to the logo screen.
+        // The logo screen opens the picker over itself, the picker the confirmation of the chosen logo; OK pays 100
+        // cash and goes back to the picker, the picker's back to the logo screen.
         [Fact]
         public void LogoChangedThroughPickerAndConfirmation()
         {
@@ -183,7 +183,7 @@ namespace Game.Tests
             }
         }
 
-        // F3: the hand-over takes the member's name typed as shown; a wrong one sends nothing, the right one makes the
+        // The hand-over takes the member's name typed as shown; a wrong one sends nothing, the right one makes the
         // member leader (the player steps down to rank 4) and closes.
         [Fact]
         public void LeadershipHandedOverOnTheTypedName()
@@ -219,7 +219,7 @@ namespace Game.Tests
             }
         }
 
-        // F5: the help screen lists the members' requests the player can still help (who asks, for what, helpers/max);
+        // The help screen lists the members' requests the player can still help (who asks, for what, helpers/max);
         // help all helps each (10 points a help), leaves only the player's own open requests listed and turns the button off.
         [Fact]
         public void HelpAllHelpsEveryOpenRequest()
@@ -260,8 +260,8 @@ namespace Game.Tests
                 string.Join(",", g.GetComponentsInChildren<AllianceMemberViewSubRender>().Select(r => Txt(r, "Text_Name")))));
         }
 
-        // F8, F10: the roster groups the members by rank, 5 to 1, empty ranks left out; a rank change sent from a member's
-        // actions moves the member into the group that was empty (issue 25: its row made again); an expel with a reason
+        // The roster groups the members by rank, 5 to 1, empty ranks left out; a rank change sent from a member's
+        // actions moves the member into the group that was empty (its row made again); an expel with a reason
         // removes the member's row.
         [Fact]
         public void RosterRankChangedAndMemberExpelled()
@@ -301,7 +301,7 @@ namespace Game.Tests
             }
         }
 
-        // F9: a member's gift button opens the goods of tab 1 over the roster; a click on a goods row gives it to that
+        // A member's gift button opens the goods of tab 1 over the roster; a click on a goods row gives it to that
         // member for its price; back shows the roster again.
         [Fact]
         public void GiftSentToAMemberFromTheRoster()
@@ -337,8 +337,8 @@ namespace Game.Tests
             }
         }
 
-        // F8/F11 names (issue 24): the members' names are asked for on login and on entering an alliance, so the roster
-        // shows them when first drawn; the join notice refreshes the invitations too.
+        // The members' names are asked for on login and on entering an alliance, so the roster shows them when first
+        // drawn; the join notice refreshes the invitations too.
         [Fact]
         public void MemberNamesAskedOnLoginAndOnEntering()
         {
@@ -379,7 +379,7 @@ namespace Game.Tests
             }
         }
 
-        // F4: the gift screen over the gift service. At login gift 1 is unopened, 2 opened, 3 expired.
+        // The gift screen over the gift service. At login gift 1 is unopened, 2 opened, 3 expired.
         [Fact]
         public void GiftsCountedOpenedNoticedCleanedAndLevelShown()
         {
@@ -516,7 +516,7 @@ namespace Game.Tests
             }
         }
 
-        // F11: the resource help screen lists the members by rank; a member's button opens the resources to send over
+        // The resource help screen lists the members by rank; a member's button opens the resources to send over
         // it. The chosen amounts fit the market's capacity plus its rate (10,000 + 30% here); a slider that would pass
         // it takes the excess evenly from the others; the load shows without the rate. Help sends them.
         [Fact]
@@ -572,9 +572,9 @@ namespace Game.Tests
             return string.Join("|", view.GetComponentsInChildren<AllianceReviewViewRender>().Select(r => Txt(r, "Text_Desc")));
         }
 
-        // F12: the player's board read (nothing unread after), a member's post counted as unread by the alliance-info
+        // The player's board read (nothing unread after), a member's post counted as unread by the alliance-info
         // notice, another alliance's board, a post to it from the send screen, which goes back to the board showing the
-        // post first (issue 25).
+        // post first.
         [Fact]
         public void BoardReadPostedAndUnreadCounted()
         {
@@ -641,7 +641,7 @@ namespace Game.Tests
             return rows == null ? "" : string.Join(",", rows.Select(a => ((UnionSimpleInfo)a).union_id));
         }
 
-        // F6: the browse lists every alliance of the player's server ten a page; a search lists the matches;
+        // The browse lists every alliance of the player's server ten a page; a search lists the matches;
         // full alliances and other servers' are left out. The page opened again lists again.
         [Fact]
         public void BrowseAndSearchListAlliancesPageByPage()

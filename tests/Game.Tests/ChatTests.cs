@@ -9,7 +9,7 @@ using TranslateRequest = Assets.Scripts.translate.service.TranslateRequest;
 
 namespace Game.Tests
 {
-    /// <summary>Issue 10 (area H): translation over the chat socket (H1) and the chat row that uses it (H3).
+    /// <summary>Translation over the chat socket and the chat row that uses it.
     /// The chat stand-in answers "[target] text" with the detected source language.</summary>
     public class ChatTests
     {
@@ -78,7 +78,7 @@ namespace Game.Tests
             return t.GetComponent<T>() ?? t.gameObject.AddComponent<T>();
         }
 
-        // H1: the service started after login translates a line; a second caller for the same text joins the pending
+        // The service started after login translates a line; a second caller for the same text joins the pending
         // request, a third is answered from the cache; a new target asks again in that language; off rejects.
         [Fact]
         public void TranslateLineMergesPendingCachesAndFollowsSettings()
@@ -143,7 +143,7 @@ namespace Game.Tests
             });
         }
 
-        // H1: loading an alliance board has the board service ask for every message's translation.
+        // Loading an alliance board has the board service ask for every message's translation.
         [Fact]
         public void AllianceBoardLoadTranslatesEveryMessage()
         {
@@ -173,7 +173,7 @@ namespace Game.Tests
             }
         }
 
-        // H1/H3: a chat row asks for its line's translation and shows it, the button flips back to the original;
+        // A chat row asks for its line's translation and shows it, the button flips back to the original;
         // a line already in the target language keeps its text and hides the button.
         [Theory]
         [InlineData("Привет, отряд", true)]

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Issue 11 (area I): prison, super weapons, repair, defence, storehouse, quarry, items.</summary>
+    /// <summary>Prison, super weapons, repair, defence, storehouse, quarry, items.</summary>
     public class CityTests
     {
         static CUserData Client { get { return LoginService.Instance.loginInfo.home_user_data; } }
@@ -175,7 +175,7 @@ namespace Game.Tests
             return new DBPrisonInfo { user = nUser, hero_id = nHero, release_time = nRelease, status_last_time = 3600, type = nType, hero_name = "Bran", user_name = "Lyse", hero_level = 5 };
         }
 
-        // I8/I9: a prisoner's screen shows the hero and its owner, opens its skills, equipment and a mail
+        // A prisoner's screen shows the hero and its owner, opens its skills, equipment and a mail
         // to its owner, its countdown running on when it shows again; release (confirmed) and kill (a
         // killable prisoner, the player at level 15) go through its buttons and show again the screen it
         // was opened over; then pushes that add, replace and add again.
@@ -260,7 +260,7 @@ namespace Game.Tests
             }
         }
 
-        // I10: name, description with the research bonus, costs, build time with the build-speed bonus
+        // Name, description with the research bonus, costs, build time with the build-speed bonus
         // (shorter when positive, longer by its size otherwise), and cash for the time and missing resources.
         [Theory]
         [InlineData(1, "Nuclear Missile", "Deals 5500 damage at the centre and 1650 around it.", 2000, 3000, 60)]
@@ -294,7 +294,7 @@ namespace Game.Tests
             }
         }
 
-        // I1/I3: the repair center lists the damaged units; a row's dialog picks 9 rifles, whose cost
+        // The repair center lists the damaged units; a row's dialog picks 9 rifles, whose cost
         // shows; their repair runs, its speed-up first asks the alliance, then buys with cash; one more
         // rifle is repaired at once.
         [Fact]
@@ -353,7 +353,7 @@ namespace Game.Tests
             }
         }
 
-        // I2/I3: the defence system lists its units; a row's dialog builds 2 mines, sped up from the timer
+        // The defence system lists its units; a row's dialog builds 2 mines, sped up from the timer
         // with an owned item; on the repair tab a row's dialog picks 5 destroyed mines, repaired,
         // cancelled (half the cost back), repaired again, the speed-up asking the alliance first, then
         // paid in cash.
@@ -422,7 +422,7 @@ namespace Game.Tests
             }
         }
 
-        // I4: the protected amount of each resource, titled with that resource; more information opens.
+        // The protected amount of each resource, titled with that resource; more information opens.
         [Fact]
         public void StorehouseShowsProtectionPerResource()
         {
@@ -455,7 +455,7 @@ namespace Game.Tests
             }
         }
 
-        // I5 and item use: the quarry's hourly growth (with the speed bonus), capacity and overall figures;
+        // The quarry's hourly growth (with the speed bonus), capacity and overall figures;
         // its "get" button opens the quick buy, whose stone crate adds to the player's stone; the level
         // table lists every quarry level.
         [Fact]
@@ -503,7 +503,7 @@ namespace Game.Tests
             }
         }
 
-        // I6/I7: the information center's figures and its level table; the data center's level table
+        // The information center's figures and its level table; the data center's level table
         // over it, whose close brings the information center back.
         [Fact]
         public void InfoAndDataCentersShowTheirFiguresAndLevels()
@@ -542,10 +542,9 @@ namespace Game.Tests
             }
         }
 
-        // I11-I13 and issue 26 part 6: the seeded hurt monster stands on a place of its own and shows its
-        // life; its dialog shows it and closes; its attack opens the troop screen, whose own choice, sent
-        // after the hurt warning, plays the fight with both sides' damage numbers, then the monster shows
-        // again with its new life.
+        // The seeded hurt monster stands on a place of its own and shows its life; its dialog shows it and
+        // closes; its attack opens the troop screen, whose own choice, sent after the hurt warning, plays the
+        // fight with both sides' damage numbers, then the monster shows again with its new life.
         [Fact]
         public void CityMonsterDialogAndFightShowDamageNumbers()
         {
@@ -600,11 +599,10 @@ namespace Game.Tests
             }
         }
 
-        // I11-I13, issue 26 part 3 and issue 24 part 6: a click on the boss of layer 1 opens its dialog
-        // (layer 1's awards, none before it; its ranking) and the click effect; its attack opens the troop
-        // screen, whose own choice kills it: the fight plays with its damage
-        // number and the death, gives the layer's silver and oil to the player's resources, as the
-        // server has them, and brings the next layer.
+        // A click on the boss of layer 1 opens its dialog (layer 1's awards, none before it; its ranking) and
+        // the click effect; its attack opens the troop screen, whose own choice kills it: the fight plays
+        // with its damage number and the death, gives the layer's silver and oil to the player's resources,
+        // as the server has them, and brings the next layer.
         [Fact]
         public void CityBossDialogAndKillGiveTheLayersAwards()
         {
@@ -688,7 +686,7 @@ namespace Game.Tests
             }
         }
 
-        // I15: a placeholder building (scene object under its building area) shows the building's short name; its
+        // A placeholder building (scene object under its building area) shows the building's short name; its
         // click blocks input through the start's BlockCanvas, flashes its sprites (then puts their colour back) and opens
         // the building's detail.
         [Fact]

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Issue 5 (area D): InitConfig, the config proxies and their data files, jobs D1-D9.</summary>
+    /// <summary>InitConfig, the config proxies and their data files.</summary>
     public class ConfigTests
     {
         public ConfigTests()
@@ -15,7 +15,7 @@ namespace Game.Tests
             Session.Start();
         }
 
-        // D1: a fresh InitConfig reports 1/11 .. 10/11 over frames, then completes one frame after the
+        // A fresh InitConfig reports 1/11 .. 10/11 over frames, then completes one frame after the
         // last step, with every threaded table loaded.
         [Fact]
         public void InitConfigReportsEachStepThenCompletes()
@@ -53,7 +53,7 @@ namespace Game.Tests
             }
         }
 
-        // D2: quests come back by id, each placeholder filled from the prm of its row; unknown ids throw.
+        // Quests come back by id, each placeholder filled from the prm of its row; unknown ids throw.
         [Fact]
         public void BaseQuestTableFillsPlaceholdersAndThrowsForUnknownId()
         {
@@ -74,7 +74,7 @@ namespace Game.Tests
             Assert.Throws<Exception>(() => quests.GetBaseQuestVOByID(99));
         }
 
-        // D3: listed languages (hidden ones left out), lookup by id, the current code and row (a shown
+        // Listed languages (hidden ones left out), lookup by id, the current code and row (a shown
         // row, or the hidden one when only that matches), and the persisted switch.
         [Fact]
         public void TranslationLanguagesAndSwitch()
@@ -112,7 +112,8 @@ namespace Game.Tests
             Assert.Equal(code, LocalizationConfProxy.GetInstance.GetTranslateCodeBySystemLanguage(systemLanguage));
         }
 
-        // D4 with the alliance gift tables (same path): the row for an id, an exception for an unknown one.
+        // The message table and the alliance gift tables (same path): the row for an id, an exception for an unknown
+        // one.
         [Fact]
         public void MessageAndAllianceGiftTablesGiveTheRowOrThrow()
         {
@@ -132,7 +133,7 @@ namespace Game.Tests
             Assert.Throws<Exception>(() => AllianceGiftLevelConfProxy.GetInstance.GetAllianceGiftLevelVOByLevel(0));
         }
 
-        // D5: only local pushes (pushtype 1) are kept, so the server push of type 2 does not replace the
+        // Only local pushes (pushtype 1) are kept, so the server push of type 2 does not replace the
         // local text; unknown ids and types give null.
         [Fact]
         public void PushTextsByTypeKeepOnlyLocalPushes()
@@ -146,7 +147,7 @@ namespace Game.Tests
             Assert.Null(proxy.GetNotificationVOByType(77));
         }
 
-        // D6: goods by id (unknown throws), by item id, and by item type in priority order.
+        // Goods by id (unknown throws), by item id, and by item type in priority order.
         [Fact]
         public void ShopGoodsByIdItemAndType()
         {
@@ -184,7 +185,7 @@ namespace Game.Tests
             }
         }
 
-        // D7: currency by language (unknown throws); symbol by currency, the code itself when none.
+        // Currency by language (unknown throws); symbol by currency, the code itself when none.
         [Fact]
         public void CurrencyByLanguageAndSymbol()
         {
@@ -195,7 +196,7 @@ namespace Game.Tests
             Assert.Throws<Exception>(() => currency.GetCurrencyByLanguage("XX"));
         }
 
-        // D8: an unknown effect description id throws. In Arabic, shaped and filled, an effect reads its name, then its
+        // An unknown effect description id throws. In Arabic, shaped and filled, an effect reads its name, then its
         // value (laid out right to left).
         [Fact]
         public void EffectDescriptionById()
@@ -230,7 +231,7 @@ namespace Game.Tests
             Assert.Equal(text, FucDescConf.instance.getFucDescVOByID(id).GetReplaceDesc(param1, param2, hideParam1));
         }
 
-        // D9: icon paths from the res id / type, the monster's animation row, and a unit's tech
+        // Icon paths from the res id / type, the monster's animation row, and a unit's tech
         // dependencies against the player's finished research.
         [Fact]
         public void ConfigVOsComputedFields()

@@ -12,11 +12,11 @@ using XmlParser;
 
 namespace Game.Tests
 {
-    /// <summary>Area B: localisation, Arabic text, resource amounts, splitting, the back key, the loading
+    /// <summary>Localisation, Arabic text, resource amounts, splitting, the back key, the loading
     /// overlay, and the dispatchers, delayed calls, XML paths, Arabic shaping and tweens they rest on.</summary>
     public class CoreTests
     {
-        // B1: placeholders 0..4, a missing key comes back as itself, Arabic is shaped with its
+        // Placeholders 0..4, a missing key comes back as itself, Arabic is shaped with its
         // placeholders kept, and a language switch reloads the file.
         [Fact]
         public void LanguageTextFillsParametersShapesArabicAndReloads()
@@ -47,7 +47,7 @@ namespace Game.Tests
             }
         }
 
-        // B1: every key src passes to LM as a literal has English text (getText("key"), the
+        // Every key src passes to LM as a literal has English text (getText("key"), the
         // setText(text, "key") forms), and InitLang gives the system language Chinese the
         // translation target zh.
         [Fact]
@@ -88,7 +88,7 @@ namespace Game.Tests
             }
         }
 
-        // B1: every language LM offers has text for every key of en.xml, read as LM reads the files, and for every id of
+        // Every language LM offers has text for every key of en.xml, read as LM reads the files, and for every id of
         // conf_en.xml, read as LMForConf reads them; every config field src passes to LMForConf.combinLang names ids
         // (first, and after "@") that conf_en.xml has.
         [Fact]
@@ -130,7 +130,7 @@ namespace Game.Tests
             }
         }
 
-        // B2: a config field "id,field,..." fills the conf-text template of id from its row.
+        // A config field "id,field,..." fills the conf-text template of id from its row.
         [Fact]
         public void ConfigTemplateIsFilledFromItsRow()
         {
@@ -144,7 +144,7 @@ namespace Game.Tests
             Assert.Equal("unit_name_1,value", combinLang("unit_name_1,value"));
         }
 
-        // B3: the Arabic components fix the text of the components they sit on.
+        // The Arabic components fix the text of the components they sit on.
         [Fact]
         public void ArabicComponentsFixTheirText()
         {
@@ -204,7 +204,7 @@ namespace Game.Tests
             }
         }
 
-        // B8: a bitmap number (the shop's cash amounts) shows one glyph per digit or comma, and none for a character
+        // A bitmap number (the shop's cash amounts) shows one glyph per digit or comma, and none for a character
         // without a glyph.
         [Fact]
         public void BitmapNumberShowsAGlyphPerKnownCharacterOnly()
@@ -229,7 +229,7 @@ namespace Game.Tests
             }
         }
 
-        // B4: names from the language file, amounts from the logged-in player.
+        // Names from the language file, amounts from the logged-in player.
         [Fact]
         public void ResourceNamesAndShortAmountsOfThePlayer()
         {
@@ -254,7 +254,6 @@ namespace Game.Tests
             Assert.Equal(strShort, UserResourceUtil.GetFormated(uValue));
         }
 
-        // B5
         [Fact]
         public void SplitSkipsEmptySegmentsAndParsesByType()
         {
@@ -266,7 +265,7 @@ namespace Game.Tests
             Assert.Empty(SplitToList.Split<int>(null));
         }
 
-        // B6: Escape closes the top view registered through DestroyWhenBackKey; with none open it asks
+        // Escape closes the top view registered through DestroyWhenBackKey; with none open it asks
         // to quit, and confirming on Android quits.
         [Fact]
         public void BackKeyClosesTopViewElseAsksToQuit()
@@ -327,7 +326,7 @@ namespace Game.Tests
             Session.Start();
         }
 
-        // B10: the loading overlay opens once (a second show keeps it), shows its text and goes on hide.
+        // The loading overlay opens once (a second show keeps it), shows its text and goes on hide.
         [Fact]
         public void LoadingOverlayShowsItsTextUntilHidden()
         {

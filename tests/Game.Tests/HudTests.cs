@@ -6,8 +6,8 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Issue 15 (area M): the top bar's figures (M3), the settings menu (M1), the blacklist screen (M2) and the
-    /// translation settings (H2). The top bar is a scene component: its test builds the few child objects it looks up.</summary>
+    /// <summary>The top bar's figures, the settings menu, the blacklist screen and the translation settings. The top bar
+    /// is a scene component: its test builds the few child objects it looks up.</summary>
     public class HudTests
     {
         public HudTests()
@@ -21,7 +21,7 @@ namespace Game.Tests
             return child.GetComponent<T>() ?? child.AddComponent<T>();
         }
 
-        // M3: the bar shows the login data (power: the player's score in the seed); a premium-info reply brings new
+        // The bar shows the login data (power: the player's score in the seed); a premium-info reply brings new
         // resources, power and level (the fourth resource turns red when its recovery is below upkeep); back from the
         // hero screen (which hides the bar), a server cash notice reaches the bar through ON_CASH_UPDATE; the power
         // button opens the player's details with the server's figures.
@@ -107,11 +107,11 @@ namespace Game.Tests
             }
         }
 
-        // M1, M2: the menu's buttons each open their view over the menu (hidden); closing it (its close button, or the
+        // The menu's buttons each open their view over the menu (hidden); closing it (its close button, or the
         // back key for the blacklist and translate screens) brings the menu back; the blacklist shows its title, the
-        // options each language's own name (a pick kept for the next start, B1), the push settings their category
+        // options each language's own name (a pick kept for the next start), the push settings their category
         // names; FAQ and game info reach the support SDK and the browser; moving a building closes the menu and starts
-        // the move mode, which its Done button or the back key ends (B6).
+        // the move mode, which its Done button or the back key ends.
         [Fact]
         public void SettingsMenuButtonsOpenTheirViews()
         {
@@ -135,7 +135,7 @@ namespace Game.Tests
                     if (pair[1] == "OptionView")
                     {
                         Assert.Equal("Bahasa Indonesia", view.transform.Find("Lang_lid/Text").GetComponent<Text>().text);
-                        // B1: a language picked mid-game is kept for the next start; the running texts stay English.
+                        // A language picked mid-game is kept for the next start; the running texts stay English.
                         Button zh = view.transform.Find("Lang_zh").GetComponent<Button>();
                         zh.onClick.Invoke();
                         Assert.Equal(new object[] { 2, false, 1, "OK" }, new object[] { PlayerPrefs.GetInt("LANG"), zh.interactable, LM.CURRENT_LANG, LM.getText("com@OK") });
@@ -152,7 +152,7 @@ namespace Game.Tests
                     Engine.Frame();
                     Assert.True(view == null && menu.gameObject.activeSelf, pair[1] + " closed back to the menu");
                 }
-                // B6: the back key closes the code-built screens too, not the menu hidden behind them; over the rankings it
+                // The back key closes the code-built screens too, not the menu hidden behind them; over the rankings it
                 // closes the ranking opened from them first and shows them again.
                 for (int i = 0; i < 5; i++)
                 {
@@ -205,7 +205,7 @@ namespace Game.Tests
             }
         }
 
-        // H2: the translation settings show the target language and the switch; moving the switch turns translation
+        // The translation settings show the target language and the switch; moving the switch turns translation
         // on or off; the language button opens the language choice over it.
         [Fact]
         public void TranslateSettingsShowTargetAndSwitchTranslation()

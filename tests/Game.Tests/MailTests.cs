@@ -8,9 +8,8 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Area G: the mailbox fetched on login, list and paging, read/save/delete, the mail router (G1)
-    /// and the viewers it opens (G2, G3), the report loader and its routing (G5), the reports (G6, G7), report
-    /// titles (G8).</summary>
+    /// <summary>The mailbox fetched on login, list and paging, read/save/delete, the mail router and the viewers it
+    /// opens, the report loader and its routing, the reports, report titles.</summary>
     public class MailTests
     {
         /// <summary>The loaded mails, as the viewers page through them (index 1 to nLoadCount).</summary>
@@ -134,7 +133,7 @@ namespace Game.Tests
             Assert.DoesNotContain(Mails(), m => m.strMessage == text);
         }
 
-        /// <summary>G1-G3: the player-mail viewer shows the mail and its map mark; next hands over to the system-mail
+        /// <summary>The player-mail viewer shows the mail and its map mark; next hands over to the system-mail
         /// viewer of the next mail (the mailbox stays hidden), whose next shows the welcome mail with its template
         /// filled; back in either viewer shows the mailbox again. Save and delete in both reach the server, and
         /// delete goes back to the mailbox: the player viewer on a mail the player sends itself, the system viewer
@@ -205,7 +204,7 @@ namespace Game.Tests
             return report;
         }
 
-        /// <summary>G5-G7, G6's troop count: the battle report shows both sides' troops, the monster report the
+        /// <summary>The battle report shows both sides' troops, the monster report the
         /// monster's HP lost and left and the reward, and its troop detail opens; the missile report shows the
         /// defender, and its detail the defence and shield rows. Back shows the mailbox again.</summary>
         [Fact]
@@ -297,7 +296,7 @@ namespace Game.Tests
             }
         }
 
-        /// <summary>G8: a report's "com@res&lt;id&gt;" parameter names the resource point in its title.</summary>
+        /// <summary>A report's "com@res&lt;id&gt;" parameter names the resource point in its title.</summary>
         [Fact]
         public void ReportTitleNamesItsResourcePoint()
         {

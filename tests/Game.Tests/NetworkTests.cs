@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Issue 4 (area C): login, heartbeat, disconnect, downloads, server config, simulated replies, framing.</summary>
+    /// <summary>Login, heartbeat, disconnect, downloads, server config, simulated replies, framing.</summary>
     public class NetworkTests
     {
         /// <summary>Logs in again with the last account, as the reconnect does; waits for ON_LOGIN_SUCCESS.</summary>
@@ -40,7 +40,7 @@ namespace Game.Tests
             Assert.InRange(LoginService.Instance.serverTime, Session.Server.State.Now - 2, Session.Server.State.Now + 2);
         }
 
-        // C1: the 90 s silence starts the reconnect as a drop does (both sockets closed, the reconnect scene), which
+        // The 90 s silence starts the reconnect as a drop does (both sockets closed, the reconnect scene), which
         // logs in again, retrying while the server stays silent, and goes back.
         [Fact]
         public void HeartbeatSetsServerTimeAndSilenceClosesSocket()
@@ -63,7 +63,7 @@ namespace Game.Tests
                 Assert.True(Session.Until(() => Application.loadedLevelName == "ReconnectingScene", 20), "reconnect scene after silence");
                 Assert.True(Time.time - lastHeart > 90f, "only after 90 s without a reply");
                 Assert.False(SocketWrapper.Instance.isConnected || SocketWrapperChat.Instance.isConnected, "both sockets closed");
-                // C1, C2: the reconnect's login, sent over its new socket, goes unanswered too (read by the server), so only
+                // The reconnect's login, sent over its new socket, goes unanswered too (read by the server), so only
                 // the login tried again logs in once the server answers.
                 int unanswered = Session.Server.Unanswered;
                 Assert.True(Session.Until(() => Session.Server.Unanswered > unanswered), "login unanswered");

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Issue 6 (area A): start-up, log file, push tokens and local notifications, analytics, iOS results (A1-A7).</summary>
+    /// <summary>Start-up, log file, push tokens and local notifications, analytics, iOS results.</summary>
     public class PlatformTests
     {
         public PlatformTests()
@@ -19,7 +19,7 @@ namespace Game.Tests
             get { return Session.Server.State.User.base_info; }
         }
 
-        // A1: the host's start object runs InitApplication first: frame rate, log switch, log file and every manager.
+        // The host's start object runs InitApplication first: frame rate, log switch, log file and every manager.
         [Fact]
         public void StartUpSetsFrameRateAndInitialisesEveryManager()
         {
@@ -37,7 +37,7 @@ namespace Game.Tests
             Assert.Equal("cash_pack_1", PurchaseIDConfProxy.GetInstance.GetPurchaseIDVOByID(1).strPurchaseID);
         }
 
-        // A2: log lines go to persistentDataPath/Debug.txt a frame later; errors are followed by their stack trace.
+        // Log lines go to persistentDataPath/Debug.txt a frame later; errors are followed by their stack trace.
         [Fact]
         public void LogFileReceivesLogLinesAndErrorStacks()
         {
@@ -53,7 +53,7 @@ namespace Game.Tests
             Assert.Contains(lines, l => l.Contains(nameof(LogFileReceivesLogLinesAndErrorStacks)));
         }
 
-        // A4: on Android the cloud-messaging id reaches the server after login; a local notification is scheduled
+        // On Android the cloud-messaging id reaches the server after login; a local notification is scheduled
         // with its title, text and delay; the push login step clears the pending ones.
         [Fact]
         public void AndroidPushTokenReachesServerAndLocalNotificationsAreScheduledAndCleared()
@@ -75,7 +75,7 @@ namespace Game.Tests
             Assert.Empty(AndroidNotificationManager.ScheduledNotifications);
         }
 
-        // A3 (and A1 on iOS): a start object on iOS builds the Apple manager; its device token reaches the server
+        // A start object on iOS builds the Apple manager; its device token reaches the server
         // (device type 1); the store ids are the App Store ones; notifications keep text and delay; the push login
         // step clears them.
         [Fact]
@@ -121,7 +121,7 @@ namespace Game.Tests
             }
         }
 
-        // A5: title = the channel's product name; text from NotificationConfProxy with the name filled in; delay from
+        // Title = the channel's product name; text from NotificationConfProxy with the name filled in; delay from
         // the timer, the reward's cool-down or the buff; scheduled as built.
         [Fact]
         public void LocalNotificationTextComesFromConfigForProgressRewardAndBuff()
@@ -153,7 +153,7 @@ namespace Game.Tests
             }
         }
 
-        // A5: the player's push setting of the category: 1 off (nothing scheduled), 2 vibration only, 3 sound too.
+        // The player's push setting of the category: 1 off (nothing scheduled), 2 vibration only, 3 sound too.
         [Theory]
         [InlineData(1, false, false)]
         [InlineData(2, false, true)]
@@ -183,7 +183,7 @@ namespace Game.Tests
             }
         }
 
-        // A6: TalkingData gets the account at login, the order of a purchase (price from the store config) and the
+        // TalkingData gets the account at login, the order of a purchase (price from the store config) and the
         // start of a tutorial step.
         [Fact]
         public void TalkingDataReceivesAccountChargeRequestAndTutorialStart()
@@ -228,7 +228,7 @@ namespace Game.Tests
             }
         }
 
-        // A7: a picked image arrives as base64 and is decoded to its size; an empty pick is a failed result.
+        // A picked image arrives as base64 and is decoded to its size; an empty pick is a failed result.
         [Fact]
         public void ImagePickResultDecodesTheImageOrFailsWhenEmpty()
         {

@@ -9,9 +9,8 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Issue 13 (area K): quests (K5/K6), events and their alliance ranking (K1-K4), the premium
-    /// level-up alert (K7), against the stand-in server's quests, events and premium state; issue 20: the quest screen
-    /// and the kingdom event panel open from their prefabs.</summary>
+    /// <summary>Quests, events and their alliance ranking, the premium level-up alert, against the stand-in server's
+    /// quests, events and premium state; the quest screen and the kingdom event panel open from their prefabs.</summary>
     public class QuestTests
     {
         public QuestTests()
@@ -64,7 +63,7 @@ namespace Game.Tests
             Assert.Equal(available - 1, doing.availableNum);
             Assert.Equal(quest.data.inst_id.ToString(), doing.progressInfo.param);
             Assert.Equal((uint)quest.data.use_time, doing.progressInfo.totaltime);
-            // K6: the HUD's timer list shows it in the kind's own row, named for the kind.
+            // The HUD's timer list shows it in the kind's own row, named for the kind.
             GameObject hud = new GameObject("SCProgressView");
             hud.AddComponent<SCProgressView>();
             string kindName = LM.getText(kind == MissionKind.DAY_MISSION ? "com@dayMission" : "com@vipMission");
@@ -118,7 +117,7 @@ namespace Game.Tests
             }
         }
 
-        // K5: the quest screen opens on the daily quests; its refresh asks to use the kind's refresh item; confirming
+        // The quest screen opens on the daily quests; its refresh asks to use the kind's refresh item; confirming
         // replaces the quests not begun (paid with 50 cash without the item) and the refresh button waits for the answer.
         // A quest's row shows its name and state; the quest is begun from its row and, its timer sped to its end (the
         // server's mission-complete notice redraws the row), claimed; a second one begun then has its timer running until
@@ -192,7 +191,7 @@ namespace Game.Tests
             }
         }
 
-        // K1-K4: the event service fetches the events of the player's kingdom and their details; the player's and
+        // The event service fetches the events of the player's kingdom and their details; the player's and
         // the alliance's points; the alliance panel lists the top members and opens the full ranking.
         [Fact]
         public void EventsArriveWithPointsAndAllianceRanking()
@@ -223,7 +222,7 @@ namespace Game.Tests
             events.RemoveEventListener(EventService.ON_EVENT_POINT_CHANGE, onChange);
             Assert.Equal(700ul, events.GetEventPointByID(eventId, 1, false));
 
-            // K1, K4: the kingdom event panel of the event screen shows the event: the kingdoms, the rank brackets as rows
+            // The kingdom event panel of the event screen shows the event: the kingdoms, the rank brackets as rows
             // with their awards (rank 1: event gift 3 of three items, 2~10: gift 2 of two; the alliance's: one gift each),
             // the alliance's top members (names from the players' simple info); it opens the full ranking and the
             // instructions.
@@ -273,7 +272,7 @@ namespace Game.Tests
             }
         }
 
-        // K7: the command center's level-up alert (level 3: its gifts, the building and feature it
+        // The command center's level-up alert (level 3: its gifts, the building and feature it
         // unlocks, the higher troop limit) closes from its button; after a premium level-up (level 3
         // from the server's premium info) the alert shows that level's perks.
         [Fact]

@@ -11,8 +11,8 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Issue 7 (area E): in-app purchase from the start (E1), the downloaded offer catalogue (E3) and its availability rules;
-    /// issue 20: the shop screens (E4-E7).</summary>
+    /// <summary>In-app purchase from the start, the downloaded offer catalogue and its availability rules;
+    /// the shop screens.</summary>
     public class ShopTests
     {
         public ShopTests()
@@ -30,7 +30,7 @@ namespace Game.Tests
             get { return Path.Combine(Session.Server.WwwRoot, "purchase", "conf_rechargegoods_s.xml"); }
         }
 
-        // E1: the start initialises the Google manager after login. Unpaid, a purchase creates the server's order, asks the
+        // The start initialises the Google manager after login. Unpaid, a purchase creates the server's order, asks the
         // store with the order serial as payload and ends in ON_PURCHASE_FAIL; a second purchase meanwhile is refused with
         // its alert. When the test pays the store, the receipt reaches the server, cash rises (ON_CASH_UPDATE), the
         // purchase is consumed and ON_PURCHASE_SUCCESS carries the product.
@@ -124,7 +124,7 @@ namespace Game.Tests
             root.Find(path).GetComponent<Button>().onClick.Invoke();
         }
 
-        // E4: a speed-up the player cannot pay opens the shop over the quick buy (hidden); the shop's back button, and
+        // A speed-up the player cannot pay opens the shop over the quick buy (hidden); the shop's back button, and
         // the back key, close the shop and show the quick buy again.
         [Fact]
         public void ShopOpenedForMissingCashGoesBackToTheScreenBehind()
@@ -157,7 +157,7 @@ namespace Game.Tests
             }
         }
 
-        // E4-E7: the shop opens from its command with a row of each rank (the rank-3 and rank-2 offers with their gifts,
+        // The shop opens from its command with a row of each rank (the rank-3 and rank-2 offers with their gifts,
         // rank 2's price button with the price before its 20 % bonus), the banner carousel and the spending-tier boxes;
         // the timed box's info and the banner's offer pop-up open and close; a paid purchase from the rank-3 row's button
         // raises the cash shown.
@@ -207,7 +207,7 @@ namespace Game.Tests
             }
         }
 
-        // E2: on iOS the start's purchase manager is the StoreKit one; when the test pays the store, its receipt for
+        // On iOS the start's purchase manager is the StoreKit one; when the test pays the store, its receipt for
         // the product passes the server's check and the cash rises. A receipt the server refuses (the served catalogue
         // naming another store product) shows the verify-fail dialog, whose "send mail" mails the encoded report to
         // support once.
@@ -272,9 +272,9 @@ namespace Game.Tests
             }
         }
 
-        // E3: the catalogue comes from GameConfig.PURCHASE_CONF_URL (the server's HTTP folder) through LoadManager; with the
+        // The catalogue comes from GameConfig.PURCHASE_CONF_URL (the server's HTTP folder) through LoadManager; with the
         // file gone the retries run out and ON_FAIL is reported; with it back, ON_COMPLETE and only the offers on sale
-        // (105 has ended), best rank first, then less cash. E4: a shop opened meanwhile over the quick buy tells of the
+        // (105 has ended), best rank first, then less cash. A shop opened meanwhile over the quick buy tells of the
         // failure, and its OK closes the shop back to the quick buy.
         [Fact]
         public void CatalogueLoadsFromTheDownloadAndFailsWhenTheFileIsMissing()

@@ -8,7 +8,7 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// Tutorials (area L): the driver TutoManager runs the steps of conf/conf_tuto_c.xml and saves each
+    /// Tutorials: the driver TutoManager runs the steps of conf/conf_tuto_c.xml and saves each
     /// finished one on the server; the start's checkers begin the side tutorials. The screens a step looks up
     /// open as the game opens them; one whose class the code lacks is an object named as its clone.
     /// </summary>
@@ -126,7 +126,7 @@ namespace Game.Tests
                 && new List<int>(steps).TrueForAll(Server.base_info.step_list.Contains), 3);
         }
 
-        // L1: the driver, added as the start adds it, resumes the main tutorial after the player's saved step,
+        // The driver, added as the start adds it, resumes the main tutorial after the player's saved step,
         // keeps polling the step while its condition does not hold, then ends it, saves it on the server and in
         // the login data, and runs the next step of the config; the mask it made goes with it.
         [Fact]
@@ -161,7 +161,7 @@ namespace Game.Tests
             Assert.Null(GameObject.Find("ClickMask"));
         }
 
-        // L1: a new player's main tutorial (saved step 0), started as the start starts it, shows each step's text in
+        // A new player's main tutorial (saved step 0), started as the start starts it, shows each step's text in
         // its info panel; a click on the panel ends the step (saved on the server) and the next one runs.
         [Fact]
         public void NewPlayersTutorialShowsEachStepsTextAndGoesOnPastStep2()
@@ -194,7 +194,7 @@ namespace Game.Tests
             }
         }
 
-        // L3: the start's checkers begin their side tutorial once the player's data calls for it and not before:
+        // The start's checkers begin their side tutorial once the player's data calls for it and not before:
         // 701 when the command center is at level 10 and idle (it ran at login), 601 once tech 2110 is done and
         // no alert is open and the main tutorial is finished. A step with no class is saved at once, the
         // driver ends and the checker stops.
@@ -245,7 +245,7 @@ namespace Game.Tests
             }
         }
 
-        // L2, L7: steps that name building rows (level-1 id = type): 40 points at the academy (12) and 20 at the
+        // Steps that name building rows (level-1 id = type): 40 points at the academy (12) and 20 at the
         // repair center (29) in the building list, 21 frames the detail's build button and waits for a repair center
         // record (a new player has none), 22 for its construction to end; 24 points at the barracks (28) in the city.
         [Fact]
@@ -282,7 +282,7 @@ namespace Game.Tests
                 Assert.True(points(pItems.Find("repair").gameObject), "repair center chosen");
                 pSaved.Keep(BuildingDetailView.create());
                 Assert.True(On(21));
-                // L7: the code-built view's button is framed at once as a UI target, with the arrow and frame around it.
+                // The code-built view's button is framed at once as a UI target, with the arrow and frame around it.
                 Framed("BuildingDetailView(Clone)/topPanel/buildBtn2");
                 Assert.True(Session.Until(() => GameObject.Find("TutoArrowView(Clone)/frame") != null, 1), "arrow and frame shown");
                 Assert.True(Stays(21));
@@ -300,7 +300,7 @@ namespace Game.Tests
             }
         }
 
-        // L5, L2: quest guide: 14 waits for the quest screen, 15 for quest 2's reward to be taken (the server's
+        // Quest guide: 14 waits for the quest screen, 15 for quest 2's reward to be taken (the server's
         // notice), 16 for the quest screen to close, 17 for a build indicator (placed above its building).
         [Fact]
         public void QuestGuideFollowsQuestScreenAndTakenReward()
@@ -338,7 +338,7 @@ namespace Game.Tests
             }
         }
 
-        // L6: build steps: 39 (as 19) waits for the building list, 40 (as 20) for the building's details, 38
+        // Build steps: 39 (as 19) waits for the building list, 40 (as 20) for the building's details, 38
         // passes at once, 23 moves the camera to place 14, out of the player's reach, and waits for the hint.
         [Fact]
         public void BuildStepsFollowBuildScreensAndMoveCameraToPlace14()
@@ -372,7 +372,7 @@ namespace Game.Tests
             }
         }
 
-        // L7: first troops: 24 waits for the factory, 25 for the unit screen, 26 (pointing at its training button)
+        // First troops: 24 waits for the factory, 25 for the unit screen, 26 (pointing at its training button)
         // for troops or a training, 27 for troops or the speed-up item screen, 28 (pointing at the 5-minute
         // speed-up's row) for troops, 29 for the factory to close.
         [Fact]
@@ -418,7 +418,7 @@ namespace Game.Tests
             }
         }
 
-        // L8: the monster at place 14: 31 waits for the monster screen, 32 (pointing at its attack) for the troop
+        // The monster at place 14: 31 waits for the monster screen, 32 (pointing at its attack) for the troop
         // screen, 33 clears the monster screen (again a second later) and waits for troops chosen (its auto
         // choice), 34 (pointing at go) for the rewards, 35 and 36 for the rewards to close with place 14 cleared.
         [Fact]
@@ -462,7 +462,7 @@ namespace Game.Tests
             }
         }
 
-        // L9: the world-map step 401 centres the map, clears the open views, blocks the map's input and waits for
+        // The world-map step 401 centres the map, clears the open views, blocks the map's input and waits for
         // its hint to be clicked (202 and 301 clear the views the same way); across a scene load it frames the city.
         [Fact]
         public void WorldMapStepClearsViewsBlocksMapAndWaitsForHint()

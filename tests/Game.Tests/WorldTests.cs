@@ -9,9 +9,9 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Issue 12 (area J): troop dispatch, missile launch, the starting hero, march labels, march times;
-    /// and the auto-choose rules of the troop screen. Issue 20: these screens open from their prefabs; the hero attack
-    /// on a map monster, imprisoned heroes, the hero's level-up and energy/experience quick buy. Seed: city at K1
+    /// <summary>Troop dispatch, missile launch, the starting hero, march labels, march times; and the auto-choose rules
+    /// of the troop screen, the hero attack on a map monster, imprisoned heroes, the hero's level-up and
+    /// energy/experience quick buy. These screens open from their prefabs. Seed: city at K1
     /// (120, 140), command center 10 (4 troops of 10,000 men, 5 corps), data center 1 (+100 men, +2.5 % speed),
     /// 500 riflemen, 300 tanks (speed 80), 120 gunships (speed 120), hero 1 (cap 500, energy 80 of 100), 20 missiles;
     /// city 10011 (not allied) at (132, 131), 15 tiles away; a raider at (123, 142).</summary>
@@ -113,10 +113,10 @@ namespace Game.Tests
             return t.id + ":" + t.type + "x" + t.num + (t.hasHero ? "+hero" : "");
         }
 
-        // J3: the troop screen opens from the map's city popup; auto-choose takes every unit type (all fit a troop), the
+        // The troop screen opens from the map's city popup; auto-choose takes every unit type (all fit a troop), the
         // hero joins the biggest troop; the screen shows load, count/capacity, speed bonus and time (tanks slowest: 15
         // tiles x 10 s x 100/80 / 1.025 = 182 s); go sends the attack, the server keeps the march (arriving at that
-        // time) and answers the army left at home. L4: a player who never marched (the seed's hero counts) gets the
+        // time) and answers the army left at home. A player who never marched (the seed's hero counts) gets the
         // troop tutorial as the screen opens, before any choice; a tap moves it on; the march counts as one.
         [Fact]
         public void TroopDispatchAutoChoosesAndMarches()
@@ -279,7 +279,7 @@ namespace Game.Tests
             }
         }
 
-        // J5: the map around the city (asked as on entering the map) holds the neighbour's city; its popup opens the
+        // The map around the city (asked as on entering the map) holds the neighbour's city; its popup opens the
         // missile launch; 5 of the 20 missiles chosen on their row fly 15 tiles x 10 s = 150 s; the launch takes them
         // from the stock on both sides.
         [Fact]
@@ -324,7 +324,7 @@ namespace Game.Tests
             }
         }
 
-        // J7: without a hero, the second starting hero is bought under its own name; the screen closes on success.
+        // Without a hero, the second starting hero is bought under its own name; the screen closes on success.
         [Fact]
         public void StartingHeroBoughtByNameAndPosition()
         {
@@ -354,7 +354,7 @@ namespace Game.Tests
             }
         }
 
-        // J4, J9: a wandering monster's click on the map opens the hero attack: the hero has 80 of the 100 energy the
+        // A wandering monster's click on the map opens the hero attack: the hero has 80 of the 100 energy the
         // raider asks, so the attack waits; the energy button opens the energy quick buy, whose item (none owned: bought
         // for 50 cash) fills the energy and closes it, back to the attack; attack opens the troop screen for the monster
         // fight and the march leaves. The map monster stays shown while the hero marches (the attack has not begun).
@@ -424,7 +424,7 @@ namespace Game.Tests
             }
         }
 
-        // J8, J9: the seeded hero (level 10, 11,500 experience) in the hero table: the level-up popup shows level 10 and
+        // The seeded hero (level 10, 11,500 experience) in the hero table: the level-up popup shows level 10 and
         // the skill points it gave, research opens the skill tree; the experience quick buy shows 400/2,000 and its
         // item (bought for 60 cash) adds 100.
         [Fact]
@@ -465,7 +465,7 @@ namespace Game.Tests
             }
         }
 
-        // J6: the heroes imprisoned in a city (Lyse's, not allied): the owner's name is asked for, then a row per hero
+        // The heroes imprisoned in a city (Lyse's, not allied): the owner's name is asked for, then a row per hero
         // with its owner (and the owner's alliance tag).
         [Fact]
         public void ImprisonedHeroesOfACityListTheirOwners()
@@ -490,7 +490,7 @@ namespace Game.Tests
             }
         }
 
-        // J10: the march label of each status and action type.
+        // The march label of each status and action type.
         [Fact]
         public void MarchLabelsByStatusAndType()
         {
