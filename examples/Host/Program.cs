@@ -12,7 +12,7 @@ namespace Host
         public static int Main(string[] args)
         {
             string ip = "127.0.0.1";
-            int port = 9527, chatPort = 9528, httpPort = 9529;
+            int port = GameConfig.PORT, chatPort = GameConfig.CHAT_PORT, httpPort = 9529;
             float seconds = 30f;
             for (int i = 0; i + 1 < args.Length; i += 2)
             {

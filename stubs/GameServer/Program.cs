@@ -9,7 +9,7 @@ namespace GameServer
     {
         public static int Main(string[] args)
         {
-            int port = 9527, chatPort = 9528, httpPort = 9529;
+            int port = GameConfig.PORT, chatPort = GameConfig.CHAT_PORT, httpPort = 9529;
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 int value = int.Parse(args[i + 1]);
