@@ -117,7 +117,6 @@ public class HeroTroopView : MonoBehaviour
         this.GetTText("Panel/mask/content/Panel/infoPanel/lifeTxt").text = LM.getText("com@hp:", text + "%");
 
         this.GetTText("Panel/mask/content/btns/Panel/atkBtn1/Text").text = LM.getText("com@attack");
-        bool flag = LoginService.Instance.userPosition.k == this.data.position.k;
         this.GetTUI<PosBtn>("Panel/PosBtn").pos = this.data.position;
         this.GetTText("Panel/mask/content/Panel/diff/suggestTroop/Text").text = monsterVOByID.suggestion;
         this.GetTText("Panel/mask/content/Panel/diff/difficulty/txt2").text = monsterVOByID.difficulty;
@@ -166,12 +165,12 @@ public class HeroTroopView : MonoBehaviour
                     this.transform.Find("Panel/mask/content/energy/energyTxt").GetComponent<Text>().text = HeroService.GetInstance.heroInfo.energy + "/" + LoginService.Instance.loginInfo.home_user_data.hero_change_info.hero_energy_max;
                 }
                 // Seconds until the monster disappears, held at zero once that time has passed.
-                int num = (int)this.data.dispear_time - LoginService.Instance.serverTime;
-                if (num < 0)
+                int leftSeconds = (int)this.data.dispear_time - LoginService.Instance.serverTime;
+                if (leftSeconds < 0)
                 {
-                    num = 0;
+                    leftSeconds = 0;
                 }
-                this.GetTText("Panel/mask/content/Panel/infoPanel/leftTimeInfo/leftTimeTxt").text = LM.getText("com@leftTime:", DateUtil.getTimeStr(num));
+                this.GetTText("Panel/mask/content/Panel/infoPanel/leftTimeInfo/leftTimeTxt").text = LM.getText("com@leftTime:", DateUtil.getTimeStr(leftSeconds));
                 refreshEnergy();
             }
             yield return new WaitForSeconds(1f);
@@ -183,26 +182,24 @@ public class HeroTroopView : MonoBehaviour
         MonsterVO monsterVOByID = MonsterProxy.instance.getMonsterVOByID(this.data.res_id);
         // Energy cost is needPower scaled by 10000 over (10000 plus buff 38), e.g. needPower 10
         // with buff 2500 gives 100000 / 12500 = 8.
-        float num = monsterVOByID.needPower * 10000f;
-        int num2 = 10000;
-
-        int num3 = (int)(num / ((float)num2 + CalBuffUtil.getTotalBuff(new List<int>
+        float scaledPower = monsterVOByID.needPower * 10000f;
+        int energyCost = (int)(scaledPower / (10000f + CalBuffUtil.getTotalBuff(new List<int>
         {
             38
         }, null, false)));
-        this.GetTText("Panel/mask/content/btns/Panel/atkBtn1/energyTxt").text = num3.ToString();
+        this.GetTText("Panel/mask/content/btns/Panel/atkBtn1/energyTxt").text = energyCost.ToString();
         this.GetTText("Panel/mask/content/btns/Panel/atkBtn1/timeTxt").text = LM.getText("com@time:", DateUtil.getTimeStr((int)this.marchTime));
-        bool flag1 = LoginService.Instance.userPosition.k == this.data.position.k;
-        bool flag2 = HeroService.GetInstance.heroInfo != null && HeroService.GetInstance.heroInfo.status == 0;
-        this.transform.Find("Panel/mask/content/btns/noHeroTxt").gameObject.SetActive(!flag2);
-        if (!flag2 && HeroService.GetInstance.heroInfo != null)
+        bool inMyKingdom = LoginService.Instance.userPosition.k == this.data.position.k;
+        bool heroReady = HeroService.GetInstance.heroInfo != null && HeroService.GetInstance.heroInfo.status == 0;
+        this.transform.Find("Panel/mask/content/btns/noHeroTxt").gameObject.SetActive(!heroReady);
+        if (!heroReady && HeroService.GetInstance.heroInfo != null)
         {
             this.transform.Find("Panel/mask/content/btns/noHeroTxt").GetComponent<Text>().text = LM.getText("com@heroStatus" + HeroService.GetInstance.heroInfo.status);
         }
-        this.transform.Find("Panel/mask/content/btns/noEnergyTxt").gameObject.SetActive(flag2 && (HeroService.GetInstance.heroInfo.energy < num3));
+        this.transform.Find("Panel/mask/content/btns/noEnergyTxt").gameObject.SetActive(heroReady && (HeroService.GetInstance.heroInfo.energy < energyCost));
         // Attack is allowed only with enough energy and only when the player and the monster share
         // the same k of their positions.
-        bool interactable = (HeroService.GetInstance.heroInfo != null && HeroService.GetInstance.heroInfo.energy < num3) ? false : flag1;
+        bool interactable = (HeroService.GetInstance.heroInfo != null && HeroService.GetInstance.heroInfo.energy < energyCost) ? false : inMyKingdom;
         this.transform.Find("Panel/mask/content/btns/Panel/atkBtn1").GetComponent<Button>().interactable = interactable;
         // Status 0 is the only status in which the attack button is shown at all.
         bool active = HeroService.GetInstance.heroInfo != null && HeroService.GetInstance.heroInfo.status == 0;
