@@ -129,23 +129,23 @@ public class MailSystemMessageView : MonoBehaviour
 		string item = m_pMailVO.pMessageVO.strInfo;
 		// Each marker is followed by one digit naming the parameter index, so only indices 0 to 9
 		// can be expressed.
-		int num = item.IndexOf(LM.WellNumber);
-		while (num != -1)
+		int markerIndex = item.IndexOf(LM.WellNumber);
+		while (markerIndex != -1)
 		{
 			// A non digit after the marker makes int.Parse throw, and a marker at the very end
 			// indexes past the string.
-			int num1 = int.Parse(System.Text.Encoding.ASCII.GetString(new byte[] { (byte)item[num + 1] }));
+			int paramIndex = int.Parse(System.Text.Encoding.ASCII.GetString(new byte[] { (byte)item[markerIndex + 1] }));
 			// Stops at the first index the parameter list cannot supply, leaving that placeholder
 			// and any after it unfilled.
-			if (m_pMailVO.pParamList.Count - 1 < num1)
+			if (m_pMailVO.pParamList.Count - 1 < paramIndex)
 			{
 				break;
 			}
 			// Fills this placeholder only, and the search resumes after the inserted value so
 			// that markers inside a value are left as they are.
-			string strValue = m_pMailVO.pParamList[num1] ?? string.Empty;
-			item = item.Substring(0, num) + strValue + item.Substring(num + LM.GetParam(num1).Length);
-			num = item.IndexOf(LM.WellNumber, num + strValue.Length);
+			string strValue = m_pMailVO.pParamList[paramIndex] ?? string.Empty;
+			item = item.Substring(0, markerIndex) + strValue + item.Substring(markerIndex + LM.GetParam(paramIndex).Length);
+			markerIndex = item.IndexOf(LM.WellNumber, markerIndex + strValue.Length);
 		}
 		m_pMessageText.text = item;
 	}
