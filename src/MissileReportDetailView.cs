@@ -87,16 +87,16 @@ public class MissileReportDetailView : MonoBehaviour
     private List<Array> getAttackerSeeDefence()
     {
         List<Array> list = new List<Array>();
-        int num = 0;
-        int num2 = 0;
-        int num3 = 0;
+        int left = 0;
+        int lost = 0;
+        int recovered = 0;
         foreach (ArmyResult result in this.data.defence_result.user_result.army_result)
         {
-            num += result.armyleft;
-            num2 += result.armylose;
-            num3 += result.armyrecover;
+            left += result.armyleft;
+            lost += result.armylose;
+            recovered += result.armyrecover;
         }
-        list.Add(new string[] { LM.getText("com@cityDefence"), num.ToString("N0"), num2.ToString("N0") });
+        list.Add(new string[] { LM.getText("com@cityDefence"), left.ToString("N0"), lost.ToString("N0") });
         return list;
     }
 
