@@ -49,7 +49,9 @@ public class ActivePriceBox : MonoBehaviour
         m_pShopPriceBoxVO = ShopPriceBoxConfProxy.GetInstance.GetActiveShopPriceBoxVO();
         if (m_pShopPriceBoxVO != null)
         {
-            int nActPoint = LoginService.Instance.loginInfo.home_user_data.pay.act_points;
+            // A player without a pay record has no points.
+            data.DBPay pPay = LoginService.Instance.loginInfo.home_user_data.pay;
+            int nActPoint = pPay != null ? pPay.act_points : 0;
 
             // Points below the first threshold belong to level 1, and the slider runs from 0 up to
             // that threshold.

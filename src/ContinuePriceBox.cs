@@ -46,7 +46,9 @@ public class ContinuePriceBox : MonoBehaviour
         m_pShopPriceBoxVO = ShopPriceBoxConfProxy.GetInstance.GetContinueShopPriceBoxVO();
         if (m_pShopPriceBoxVO != null)
         {
-            int nContinuePoint = LoginService.Instance.loginInfo.home_user_data.pay.normal_points;
+            // A player without a pay record has no points.
+            data.DBPay pPay = LoginService.Instance.loginInfo.home_user_data.pay;
+            int nContinuePoint = pPay != null ? pPay.normal_points : 0;
 
             // Points below the first threshold belong to level 1. The amount needed is that
             // threshold minus the current points.

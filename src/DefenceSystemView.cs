@@ -116,23 +116,15 @@ public class DefenceSystemView : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Events for a page that is not showing are dropped. The page is redrawn in full when a tab
-	/// changes, so it still picks up the new data.
+	/// A repair selection change is dropped while the Build tab shows. The stocks and the running
+	/// job also show in the header sliders and the progress panel of both tabs, so their events
+	/// always redraw. The page is redrawn in full when a tab changes.
 	/// </summary>
 	void OnNeedRefreshView(TEvent pEvent)
 	{
 		switch (pEvent.name)
 		{
-			case "ON_UPDATE_DEFENCE":
-				// Defence data is only shown on the Build tab (0) with the defence sub-tab (0).
-				if (m_pTypeTab.selectedIndex != 0 || m_pBuildTypeTab.selectedIndex != 0) return;
-				break;
-			case "ON_UPDATE_TACTICS":
-				// Tactics data is only shown on the Build tab (0) with the tactics sub-tab (1).
-				if (m_pTypeTab.selectedIndex != 0 || m_pBuildTypeTab.selectedIndex != 1) return;
-				break;
 			case "ON_REPAIR_UNIT_CHANGE":
-			case "ON_UPDATE_REPAIR":
 				if (m_pTypeTab.selectedIndex != 1) return;
 				break;
 		}

@@ -225,8 +225,8 @@ public class MissileReportView : MonoBehaviour
 
     /// <summary>
     /// Joins the descriptions of all buffs with a positive ID, one per line, each with a leading
-    /// space. After each append, every "0", "%" and "." in the whole string so far is stripped,
-    /// including text added earlier. With an empty list the result is an empty string.
+    /// space and without the value, which the result does not carry. With an empty list the result
+    /// is an empty string.
     /// </summary>
     public string replaceBuffString(List<BuffResult> buflist)
     {
@@ -235,10 +235,7 @@ public class MissileReportView : MonoBehaviour
             if (p.buff_id > 0)
             {
                 FucDescVO fucDescVOByID = FucDescConf.instance.getFucDescVOByID(p.buff_id);
-                bStr = bStr + " " + fucDescVOByID.GetReplaceDesc(0, p.buff_param, false) + "\n";
-                bStr = bStr.Replace("0", string.Empty);
-                bStr = bStr.Replace("%", string.Empty);
-                bStr = bStr.Replace(".", string.Empty);
+                bStr = bStr + " " + fucDescVOByID.GetReplaceDesc(0, p.buff_param, true) + "\n";
             }
         });
         return bStr;

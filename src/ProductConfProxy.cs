@@ -84,6 +84,8 @@ public class ProductConfProxy : TInstanceWithEventDispatcher<ProductConfProxy>
     {
         m_bIsInit = true;
         m_bLoading = false;
+        m_bLoadFail = false;
+        m_nTryTimes = 0;
         DebugUtil.Log("ProductConfProxy - LoadSuccess URL : " + pLoadParam.strURL);
         try
         {
@@ -185,8 +187,8 @@ public class ProductConfProxy : TInstanceWithEventDispatcher<ProductConfProxy>
             RetrieveProductList();
         }
 
-        // While the first load runs this dictionary may still be null.
-        if (m_pProductDictionary.ContainsKey(nID))
+        // While the first load runs this dictionary may still be null: no offer is found then.
+        if (m_pProductDictionary != null && m_pProductDictionary.ContainsKey(nID))
         {
             return m_pProductDictionary[nID];
         }
@@ -209,12 +211,12 @@ public class ProductConfProxy : TInstanceWithEventDispatcher<ProductConfProxy>
         int nNoneBoughtRelyonCount = 0;
         int nTimeRelyonCount = 0;
         List<ProductVO> pProductVOList = new List<ProductVO>();
-        new List<ProductVO>(m_pProductDictionary.Values).ForEach((ProductVO pProductVO) =>
+        new List<ProductVO>(pDictionary.Values).ForEach((ProductVO pProductVO) =>
         {
             int nLevel = LoginService.Instance.loginInfo.home_user_data.base_info.level;
             data.DBPay pPay = LoginService.Instance.loginInfo.home_user_data.pay;
 
-            // pPay may be null here; the show and hide checks below read it without a null check.
+            // pPay may be null here: a player without a pay record has bought nothing.
             if (pProductVO.nCanBuyTimes != 0 && pPay != null && pPay.product_id.IndexOf(pProductVO.nID) != -1)
             {
                 nBoughtRelyonCount++;
@@ -230,7 +232,7 @@ public class ProductConfProxy : TInstanceWithEventDispatcher<ProductConfProxy>
                     // Any single bought dependency is enough to show the offer.
                     foreach (int nID in pProductVO.pShowRelyonList)
                     {
-                        if (pPay.product_level.IndexOf(nID) != -1)
+                        if (pPay != null && pPay.product_level.IndexOf(nID) != -1)
                         {
                             bShowReady = true;
                         }
@@ -249,7 +251,7 @@ public class ProductConfProxy : TInstanceWithEventDispatcher<ProductConfProxy>
                         foreach (int nID in pProductVO.pHideRelyonList)
                         {
                             // Any single bought hide dependency hides the offer.
-                            if (pPay.product_level.IndexOf(nID) != -1)
+                            if (pPay != null && pPay.product_level.IndexOf(nID) != -1)
                             {
                                 nBoughtHidenCount++;
                                 return;

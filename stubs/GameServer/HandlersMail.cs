@@ -164,6 +164,7 @@ namespace GameServer
             defence.total_die = 90;
             defence.user_result = new UserMissileResult();
             defence.user_result.user_name = "Dorn";
+            defence.research_buf.Add(new BuffResult { buff_id = 5, buff_param = 10 });
             fight.attack_result = attack;
             fight.defence_result = defence;
             fight.destory_energy = 40;

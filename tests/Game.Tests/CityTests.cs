@@ -397,9 +397,13 @@ namespace Game.Tests
                 Press(pRoot, strOps + "Button_Repair");
                 Assert.True(Session.Until(() => Shown(pRoot, strPanel) && Txt(pRoot, "LayOut/ItemTab/Button_Repair/Slider/Text").StartsWith("30/")), "repair started");
                 Assert.Equal(nStone - 1250, Client.base_info.source1);
+                // Cancelled from the build tab's tactics page: the header and timer, shown on both tabs, follow.
+                Press(pRoot, "LayOut/ItemTab/Button_Build");
+                Press(pRoot, "LayOut/Build_Panel/Panel_TypeTab/Button_Tactics");
                 Press(pRoot, strPanel + "/Button_Cancle");
                 Assert.True(Session.Until(() => !Shown(pRoot, strPanel) && Txt(pRoot, "LayOut/ItemTab/Button_Repair/Slider/Text").StartsWith("35/")), "cancelled");
                 Assert.Equal(nStone - 625, Client.base_info.source1);
+                Press(pRoot, "LayOut/ItemTab/Button_Repair");
 
                 Press(pRoot, strOps + "Button_Repair");
                 Assert.True(Session.Until(() => Shown(pRoot, strPanel)), "repair started again");

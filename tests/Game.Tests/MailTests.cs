@@ -236,6 +236,8 @@ namespace Game.Tests
 
                 report = Report("missile", box, "MissileReportView");
                 Assert.True(Session.Until(() => TextOf(report, "mask/list/players/defenceer/player/starter/nameTxt") == "Dorn"), "missile drawn");
+                // The defender's research effect is named without its value; its number of marches stays whole.
+                Assert.Equal(" + troops in 10 marches\n", TextOf(report, "mask/list/players/defenceer/tecAward/awardTxt"));
                 Ui<Button>(report, "mask/list/title/Button_Detail").onClick.Invoke();
                 detail = GameObject.Find("MissileReportDetailView(Clone)");
                 Transform defence = detail.transform.Find("Panel/mask/list/p2/PlayerTroopRender");

@@ -207,6 +207,29 @@ namespace Game.Tests
             }
         }
 
+        // A player without a pay record has bought nothing and has no points: the offers and both tier boxes show.
+        [Fact]
+        public void ShopOpensForAPlayerWithoutAPayRecord()
+        {
+            Assert.True(Session.Until(() => ProductConfProxy.GetInstance.IsInit), "catalogue ready");
+            DBPay savedPay = LoginService.Instance.loginInfo.home_user_data.pay;
+            LoginService.Instance.loginInfo.home_user_data.pay = null;
+            new HandleOpenShopCommand().excute(null);
+            Transform shop = UnityEngine.Object.FindObjectOfType<ShopView>().transform;
+            try
+            {
+                string level = LM.getText("AllianceGiftView@Text_Level", 1);
+                Assert.True(Session.Until(() => shop.Find("Panel/Mask/List").childCount == 4), "offers");
+                Assert.True(Session.Until(() => Label(shop, "Panel/ActivePriceBox/Text_Level") == level && Label(shop, "Panel/ContinuePriceBox/Text_Level") == level), "tier boxes");
+            }
+            finally
+            {
+                UnityEngine.Object.Destroy(shop.gameObject);
+                Engine.Frame();
+                LoginService.Instance.loginInfo.home_user_data.pay = savedPay;
+            }
+        }
+
         // On iOS the start's purchase manager is the StoreKit one; when the test pays the store, its receipt for
         // the product passes the server's check and the cash rises. A receipt the server refuses (the served catalogue
         // naming another store product) shows the verify-fail dialog, whose "send mail" mails the encoded report to
@@ -274,8 +297,9 @@ namespace Game.Tests
 
         // The catalogue comes from GameConfig.PURCHASE_CONF_URL (the server's HTTP folder) through LoadManager; with the
         // file gone the retries run out and ON_FAIL is reported; with it back, ON_COMPLETE and only the offers on sale
-        // (105 has ended), best rank first, then less cash. A shop opened meanwhile over the quick buy tells of the
-        // failure, and its OK closes the shop back to the quick buy.
+        // (105 has ended), best rank first, then less cash. Before the first load no offer is found; a shop opened
+        // meanwhile over the quick buy tells of the failure, and its OK closes the shop back to the quick buy. The
+        // shop's next retrieve loads it again and clears the failure.
         [Fact]
         public void CatalogueLoadsFromTheDownloadAndFailsWhenTheFileIsMissing()
         {
@@ -288,6 +312,8 @@ namespace Game.Tests
             try
             {
                 proxy = Reload(record);
+                Assert.Null(proxy.GetProductVOByID(101));
+                Assert.Empty(proxy.GetALLAvailableProductVO());
                 ClientBase.cash = 0;
                 quick = QuickBuyItemView.Create(new QuickBuyData { pProgressInfo = new ProgressInfo { progress_inst = 999, type = ProgressType.BuildProgress, begin = (uint)LoginService.Instance.serverTime, totaltime = 600 } }).gameObject;
                 Press(quick.transform, "LayOut/Panel/CashBtn");
@@ -308,9 +334,10 @@ namespace Game.Tests
             }
 
             events.Clear();
-            proxy = Reload(record);
+            proxy.RetrieveProductList();
             Assert.True(Session.Until(() => events.Count > 0), "load result");
             Assert.Equal(new[] { ProductConfProxy.ON_COMPLETE }, events);
+            Assert.False(proxy.bLoadFail);
             Assert.Equal(new[] { 101, 102, 103, 104 }, proxy.GetALLAvailableProductVO().ConvertAll(p => p.nID));
             Assert.Equal("Cash Chest", proxy.GetProductVOByID(102).strTitle);
             proxy.RemoveEventListener(ProductConfProxy.ON_COMPLETE, record);
@@ -330,7 +357,9 @@ namespace Game.Tests
 
         // Availability: offer 1 always; 2 unique; 3 shown once 2 is bought; 4 as 3 but hidden once 3 is bought; 5 on sale
         // now; 6 ended. Below show_pay_unlimited_level (5) the show/hide rules apply; from it only uniqueness and time.
+        // A player without a pay record (null) has bought nothing.
         [Theory]
+        [InlineData(1, null, "1,2,5")]
         [InlineData(1, "", "1,2,5")]
         [InlineData(1, "2", "1,3,4,5")]
         [InlineData(1, "2,3", "1,3,5")]
@@ -341,8 +370,8 @@ namespace Game.Tests
             Assert.True(Session.Until(() => proxy.IsInit), "catalogue ready");
             int savedLevel = ClientBase.level;
             DBPay savedPay = LoginService.Instance.loginInfo.home_user_data.pay;
-            DBPay pay = new DBPay();
-            foreach (string id in bought.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            DBPay pay = bought == null ? null : new DBPay();
+            foreach (string id in (bought ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 pay.product_id.Add(int.Parse(id));
                 pay.product_level.Add(int.Parse(id));
